@@ -1,0 +1,40 @@
+using teltabex.mvc;
+using game.modules.platform.model;
+using game.modules.platform.model.vo;
+using calvelix.interfaces;
+using msg.shopMallMsg;
+using teltabex.commands;
+using LitJson;
+using teltabex.utils;
+
+namespace game.modules.platform.commands
+{
+    /**
+	 * vivo 游戏登录平台回调消息
+	 */ 
+	public class VivoLoginResultCommand : WCommand
+	{
+        public VivoLoginResultCommand()
+		{
+		}
+
+		/// <summary>
+		/// Same flow as the other channel login callbacks; on failure UserName holds the failure
+		/// tip.
+		/// </summary>
+		override public void execute (object param)
+		{
+            PlatformLoginCallBackVO vo = (PlatformLoginCallBackVO)param;
+			if (vo.isSuccess) {
+                NGUIDebug.Log("vivo 登录完成: username:" + vo.UserName + " uid:" + vo.UserId);
+				PlatformModel model = mvcCharge.fetchModel<PlatformModel>() as PlatformModel;
+                model.onPlatLogin(vo);
+			} else {
+                NGUIDebug.Log("vivo 登录失败 failtips:" + vo.UserName);
+				PlatformModel model = mvcCharge.fetchModel<PlatformModel>() as PlatformModel;
+                model.onPlatLoginFailed();
+			}
+			base.execute (param);
+		}
+	}
+}

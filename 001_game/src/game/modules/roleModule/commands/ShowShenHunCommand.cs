@@ -1,0 +1,27 @@
+using teltabex.mvc;
+using teltabex.commands;
+using teltabex.vo;
+using game.modules.roleModule.model.vo;
+using game.modules.roleModule.view;
+using game.modules.mainModule.model;
+
+namespace game.modules.roleModule.commands{
+	public class ShowShenHunCommand :WCommand
+	{
+		public ShowShenHunCommand (){}
+		public override void execute (object param)
+		{
+			MainModel MM = mvcCharge.fetchModel<MainModel>();
+			// A positive result is the level needed to open feature 27; zero or less means open,
+			// and only then does the window open.
+			int level = MM.checkFunctionIsOpen(27);
+			if (level > 0) {
+				teltabex.assistants.ui.PopUpTextManager.getInstance().add("[FF2F2F]" + WLanguage.getText("开放等级：{0}级", level) + "[-]");
+			}
+			else {
+			 	this.sendCommand<OpenWindowCommand>(new WindowVO("GodMonsterWindow"));
+			}
+			base.execute (param);
+		}
+	}
+}
