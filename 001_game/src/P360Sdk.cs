@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections;
+using LitJson;
 using game.service.http;
 using teltabex.mvc;
 using game.modules.platform.commands;

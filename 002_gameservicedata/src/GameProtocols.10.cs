@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using game.service.messages;
 using game.service.data;
 namespace game.service.data
 {

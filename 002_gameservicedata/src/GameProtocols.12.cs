@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using game.data.login;
 using game.service.data;
 
 namespace game.service.data

@@ -420,14 +420,14 @@ namespace game.service.data {
             // InvalidCastException.
             var _index = (global::System.Collections.Generic.List<SturctItemInfo>)obj.EquipmentInfo;
             if(_index == null) {
-              _index = new global::System.Collections.Generic.List<global::SturctItemInfo>();
+              _index = new global::System.Collections.Generic.List<global::game.service.data.SturctItemInfo>();
             }
             // Only consecutive field-20 headers are consumed here. A later field-20 run re-enters
             // this case.
             int arrField = reader.FieldNumber;
             do {
                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                var x = Read((global::SturctItemInfo)null, reader);
+                var x = Read((global::game.service.data.SturctItemInfo)null, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                 _index.Add(x);
             } while (reader.TryReadFieldHeader(arrField));
@@ -660,14 +660,14 @@ namespace game.service.data {
             // InvalidCastException.
             var _index = (global::System.Collections.Generic.List<StructPromotionConfig>)obj.data;
             if(_index == null) {
-              _index = new global::System.Collections.Generic.List<global::StructPromotionConfig>();
+              _index = new global::System.Collections.Generic.List<global::game.service.data.StructPromotionConfig>();
             }
             // Only adjacent field-3 headers are consumed here. Field 4 or any other header returns
             // control to the outer loop.
             int arrField = reader.FieldNumber;
             do {
                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                var x = Read((global::StructPromotionConfig)null, reader);
+                var x = Read((global::game.service.data.StructPromotionConfig)null, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                 _index.Add(x);
             } while (reader.TryReadFieldHeader(arrField));
@@ -682,7 +682,7 @@ namespace game.service.data {
             // throws InvalidCastException.
             var __index = (global::System.Collections.Generic.List<StructPromotionRankAwardConfig>)obj.rankRewards;
             if(__index == null) {
-              __index = new global::System.Collections.Generic.List<global::StructPromotionRankAwardConfig>();
+              __index = new global::System.Collections.Generic.List<global::game.service.data.StructPromotionRankAwardConfig>();
             }
             // arrField is declared in case 3 above. C# switch sections share one declaration
             // space, so this line assigns to that variable rather than declaring a new one.
@@ -692,7 +692,7 @@ namespace game.service.data {
             arrField = reader.FieldNumber;
             do {
                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                var x = Read((global::StructPromotionRankAwardConfig)null, reader);
+                var x = Read((global::game.service.data.StructPromotionRankAwardConfig)null, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                 __index.Add(x);
             } while (reader.TryReadFieldHeader(arrField));

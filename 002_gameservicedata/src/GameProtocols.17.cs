@@ -14,7 +14,7 @@ namespace game.service.data {
 			if (__pbn__CharacterId != default(int)) {
 				// The tag is (field number << 3) | wire type, so field 1 as a varint is the single
 				// byte 0x08. A negative int32 is sign-extended and takes ten bytes.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			// Unknown fields kept by Read are written after the known ones, so a message passed
@@ -92,25 +92,25 @@ namespace game.service.data {
 
 			int __pbn__TeamFightResidue = obj.TeamFightResidue;
 			if (__pbn__TeamFightResidue != default(int)) {
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__TeamFightResidue, dest);
 			}
 
 			int __pbn__TeamResetResidue = obj.TeamResetResidue;
 			if (__pbn__TeamResetResidue != default(int)) {
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__TeamResetResidue, dest);
 			}
 
 			int __pbn__TeamResetFreeResidue = obj.TeamResetFreeResidue;
 			if (__pbn__TeamResetFreeResidue != default(int)) {
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__TeamResetFreeResidue, dest);
 			}
 
 			int __pbn__TeamFightRecoveryStartTime = obj.TeamFightRecoveryStartTime;
 			if (__pbn__TeamFightRecoveryStartTime != default(int)) {
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__TeamFightRecoveryStartTime, dest);
 			}
 
@@ -240,7 +240,7 @@ namespace game.service.data {
 			if (obj.GetType() != typeof(global::game.service.data.MsgGetVipExpData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.MsgGetVipExpData), obj.GetType());
 			int __pbn__CharacterId = obj.CharacterId;
 			if (__pbn__CharacterId != default(int)) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -281,7 +281,7 @@ namespace game.service.data {
 			if (obj.GetType() != typeof(global::game.service.data.MsgGetWingInfoData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.MsgGetWingInfoData), obj.GetType());
 			int __pbn__CharacterId = obj.CharacterId;
 			if (__pbn__CharacterId != default(int)) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -410,7 +410,7 @@ namespace game.service.data {
 			if (obj.GetType() != typeof(global::game.service.data.MsgGetWorldBossFightCheerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.MsgGetWorldBossFightCheerData), obj.GetType());
 			int __pbn__CharacterId = obj.CharacterId;
 			if (__pbn__CharacterId != default(int)) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -468,7 +468,7 @@ namespace game.service.data {
 			// A CheerTimes of zero is not sent, so it reads back as the receiver's initial value.
 			int __pbn__CheerTimes = obj.CheerTimes;
 			if (__pbn__CheerTimes != default(int)) {
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CheerTimes, dest);
 			}
 
@@ -528,7 +528,7 @@ namespace game.service.data {
 			if (obj.GetType() != typeof(global::game.service.data.MsgGetWorldBossInfoData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.MsgGetWorldBossInfoData), obj.GetType());
 			int __pbn__CharacterId = obj.CharacterId;
 			if (__pbn__CharacterId != default(int)) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -587,26 +587,26 @@ namespace game.service.data {
 			// take one byte, 300 takes two (0xAC 0x02), and the largest values take ten.
 			ulong __pbn__BossHp = obj.BossHp;
 			if (__pbn__BossHp != default(global::System.UInt64)) {
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(__pbn__BossHp, dest);
 			}
 
 			ulong __pbn__BossMaxHp = obj.BossMaxHp;
 			if (__pbn__BossMaxHp != default(global::System.UInt64)) {
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(__pbn__BossMaxHp, dest);
 			}
 
 			// IsAlive is an int, not a bool, and zero is omitted like any other int.
 			int __pbn__IsAlive = obj.IsAlive;
 			if (__pbn__IsAlive != default(int)) {
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__IsAlive, dest);
 			}
 
 			int __pbn__CheerCounts = obj.CheerCounts;
 			if (__pbn__CheerCounts != default(int)) {
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CheerCounts, dest);
 			}
 
@@ -698,7 +698,7 @@ namespace game.service.data {
 			if (obj.GetType() != typeof(global::game.service.data.MsgGetWorldBossTopTenData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.MsgGetWorldBossTopTenData), obj.GetType());
 			int __pbn__CharacterId = obj.CharacterId;
 			if (__pbn__CharacterId != default(int)) {
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__CharacterId, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -756,13 +756,13 @@ namespace game.service.data {
 			// RoleRanking and RoleHurt follow the int rule: zero is not written.
 			int __pbn__RoleRanking = obj.RoleRanking;
 			if (__pbn__RoleRanking != default(int)) {
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__RoleRanking, dest);
 			}
 
 			int __pbn__RoleHurt = obj.RoleHurt;
 			if (__pbn__RoleHurt != default(int)) {
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(__pbn__RoleHurt, dest);
 			}
 

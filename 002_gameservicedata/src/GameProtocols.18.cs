@@ -88,7 +88,7 @@ namespace game.service.data {
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // Each ranking entry starts from null, so every element is a new StructRankingInfo
               // and never merges into an earlier one.
-              StructRankingInfo arrayItem = Read(null, reader);
+              StructRankingInfo arrayItem = Read((StructRankingInfo)null, reader);
               // EndSubItem must pair with the token from StartSubItem. It checks that the
               // sub-message consumed exactly its length-prefixed bytes.
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -134,7 +134,7 @@ namespace game.service.data {
       // keeps its own initial value. For example, CharacterId 0 produces an empty body when there
       // is no extension data.
       if ((iterVal1 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal1, writer);
       }
       // Extension data goes last, after all known fields, so unknown fields read earlier
@@ -265,7 +265,7 @@ namespace game.service.data {
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // Each entry is read from null, so every element is a separate
               // StructWorldEventsStats.
-              StructWorldEventsStats arrayItem = Read(null, reader);
+              StructWorldEventsStats arrayItem = Read((StructWorldEventsStats)null, reader);
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
               typedArray.Add(arrayItem);
             }
@@ -300,12 +300,12 @@ namespace game.service.data {
       }
       int iterVal1 = instance.CharacterId;
       if ((iterVal1 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal1, writer);
       }
       int iterVal2 = instance.GodItemId;
       if ((iterVal2 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal2, writer);
       }
       System.Collections.Generic.List<int> iterVal3 = instance.ItemIdList;
@@ -314,7 +314,7 @@ namespace game.service.data {
         // (3 << 3) | 0 = 24, and an id of 300 then takes two more bytes, so each such entry costs
         // three bytes.
         foreach (int item in iterVal3) {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(item, writer);
         }
       }
@@ -372,7 +372,7 @@ namespace game.service.data {
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // HasSubValue stays true while bytes remain inside the packed block. An empty block
               // adds no ids.
-              while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+              while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                 list.Add(reader.ReadInt32());
               }
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -427,7 +427,7 @@ namespace game.service.data {
       }
       int iterVal4 = instance.StrengthenItems;
       if ((iterVal4 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal4, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -518,17 +518,17 @@ namespace game.service.data {
       }
       int iterVal1 = instance.CharacterId;
       if ((iterVal1 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal1, writer);
       }
       int iterVal2 = instance.InheritToId;
       if ((iterVal2 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal2, writer);
       }
       int iterVal3 = instance.InheritFromId;
       if ((iterVal3 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal3, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -725,7 +725,7 @@ namespace game.service.data {
       }
       int iterVal1 = instance.CharacterId;
       if ((iterVal1 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal1, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -780,17 +780,17 @@ namespace game.service.data {
       // its own initial value for that field.
       int iterVal2 = instance.GuanQiaId;
       if ((iterVal2 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal2, writer);
       }
       int iterVal3 = instance.GuanQiaMaxId;
       if ((iterVal3 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal3, writer);
       }
       int iterVal4 = instance.GuanQiaAdvMaxId;
       if ((iterVal4 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal4, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -875,12 +875,12 @@ namespace game.service.data {
       }
       int iterVal1 = instance.CharacterId;
       if ((iterVal1 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal1, writer);
       }
       int iterVal2 = instance.GuildId;
       if ((iterVal2 != 0)) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iterVal2, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);

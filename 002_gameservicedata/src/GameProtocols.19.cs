@@ -1,4 +1,3 @@
-using data;
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;

@@ -564,7 +564,7 @@ namespace game.service.data
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Each element is read with null, so it always gets a fresh
                                 // StructSkillInfo and elements are never merged with one another.
-                                StructSkillInfo item = Read(null, reader);
+                                StructSkillInfo item = Read((StructSkillInfo)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 list2.Add(item);
                             }
@@ -586,7 +586,7 @@ namespace game.service.data
                             {
                                 List<StructSkillInfo> list4 = list3;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                StructSkillInfo item2 = Read(null, reader);
+                                StructSkillInfo item2 = Read((StructSkillInfo)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 list4.Add(item2);
                             }
@@ -608,7 +608,7 @@ namespace game.service.data
                             {
                                 List<StructSkillInfo> list6 = list5;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                StructSkillInfo item3 = Read(null, reader);
+                                StructSkillInfo item3 = Read((StructSkillInfo)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 list6.Add(item3);
                             }

@@ -309,7 +309,7 @@ namespace game.service.data {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Each entry is read with a null target, so every entry is a fresh
                         // instance and entries never share an object.
-                        SturctItemInfo item = Read(null, reader);
+                        SturctItemInfo item = Read((SturctItemInfo)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         items.Add(item);
                     }
@@ -890,7 +890,7 @@ namespace game.service.data {
                         List<SturctItemInfo> items = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // A null target gives each entry its own new instance.
-                        SturctItemInfo item = Read(null, reader);
+                        SturctItemInfo item = Read((SturctItemInfo)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         items.Add(item);
                     }

@@ -22,55 +22,55 @@ namespace game.service.data
             // bytes; for example, -1 takes 10 bytes where 1 takes 1.
             if (_Type != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Type, b);
             }
             int _HaveTwoValue = a.HaveTwoValue;
             if (_HaveTwoValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_HaveTwoValue, b);
             }
             int _MinValue = a.MinValue;
             if (_MinValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MinValue, b);
             }
             int _MaxValue = a.MaxValue;
             if (_MaxValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MaxValue, b);
             }
             int _MinTempletValue = a.MinTempletValue;
             if (_MinTempletValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue, b);
             }
             int _MaxTempletValue = a.MaxTempletValue;
             if (_MaxTempletValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue, b);
             }
             int _AttributeStar = a.AttributeStar;
             if (_AttributeStar != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_AttributeStar, b);
             }
             int _MinTempletValue2 = a.MinTempletValue2;
             if (_MinTempletValue2 != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue2, b);
             }
             int _MaxTempletValue2 = a.MaxTempletValue2;
             if (_MaxTempletValue2 != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue2, b);
             }
             // Unknown fields kept by an earlier Read are written after all known fields. They
@@ -180,7 +180,7 @@ namespace game.service.data
             int _RoleId = a.RoleId;
             if (_RoleId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_RoleId, b);
             }
             string _RoleName = a.RoleName;
@@ -195,15 +195,15 @@ namespace game.service.data
             // absent field 3 leaves Horde as the object already holds it. ATK therefore
             // round-trips only when a new StructBattlefieldUserInfo starts as ATK. Any value other
             // than ATK or DEF throws inside the switch.
-            if (_Horde != StructBattlefieldUserInfo.HordeType.ATK)
+            if (_Horde != StructBattlefieldUserInfo.HordeType.ATTACK_HORDE)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 switch (_Horde)
                 {
-                    case StructBattlefieldUserInfo.HordeType.ATK:
+                    case StructBattlefieldUserInfo.HordeType.ATTACK_HORDE:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                         break;
-                    case StructBattlefieldUserInfo.HordeType.DEF:
+                    case StructBattlefieldUserInfo.HordeType.DEFEND_HORDE:
                         global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
                         break;
                     default:
@@ -214,7 +214,7 @@ namespace game.service.data
             int _Position = a.Position;
             if (_Position != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Position, b);
             }
             ulong _RemainHp = a.RemainHp;
@@ -222,25 +222,25 @@ namespace game.service.data
             // bytes; for example, 300 takes 2 bytes and 100000 takes 3.
             if (_RemainHp != (ulong)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteUInt64(_RemainHp, b);
             }
             int _RemainMp = a.RemainMp;
             if (_RemainMp != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_RemainMp, b);
             }
             int _SkillId = a.SkillId;
             if (_SkillId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_SkillId, b);
             }
             int _Profession = a.Profession;
             if (_Profession != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Profession, b);
             }
             List<int> _BuffList = a.BuffList;
@@ -252,50 +252,50 @@ namespace game.service.data
                 List<int> bufflist = _BuffList;
                 foreach (int item in bufflist)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, b);
                 }
             }
             int _HpChange = a.HpChange;
             if (_HpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_HpChange, b);
             }
             int _MpChange = a.MpChange;
             if (_MpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MpChange, b);
             }
             int _Hit = a.Hit;
             if (_Hit != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Hit, b);
             }
             int _HpHurt = a.HpHurt;
             if (_HpHurt != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_HpHurt, b);
             }
             int _ImmuneHurt = a.ImmuneHurt;
             if (_ImmuneHurt != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_ImmuneHurt, b);
             }
             int _IsSkipFight = a.IsSkipFight;
             if (_IsSkipFight != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_IsSkipFight, b);
             }
             int _IsBeCri = a.IsBeCri;
             if (_IsBeCri != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_IsBeCri, b);
             }
             List<StructTiggerBuff> _TiggerBuff = a.TiggerBuff;
@@ -316,19 +316,19 @@ namespace game.service.data
             int _Armor = a.Armor;
             if (_Armor != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Armor, b);
             }
             int _GodHpChange = a.GodHpChange;
             if (_GodHpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_GodHpChange, b);
             }
             int _SkillGetHpChange = a.SkillGetHpChange;
             if (_SkillGetHpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_SkillGetHpChange, b);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -377,8 +377,8 @@ namespace game.service.data
                             int _enum = b.ReadInt32();
                             switch (_enum)
                             {
-                                case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATK; break;
-                                case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEF; break;
+                                case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATTACK_HORDE; break;
+                                case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEFEND_HORDE; break;
                                 default: b.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
                             }
                         }
@@ -447,7 +447,7 @@ namespace game.service.data
                         else
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, b))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b))
                                 _BuffList.Add(b.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, b);
                         }
@@ -570,13 +570,13 @@ namespace game.service.data
         /// </summary>
         private static void Write(StructBattlefieldUserInfo.HordeType a, global::ProtoBuf.ProtoWriter b)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch (a)
             {
-                case StructBattlefieldUserInfo.HordeType.ATK:
+                case StructBattlefieldUserInfo.HordeType.ATTACK_HORDE:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                     break;
-                case StructBattlefieldUserInfo.HordeType.DEF:
+                case StructBattlefieldUserInfo.HordeType.DEFEND_HORDE:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
                     break;
                 default:
@@ -594,8 +594,8 @@ namespace game.service.data
             int _enum = b.ReadInt32();
             switch (_enum)
             {
-                case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATK; break;
-                case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEF; break;
+                case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATTACK_HORDE; break;
+                case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEFEND_HORDE; break;
                 default: b.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
             }
             return _Horde;
@@ -610,43 +610,43 @@ namespace game.service.data
             int _BeastFamTimes = a.BeastFamTimes;
             if (_BeastFamTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFamTimes, b);
             }
             int _BeastRefreshTimes = a.BeastRefreshTimes;
             if (_BeastRefreshTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshTimes, b);
             }
             int _BeastFreeRefreshTime = a.BeastFreeRefreshTime;
             if (_BeastFreeRefreshTime != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFreeRefreshTime, b);
             }
             int _BeastRefreshId = a.BeastRefreshId;
             if (_BeastRefreshId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshId, b);
             }
             int _BeastSummonId = a.BeastSummonId;
             if (_BeastSummonId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastSummonId, b);
             }
             int _BeastBossRemindHp = a.BeastBossRemindHp;
             if (_BeastBossRemindHp != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossRemindHp, b);
             }
             int _BeastBossFightTime = a.BeastBossFightTime;
             if (_BeastBossFightTime != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossFightTime, b);
             }
             int _BeastBossStats = a.BeastBossStats;
@@ -656,7 +656,7 @@ namespace game.service.data
             // the constructor's default must stay the same. A value of 0 is written.
             if (_BeastBossStats != (int)1)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossStats, b);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -751,43 +751,43 @@ namespace game.service.data
             int _Id = a.Id;
             if (_Id != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Id, b);
             }
             int _ItemId = a.ItemId;
             if (_ItemId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_ItemId, b);
             }
             int _Counts = a.Counts;
             if (_Counts != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Counts, b);
             }
             int _TotalLeftTimes = a.TotalLeftTimes;
             if (_TotalLeftTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_TotalLeftTimes, b);
             }
             int _MyLeftTimes = a.MyLeftTimes;
             if (_MyLeftTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_MyLeftTimes, b);
             }
             int _Off = a.Off;
             if (_Off != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Off, b);
             }
             int _Price = a.Price;
             if (_Price != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(_Price, b);
             }
             string _StartTime = a.StartTime;

@@ -256,17 +256,17 @@ namespace game.service.data
                 // Example: ShopId 300 encodes as header byte 0x08 (field 1 << 3 | wire type 0)
                 // followed by varint bytes 0xAC 0x02, three bytes in total. A negative Int32 takes
                 // ten varint bytes.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.ShopId, writer);
             }
             if (obj.RefreshCounts != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.RefreshCounts, writer);
             }
             if (obj.CanUseFreeRefesh != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.CanUseFreeRefesh, writer);
             }
             // Both null and "" are omitted, so the receiver cannot tell them apart. After reading,
@@ -345,12 +345,12 @@ namespace game.service.data
             if (obj.GetType() != typeof(structChests)) TypeModel.ThrowUnexpectedSubtype(typeof(structChests), obj.GetType());
             if (obj.Coin != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.Coin, writer);
             }
             if (obj.Gold != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.Gold, writer);
             }
             if (obj.LootInfo != null) foreach (StructLootInfo subValue in obj.LootInfo)
@@ -412,12 +412,12 @@ namespace game.service.data
             if (obj.GetType() != typeof(structCompoundItem)) TypeModel.ThrowUnexpectedSubtype(typeof(structCompoundItem), obj.GetType());
             if (obj.ItemTempletId != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.ItemTempletId, writer);
             }
             if (obj.ItemQuality != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.ItemQuality, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);

@@ -72,22 +72,22 @@ namespace game.service.data {
 			if (instance.GetType() != typeof(StructFightGetEquipInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructFightGetEquipInfo), instance.GetType());
 			if(instance.Quality != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Quality, dest);
 			}
 			if(instance.Money != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Money, dest);
 			}
 			if(instance.Count != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Count, dest);
 			}
 			if(instance.SellCount != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.SellCount, dest);
 			}
 			// Extension data collected by Read is written last, after the known fields, so a
@@ -233,7 +233,7 @@ namespace game.service.data {
 			if (instance.GetType() != typeof(StructFightRoleInitInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructFightRoleInitInfo), instance.GetType());
 			if(instance.RoleId != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.RoleId, dest);
 			}
 			// An empty string and null are both skipped, so the receiver cannot tell them apart.
@@ -244,51 +244,51 @@ namespace game.service.data {
 			}
 			// Only defined enum members are written. Any other value cast into RoleType throws via
 			// ThrowEnumException instead of sending an unknown number.
-			if(instance.Type != StructFightRoleInitInfo.RoleType.NORMAL_ROLE)
+			if(instance.Type != StructFightRoleInitInfo.RoleType.CHARACTER)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
-				{ StructFightRoleInitInfo.RoleType z = (StructFightRoleInitInfo.RoleType)instance.Type; switch (z) { case StructFightRoleInitInfo.RoleType.NORMAL_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.NORMAL_ROLE, dest); break; case StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE, dest); break; case StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+				{ StructFightRoleInitInfo.RoleType z = (StructFightRoleInitInfo.RoleType)instance.Type; switch (z) { case StructFightRoleInitInfo.RoleType.CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.CHARACTER, dest); break; case StructFightRoleInitInfo.RoleType.MONSTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.MONSTER, dest); break; case StructFightRoleInitInfo.RoleType.GENERALS: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.GENERALS, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
 			}
-			if(instance.Horde != StructFightRoleInitInfo.HordeType.LEFT_HORDE)
+			if(instance.Horde != StructFightRoleInitInfo.HordeType.ATTACK_HORDE)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
-				{ StructFightRoleInitInfo.HordeType z = (StructFightRoleInitInfo.HordeType)instance.Horde; switch (z) { case StructFightRoleInitInfo.HordeType.LEFT_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.LEFT_HORDE, dest); break; case StructFightRoleInitInfo.HordeType.RIGHT_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.RIGHT_HORDE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+				{ StructFightRoleInitInfo.HordeType z = (StructFightRoleInitInfo.HordeType)instance.Horde; switch (z) { case StructFightRoleInitInfo.HordeType.ATTACK_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.ATTACK_HORDE, dest); break; case StructFightRoleInitInfo.HordeType.DEFEND_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.DEFEND_HORDE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
 			}
 			if(instance.Position != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Position, dest);
 			}
 			// Hp and MaxHp are ulong varints: 300 encodes as the two bytes 0xAC 0x02, and values
 			// up to 2^64-1 need up to ten bytes.
 			if(instance.Hp != default(ulong))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.Hp, dest);
 			}
 			if(instance.Mp != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Mp, dest);
 			}
 			if(instance.MaxHp != default(ulong))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.MaxHp, dest);
 			}
 			if(instance.MaxMp != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MaxMp, dest);
 			}
 			if(instance.Level != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Level, dest);
 			}
 			if(instance.WingSkinId != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.WingSkinId, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -326,14 +326,14 @@ namespace game.service.data {
 							StructFightRoleInitInfo.RoleType val = default(StructFightRoleInitInfo.RoleType);
 							int raw = source.ReadInt32();
 							switch (raw) {
-								case (int)StructFightRoleInitInfo.RoleType.NORMAL_ROLE:
-									val = StructFightRoleInitInfo.RoleType.NORMAL_ROLE;
+								case (int)StructFightRoleInitInfo.RoleType.CHARACTER:
+									val = StructFightRoleInitInfo.RoleType.CHARACTER;
 									break;
-								case (int)StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE:
-									val = StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE;
+								case (int)StructFightRoleInitInfo.RoleType.MONSTER:
+									val = StructFightRoleInitInfo.RoleType.MONSTER;
 									break;
-								case (int)StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE:
-									val = StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE;
+								case (int)StructFightRoleInitInfo.RoleType.GENERALS:
+									val = StructFightRoleInitInfo.RoleType.GENERALS;
 									break;
 								default:
 									source.ThrowEnumException(typeof(StructFightRoleInitInfo.RoleType), raw);
@@ -348,11 +348,11 @@ namespace game.service.data {
 							StructFightRoleInitInfo.HordeType val = default(StructFightRoleInitInfo.HordeType);
 							int raw = source.ReadInt32();
 							switch (raw) {
-								case (int)StructFightRoleInitInfo.HordeType.LEFT_HORDE:
-									val = StructFightRoleInitInfo.HordeType.LEFT_HORDE;
+								case (int)StructFightRoleInitInfo.HordeType.ATTACK_HORDE:
+									val = StructFightRoleInitInfo.HordeType.ATTACK_HORDE;
 									break;
-								case (int)StructFightRoleInitInfo.HordeType.RIGHT_HORDE:
-									val = StructFightRoleInitInfo.HordeType.RIGHT_HORDE;
+								case (int)StructFightRoleInitInfo.HordeType.DEFEND_HORDE:
+									val = StructFightRoleInitInfo.HordeType.DEFEND_HORDE;
 									break;
 								default:
 									source.ThrowEnumException(typeof(StructFightRoleInitInfo.HordeType), raw);
@@ -409,8 +409,8 @@ namespace game.service.data {
 		/// </summary>
 		private static void Write(StructFightRoleInitInfo.HordeType instance, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
-			{ StructFightRoleInitInfo.HordeType z = (StructFightRoleInitInfo.HordeType)instance; switch (z) { case StructFightRoleInitInfo.HordeType.LEFT_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.LEFT_HORDE, dest); break; case StructFightRoleInitInfo.HordeType.RIGHT_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.RIGHT_HORDE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			{ StructFightRoleInitInfo.HordeType z = (StructFightRoleInitInfo.HordeType)instance; switch (z) { case StructFightRoleInitInfo.HordeType.ATTACK_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.ATTACK_HORDE, dest); break; case StructFightRoleInitInfo.HordeType.DEFEND_HORDE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.HordeType.DEFEND_HORDE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
 		}
 		
 		/// <summary>
@@ -422,11 +422,11 @@ namespace game.service.data {
 			StructFightRoleInitInfo.HordeType result = default(StructFightRoleInitInfo.HordeType);
 			int raw = source.ReadInt32();
 			switch (raw) {
-							case (int)StructFightRoleInitInfo.HordeType.LEFT_HORDE:
-								result = StructFightRoleInitInfo.HordeType.LEFT_HORDE;
+							case (int)StructFightRoleInitInfo.HordeType.ATTACK_HORDE:
+								result = StructFightRoleInitInfo.HordeType.ATTACK_HORDE;
 								break;
-							case (int)StructFightRoleInitInfo.HordeType.RIGHT_HORDE:
-								result = StructFightRoleInitInfo.HordeType.RIGHT_HORDE;
+							case (int)StructFightRoleInitInfo.HordeType.DEFEND_HORDE:
+								result = StructFightRoleInitInfo.HordeType.DEFEND_HORDE;
 								break;
 							default:
 								source.ThrowEnumException(typeof(StructFightRoleInitInfo.HordeType), raw);
@@ -441,8 +441,8 @@ namespace game.service.data {
 		/// </summary>
 		private static void Write(StructFightRoleInitInfo.RoleType instance, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
-			{ StructFightRoleInitInfo.RoleType z = (StructFightRoleInitInfo.RoleType)instance; switch (z) { case StructFightRoleInitInfo.RoleType.NORMAL_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.NORMAL_ROLE, dest); break; case StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE, dest); break; case StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			{ StructFightRoleInitInfo.RoleType z = (StructFightRoleInitInfo.RoleType)instance; switch (z) { case StructFightRoleInitInfo.RoleType.CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.CHARACTER, dest); break; case StructFightRoleInitInfo.RoleType.MONSTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.MONSTER, dest); break; case StructFightRoleInitInfo.RoleType.GENERALS: global::ProtoBuf.ProtoWriter.WriteInt32((int)StructFightRoleInitInfo.RoleType.GENERALS, dest); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, z); break;}}
 		}
 		
 		/// <summary>
@@ -454,14 +454,14 @@ namespace game.service.data {
 			StructFightRoleInitInfo.RoleType result = default(StructFightRoleInitInfo.RoleType);
 			int raw = source.ReadInt32();
 			switch (raw) {
-							case (int)StructFightRoleInitInfo.RoleType.NORMAL_ROLE:
-								result = StructFightRoleInitInfo.RoleType.NORMAL_ROLE;
+							case (int)StructFightRoleInitInfo.RoleType.CHARACTER:
+								result = StructFightRoleInitInfo.RoleType.CHARACTER;
 								break;
-							case (int)StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE:
-								result = StructFightRoleInitInfo.RoleType.ATHELTIC_ROLE;
+							case (int)StructFightRoleInitInfo.RoleType.MONSTER:
+								result = StructFightRoleInitInfo.RoleType.MONSTER;
 								break;
-							case (int)StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE:
-								result = StructFightRoleInitInfo.RoleType.ATHELTIC_AI_ROLE;
+							case (int)StructFightRoleInitInfo.RoleType.GENERALS:
+								result = StructFightRoleInitInfo.RoleType.GENERALS;
 								break;
 							default:
 								source.ThrowEnumException(typeof(StructFightRoleInitInfo.RoleType), raw);
@@ -479,12 +479,12 @@ namespace game.service.data {
 			if (instance.GetType() != typeof(StructGetMine)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructGetMine), instance.GetType());
 			if(instance.MineItemTempleteId != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MineItemTempleteId, dest);
 			}
 			if(instance.MineItemNums != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MineItemNums, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -528,22 +528,22 @@ namespace game.service.data {
 			if (instance.GetType() != typeof(StructGodBeast)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructGodBeast), instance.GetType());
 			if(instance.GodBeastType != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.GodBeastType, dest);
 			}
 			if(instance.Level != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Level, dest);
 			}
 			if(instance.Exp != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Exp, dest);
 			}
 			if(instance.LevelExp != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.LevelExp, dest);
 			}
 			// A null Attribute is omitted entirely. On read, the existing Attribute is merged into
@@ -557,7 +557,7 @@ namespace game.service.data {
 			}
 			if(instance.EatItemETimes != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.EatItemETimes, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -624,22 +624,22 @@ namespace game.service.data {
 			if (instance.GetType() != typeof(StructGodBeastAttribute)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructGodBeastAttribute), instance.GetType());
 			if(instance.Type != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Type, dest);
 			}
 			if(instance.HaveTwoValue != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.HaveTwoValue, dest);
 			}
 			if(instance.MinValue != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MinValue, dest);
 			}
 			if(instance.MaxValue != default(int))
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MaxValue, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

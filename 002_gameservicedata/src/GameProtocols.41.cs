@@ -9,7 +9,7 @@ namespace game.service.data {
     /// is merged into. With null, the object is created lazily when the first field arrives, or at
     /// the end if none does.
     /// </summary>
-    private static global::StructGuildRequests Read(global::StructGuildRequests instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructGuildRequests Read(global::game.service.data.StructGuildRequests instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       // ReadFieldHeader returns 0 at the end of the current message or sub-item, and that ends the
@@ -20,7 +20,7 @@ namespace game.service.data {
           case 10:
             if (instance == null)
             {
-              global::StructGuildRequests newinstance = new global::StructGuildRequests();
+              global::game.service.data.StructGuildRequests newinstance = new global::game.service.data.StructGuildRequests();
               // NoteObject registers the new object with the reader before any of its fields are
               // read. That keeps reference tracking aligned with the order in which objects appear
               // in the stream.
@@ -28,10 +28,10 @@ namespace game.service.data {
               instance = newinstance;
             }
             // RequestInfo entries arrive as field 10 and are added in stream order.
-            List<global::StructGuildRequestInfo> _RequestInfo = instance.RequestInfo;
+            List<global::game.service.data.StructGuildRequestInfo> _RequestInfo = instance.RequestInfo;
             if (_RequestInfo == null)
             {
-              _RequestInfo = new List<global::StructGuildRequestInfo>();
+              _RequestInfo = new List<global::game.service.data.StructGuildRequestInfo>();
             }
             // This re-reads the number of the header just consumed. TryReadFieldHeader then keeps
             // taking entries only while the next header carries that same number. Any other number
@@ -41,7 +41,7 @@ namespace game.service.data {
             // StructGuildRequestInfo instead of merging into an earlier one. StartSubItem and
             // EndSubItem limit the reader to that element's length prefix, so a short element
             // cannot read into the next field.
-            do { List<global::StructGuildRequestInfo> listRequestInfo = _RequestInfo; ProtoBuf.SubItemToken subItemTokenRequestInfo = ProtoReader.StartSubItem(source); global::StructGuildRequestInfo elemRequestInfo = Read((global::StructGuildRequestInfo)null, source); ProtoReader.EndSubItem(subItemTokenRequestInfo, source); listRequestInfo.Add(elemRequestInfo); }
+            do { List<global::game.service.data.StructGuildRequestInfo> listRequestInfo = _RequestInfo; ProtoBuf.SubItemToken subItemTokenRequestInfo = ProtoReader.StartSubItem(source); global::game.service.data.StructGuildRequestInfo elemRequestInfo = Read((global::game.service.data.StructGuildRequestInfo)null, source); ProtoReader.EndSubItem(subItemTokenRequestInfo, source); listRequestInfo.Add(elemRequestInfo); }
             while (source.TryReadFieldHeader(fieldNumber));
             continue;
           // Unknown field numbers are kept as extension data instead of being dropped. Write can
@@ -49,7 +49,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructGuildRequests newinstance = new global::StructGuildRequests();
+              global::game.service.data.StructGuildRequests newinstance = new global::game.service.data.StructGuildRequests();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -60,7 +60,7 @@ namespace game.service.data {
       // registered object rather than null.
       if (instance == null)
       {
-        global::StructGuildRequests newinstance = new global::StructGuildRequests();
+        global::game.service.data.StructGuildRequests newinstance = new global::game.service.data.StructGuildRequests();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
@@ -71,13 +71,13 @@ namespace game.service.data {
     /// Fields are written in ascending field number. Field numbers must match the Read side
     /// exactly; renumbering breaks every peer still using the old numbers.
     /// </summary>
-    private static void Write(global::StructLootInfo instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructLootInfo instance, global::ProtoBuf.ProtoWriter dest)
     {
       // Only the exact type is accepted. A subclass may carry members this writer does not know,
       // so it is rejected here instead of being written with fields missing.
-      if (!(instance.GetType() == typeof(global::StructLootInfo)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructLootInfo)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructLootInfo), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructLootInfo), instance.GetType());
       }
       int _ItemId = instance.ItemId;
       // Zero is never written. A reader then leaves the property as it was, so merging into an
@@ -86,7 +86,7 @@ namespace game.service.data {
       {
         // A header is (field << 3) | wire type. Field 1 as Varint gives the single byte 0x08, and
         // field 6 gives 0x30.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // WriteInt32 uses plain varint encoding. For example, 300 becomes the two bytes 0xAC 0x02.
         // A negative value is sign-extended and always takes 10 bytes.
         ProtoWriter.WriteInt32(_ItemId, dest);
@@ -94,31 +94,31 @@ namespace game.service.data {
       int _ItemCount = instance.ItemCount;
       if (_ItemCount != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_ItemCount, dest);
       }
       int _Coin = instance.Coin;
       if (_Coin != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Coin, dest);
       }
       int _ItemQuality = instance.ItemQuality;
       if (_ItemQuality != default(int))
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_ItemQuality, dest);
       }
       int _LootType = instance.LootType;
       if (_LootType != default(int))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_LootType, dest);
       }
       int _PetTempletId = instance.PetTempletId;
       if (_PetTempletId != default(int))
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_PetTempletId, dest);
       }
       // Fields kept by Read's default branch go out after the known ones, so they survive a
@@ -130,7 +130,7 @@ namespace game.service.data {
     /// The instance is created on the first field seen. Fields missing from the stream keep their
     /// current or constructor value.
     /// </summary>
-    private static global::StructLootInfo Read(global::StructLootInfo instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructLootInfo Read(global::game.service.data.StructLootInfo instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -139,7 +139,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -149,7 +149,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -159,7 +159,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -169,7 +169,7 @@ namespace game.service.data {
           case 4:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -179,7 +179,7 @@ namespace game.service.data {
           case 5:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -189,7 +189,7 @@ namespace game.service.data {
           case 6:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -201,7 +201,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructLootInfo newinstance = new global::StructLootInfo();
+              global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -212,35 +212,35 @@ namespace game.service.data {
       // as a new object.
       if (instance == null)
       {
-        global::StructLootInfo newinstance = new global::StructLootInfo();
+        global::game.service.data.StructLootInfo newinstance = new global::game.service.data.StructLootInfo();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructLotteryRewardItem instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructLotteryRewardItem instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructLotteryRewardItem)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructLotteryRewardItem)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructLotteryRewardItem), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructLotteryRewardItem), instance.GetType());
       }
       int _Id = instance.Id;
       if (_Id != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Id, dest);
       }
       int _ItemId = instance.ItemId;
       if (_ItemId != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_ItemId, dest);
       }
       int _Counts = instance.Counts;
       if (_Counts != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Counts, dest);
       }
       string _StartTime = instance.StartTime;
@@ -260,13 +260,13 @@ namespace game.service.data {
       int _Notice = instance.Notice;
       if (_Notice != default(int))
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Notice, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructLotteryRewardItem Read(global::StructLotteryRewardItem instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructLotteryRewardItem Read(global::game.service.data.StructLotteryRewardItem instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -275,7 +275,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -285,7 +285,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -295,7 +295,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -305,7 +305,7 @@ namespace game.service.data {
           case 4:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -320,7 +320,7 @@ namespace game.service.data {
           case 5:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -333,7 +333,7 @@ namespace game.service.data {
           case 6:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -343,7 +343,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+              global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -352,23 +352,23 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructLotteryRewardItem newinstance = new global::StructLotteryRewardItem();
+        global::game.service.data.StructLotteryRewardItem newinstance = new global::game.service.data.StructLotteryRewardItem();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMail instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMail instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructMail)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMail)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMail), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMail), instance.GetType());
       }
       int _Id = instance.Id;
       if (_Id != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Id, dest);
       }
       string _Title = instance.Title;
@@ -396,10 +396,10 @@ namespace game.service.data {
       // existing mail never has an existing non-zero value reset to 0 by this field.
       if (_IsRead != default(int))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_IsRead, dest);
       }
-      global::StructMailContain _MailContain = instance.MailContain;
+      global::game.service.data.StructMailContain _MailContain = instance.MailContain;
       // With a null MailContain nothing is written, and the reader keeps whatever MailContain it
       // already had.
       if (_MailContain != null)
@@ -421,7 +421,7 @@ namespace game.service.data {
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructMail Read(global::StructMail instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructMail Read(global::game.service.data.StructMail instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -430,7 +430,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -440,7 +440,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -453,7 +453,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -466,7 +466,7 @@ namespace game.service.data {
           case 4:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -479,7 +479,7 @@ namespace game.service.data {
           case 5:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -489,16 +489,16 @@ namespace game.service.data {
           case 6:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
             // The existing MailContain is passed in, so a second field 6 in the same stream merges
             // into the first one instead of replacing it. When it is null, the nested Read creates
             // a new object.
-            global::StructMailContain _MailContain = instance.MailContain;
+            global::game.service.data.StructMailContain _MailContain = instance.MailContain;
             ProtoBuf.SubItemToken token_MailContain = ProtoReader.StartSubItem(source);
-            global::StructMailContain __MailContain = Read(_MailContain, source);
+            global::game.service.data.StructMailContain __MailContain = Read(_MailContain, source);
             ProtoReader.EndSubItem(token_MailContain, source);
             // The nested Read only returns null if it was given null and read nothing, which it
             // never does. This check therefore only guards the assignment.
@@ -510,7 +510,7 @@ namespace game.service.data {
           case 7:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -523,7 +523,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructMail newinstance = new global::StructMail();
+              global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -532,46 +532,46 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructMail newinstance = new global::StructMail();
+        global::game.service.data.StructMail newinstance = new global::game.service.data.StructMail();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMailContain instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMailContain instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructMailContain)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMailContain)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMailContain), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMailContain), instance.GetType());
       }
       // Coin, Gold, AthleticPoint and GuildContribute at 0 are skipped. A mail with no attachments
       // and no items therefore encodes as an empty sub-message of length 0.
       int _Coin = instance.Coin;
       if (_Coin != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Coin, dest);
       }
       int _Gold = instance.Gold;
       if (_Gold != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Gold, dest);
       }
       int _AthleticPoint = instance.AthleticPoint;
       if (_AthleticPoint != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_AthleticPoint, dest);
       }
-      List<global::StructMailItem> _MailItems = instance.MailItems;
+      List<global::game.service.data.StructMailItem> _MailItems = instance.MailItems;
       // A null list and an empty list both produce no bytes. Each element is written as its own
       // field-4 entry, not as one packed block, which matches the one-entry-per-header loop on the
       // Read side.
       if (_MailItems != null)
       {
-        foreach (global::StructMailItem _MailItem in _MailItems)
+        foreach (global::game.service.data.StructMailItem _MailItem in _MailItems)
         {
           // The header is (4 << 3) | 2 = 0x22 before every element.
           ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
@@ -585,13 +585,13 @@ namespace game.service.data {
       int _GuildContribute = instance.GuildContribute;
       if (_GuildContribute != default(int))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_GuildContribute, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructMailContain Read(global::StructMailContain instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructMailContain Read(global::game.service.data.StructMailContain instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -600,7 +600,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -610,7 +610,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -620,7 +620,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -630,28 +630,28 @@ namespace game.service.data {
           case 4:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
             // The list is taken from the instance, or created when the instance has none, before
             // the first element is added.
-            List<global::StructMailItem> _MailItems = instance.MailItems;
+            List<global::game.service.data.StructMailItem> _MailItems = instance.MailItems;
             if (_MailItems == null)
             {
-              _MailItems = new List<global::StructMailItem>();
+              _MailItems = new List<global::game.service.data.StructMailItem>();
             }
             fieldNumber = source.FieldNumber;
             // This is the same repeated-field loop as for guild requests. Consecutive field-4
             // entries are taken here, each as a new StructMailItem. Later field-4 entries that
             // come after other fields re-enter through this case.
-            do { List<global::StructMailItem> listMailItems = _MailItems; ProtoBuf.SubItemToken subItemTokenMailItems = ProtoReader.StartSubItem(source); global::StructMailItem elemMailItems = Read((global::StructMailItem)null, source); ProtoReader.EndSubItem(subItemTokenMailItems, source); listMailItems.Add(elemMailItems); }
+            do { List<global::game.service.data.StructMailItem> listMailItems = _MailItems; ProtoBuf.SubItemToken subItemTokenMailItems = ProtoReader.StartSubItem(source); global::game.service.data.StructMailItem elemMailItems = Read((global::game.service.data.StructMailItem)null, source); ProtoReader.EndSubItem(subItemTokenMailItems, source); listMailItems.Add(elemMailItems); }
             while (source.TryReadFieldHeader(fieldNumber));
             continue;
           case 5:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -661,7 +661,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructMailContain newinstance = new global::StructMailContain();
+              global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -670,43 +670,43 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructMailContain newinstance = new global::StructMailContain();
+        global::game.service.data.StructMailContain newinstance = new global::game.service.data.StructMailContain();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMailItem instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMailItem instance, global::ProtoBuf.ProtoWriter dest)
     {
       // The exact-type rule is the same as for the other Write methods.
-      if (!(instance.GetType() == typeof(global::StructMailItem)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMailItem)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMailItem), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMailItem), instance.GetType());
       }
       int _ItemTempletId = instance.ItemTempletId;
       if (_ItemTempletId != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_ItemTempletId, dest);
       }
       int _Counts = instance.Counts;
       if (_Counts != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Counts, dest);
       }
       // Quailty is spelled as the property is, and field number 3 is what ties it to the peer.
       int _Quailty = instance.Quailty;
       if (_Quailty != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Quailty, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructMailItem Read(global::StructMailItem instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructMailItem Read(global::game.service.data.StructMailItem instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -715,7 +715,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructMailItem newinstance = new global::StructMailItem();
+              global::game.service.data.StructMailItem newinstance = new global::game.service.data.StructMailItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -725,7 +725,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructMailItem newinstance = new global::StructMailItem();
+              global::game.service.data.StructMailItem newinstance = new global::game.service.data.StructMailItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -735,7 +735,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructMailItem newinstance = new global::StructMailItem();
+              global::game.service.data.StructMailItem newinstance = new global::game.service.data.StructMailItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -745,7 +745,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructMailItem newinstance = new global::StructMailItem();
+              global::game.service.data.StructMailItem newinstance = new global::game.service.data.StructMailItem();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -754,23 +754,23 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructMailItem newinstance = new global::StructMailItem();
+        global::game.service.data.StructMailItem newinstance = new global::game.service.data.StructMailItem();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMatrix instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMatrix instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructMatrix)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMatrix)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMatrix), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMatrix), instance.GetType());
       }
       int _RoleId = instance.RoleId;
       if (_RoleId != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_RoleId, dest);
       }
       // A MatrixPosition of 0 is never written. A receiver therefore cannot tell an explicit 0
@@ -778,7 +778,7 @@ namespace game.service.data {
       int _MatrixPosition = instance.MatrixPosition;
       if (_MatrixPosition != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MatrixPosition, dest);
       }
       // FightIndex follows the same zero-skipping rule. Any slot meant to be 0 relies on the
@@ -786,13 +786,13 @@ namespace game.service.data {
       int _FightIndex = instance.FightIndex;
       if (_FightIndex != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_FightIndex, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructMatrix Read(global::StructMatrix instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructMatrix Read(global::game.service.data.StructMatrix instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -801,7 +801,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructMatrix newinstance = new global::StructMatrix();
+              global::game.service.data.StructMatrix newinstance = new global::game.service.data.StructMatrix();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -811,7 +811,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructMatrix newinstance = new global::StructMatrix();
+              global::game.service.data.StructMatrix newinstance = new global::game.service.data.StructMatrix();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -821,7 +821,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructMatrix newinstance = new global::StructMatrix();
+              global::game.service.data.StructMatrix newinstance = new global::game.service.data.StructMatrix();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -831,7 +831,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructMatrix newinstance = new global::StructMatrix();
+              global::game.service.data.StructMatrix newinstance = new global::game.service.data.StructMatrix();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -840,23 +840,23 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructMatrix newinstance = new global::StructMatrix();
+        global::game.service.data.StructMatrix newinstance = new global::game.service.data.StructMatrix();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMining instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMining instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructMining)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMining)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMining), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMining), instance.GetType());
       }
       int _MineId = instance.MineId;
       if (_MineId != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MineId, dest);
       }
       // MineTime is sent as a varint int32. A negative value would cost 10 bytes, while
@@ -864,32 +864,32 @@ namespace game.service.data {
       int _MineTime = instance.MineTime;
       if (_MineTime != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MineTime, dest);
       }
       int _MinerCounts = instance.MinerCounts;
       if (_MinerCounts != default(int))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MinerCounts, dest);
       }
       int _MineHarvest = instance.MineHarvest;
       if (_MineHarvest != default(int))
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MineHarvest, dest);
       }
       // MineTimeType is field 5. Like the other counters it is absent from the stream when 0.
       int _MineTimeType = instance.MineTimeType;
       if (_MineTimeType != default(int))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_MineTimeType, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
 
-    private static global::StructMining Read(global::StructMining instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.StructMining Read(global::game.service.data.StructMining instance, global::ProtoBuf.ProtoReader source)
     {
       int fieldNumber;
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -898,7 +898,7 @@ namespace game.service.data {
           case 1:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -908,7 +908,7 @@ namespace game.service.data {
           case 2:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -918,7 +918,7 @@ namespace game.service.data {
           case 3:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -928,7 +928,7 @@ namespace game.service.data {
           case 4:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -938,7 +938,7 @@ namespace game.service.data {
           case 5:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -948,7 +948,7 @@ namespace game.service.data {
           default:
             if (instance == null)
             {
-              global::StructMining newinstance = new global::StructMining();
+              global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
               ProtoReader.NoteObject(newinstance, source);
               instance = newinstance;
             }
@@ -957,32 +957,32 @@ namespace game.service.data {
         }
       if (instance == null)
       {
-        global::StructMining newinstance = new global::StructMining();
+        global::game.service.data.StructMining newinstance = new global::game.service.data.StructMining();
         ProtoReader.NoteObject(newinstance, source);
         instance = newinstance;
       }
       return instance;
     }
 
-    private static void Write(global::StructMoZunActivityInfo instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.StructMoZunActivityInfo instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (!(instance.GetType() == typeof(global::StructMoZunActivityInfo)))
+      if (!(instance.GetType() == typeof(global::game.service.data.StructMoZunActivityInfo)))
       {
-        ThrowUnexpectedSubtype(typeof(global::StructMoZunActivityInfo), instance.GetType());
+        ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMoZunActivityInfo), instance.GetType());
       }
       // Periods and OpenFlg are the only known fields; anything else reaches the peer only through
       // the extension data appended below.
       int _Periods = instance.Periods;
       if (_Periods != default(int))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_Periods, dest);
       }
       // An OpenFlg of 0 is not sent, so the receiver's existing or constructor value stands.
       int _OpenFlg = instance.OpenFlg;
       if (_OpenFlg != default(int))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_OpenFlg, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);

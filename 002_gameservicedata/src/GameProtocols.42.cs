@@ -10,7 +10,7 @@ namespace game.service.data {
         /// is empty, a fresh instance with every int at zero is still returned, so the result is
         /// never null.
         /// </summary>
-        private static global::StructMoZunActivityInfo Read(global::StructMoZunActivityInfo instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructMoZunActivityInfo Read(global::game.service.data.StructMoZunActivityInfo instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             // ReadFieldHeader returns zero or less at the end of the current message, which ends
@@ -21,12 +21,12 @@ namespace game.service.data {
                         // NoteObject registers the new instance with the reader right after
                         // creation and before any value is read. Reference-tracked data that
                         // points back to this object can then resolve to it.
-                        if(instance == null) { instance = new global::StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.Periods = source.ReadInt32();
                         break;
                     }
                 case 2: {
-                        if(instance == null) { instance = new global::StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.OpenFlg = source.ReadInt32();
                         break;
                     }
@@ -35,7 +35,7 @@ namespace game.service.data {
                 // trip.
                 default: {
                         if(instance == null)
-                        { instance = new global::StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructMoZunActivityInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
@@ -44,7 +44,7 @@ namespace game.service.data {
             // protobuf and means every field is at its default.
             if(instance == null)
             {
-                instance = new global::StructMoZunActivityInfo();
+                instance = new global::game.service.data.StructMoZunActivityInfo();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -55,15 +55,15 @@ namespace game.service.data {
         /// sub-message. A null list writes nothing, and so does an empty one. A reader cannot tell
         /// these two cases apart.
         /// </summary>
-        private static void Write(global::StructMoZunEneyms instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructMoZunEneyms instance, global::ProtoBuf.ProtoWriter dest)
         {
             // Only the exact type is accepted. A subclass instance throws, because its extra
             // members would be silently lost by this hand-written layout.
-            if((object)instance.GetType() != typeof(global::StructMoZunEneyms)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructMoZunEneyms), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructMoZunEneyms)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMoZunEneyms), instance.GetType());
             {
-                global::System.Collections.Generic.List<global::StructMoZunEneyms.StructEnemy> tmp = instance.Enemys;
+                global::System.Collections.Generic.List<global::game.service.data.StructMoZunEneyms.StructEnemy> tmp = instance.Enemys;
                 if(tmp != null) {
-                    global::System.Collections.Generic.List<global::StructMoZunEneyms.StructEnemy>.Enumerator en = tmp.GetEnumerator();
+                    global::System.Collections.Generic.List<global::game.service.data.StructMoZunEneyms.StructEnemy>.Enumerator en = tmp.GetEnumerator();
         // The enumerator is a struct and is disposed in finally. Changing the list while writing
         // makes MoveNext throw, and the writer is then left partway through a sub-item.
         try { while(en.MoveNext()) {
@@ -84,16 +84,16 @@ namespace game.service.data {
         /// Reads repeated field 1 into StructEnemy items. Each entry is its own length-delimited
         /// sub-message.
         /// </summary>
-        private static global::StructMoZunEneyms Read(global::StructMoZunEneyms instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructMoZunEneyms Read(global::game.service.data.StructMoZunEneyms instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructMoZunEneyms(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunEneyms(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
-                            global::System.Collections.Generic.List<global::StructMoZunEneyms.StructEnemy> list = instance.Enemys;
+                            global::System.Collections.Generic.List<global::game.service.data.StructMoZunEneyms.StructEnemy> list = instance.Enemys;
                             if(list == null)
-                            { list = new global::System.Collections.Generic.List<global::StructMoZunEneyms.StructEnemy>(); }
+                            { list = new global::System.Collections.Generic.List<global::game.service.data.StructMoZunEneyms.StructEnemy>(); }
                             // Keeps the current field number so that consecutive entries of the
                             // same field are consumed in one pass. Entries of field 1 separated by
                             // other fields are still handled, because the outer switch reaches
@@ -103,7 +103,7 @@ namespace game.service.data {
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Passing null lets the nested Read create the item. An empty
                                 // sub-message still yields a non-null StructEnemy with zeros.
-                                global::StructMoZunEneyms.StructEnemy item = Read((global::StructMoZunEneyms.StructEnemy)null, source);
+                                global::game.service.data.StructMoZunEneyms.StructEnemy item = Read((global::game.service.data.StructMoZunEneyms.StructEnemy)null, source);
                                 // EndSubItem checks that the nested read stopped exactly at the
                                 // length prefix boundary. A truncated or overlong item makes it
                                 // throw.
@@ -115,14 +115,14 @@ namespace game.service.data {
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructMoZunEneyms(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructMoZunEneyms(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
             }
             if(instance == null)
             {
-                instance = new global::StructMoZunEneyms();
+                instance = new global::game.service.data.StructMoZunEneyms();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -133,9 +133,9 @@ namespace game.service.data {
         /// On read, a missing field leaves the property at zero, so zero and absent are the same
         /// value.
         /// </summary>
-        private static void Write(global::StructMoZunEneyms.StructEnemy instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructMoZunEneyms.StructEnemy instance, global::ProtoBuf.ProtoWriter dest)
         {
-            if((object)instance.GetType() != typeof(global::StructMoZunEneyms.StructEnemy)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructMoZunEneyms.StructEnemy), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructMoZunEneyms.StructEnemy)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMoZunEneyms.StructEnemy), instance.GetType());
             {
                 int tmp = instance.MoZunStars;
                 if(tmp != default(int))
@@ -161,30 +161,30 @@ namespace game.service.data {
         /// Reads MoZunStars from field 1 and EnemyId from field 2. Field order on the wire does not
         /// matter.
         /// </summary>
-        private static global::StructMoZunEneyms.StructEnemy Read(global::StructMoZunEneyms.StructEnemy instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructMoZunEneyms.StructEnemy Read(global::game.service.data.StructMoZunEneyms.StructEnemy instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.MoZunStars = source.ReadInt32();
                         break;
                     }
                 case 2: {
-                        if(instance == null) { instance = new global::StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.EnemyId = source.ReadInt32();
                         break;
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructMoZunEneyms.StructEnemy(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
             }
             if(instance == null)
             {
-                instance = new global::StructMoZunEneyms.StructEnemy();
+                instance = new global::game.service.data.StructMoZunEneyms.StructEnemy();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -195,9 +195,9 @@ namespace game.service.data {
         /// 10. Field numbers here must match the case labels in the matching Read, or values land
         /// in the wrong property.
         /// </summary>
-        private static void Write(global::StructMoZunInfo instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructMoZunInfo instance, global::ProtoBuf.ProtoWriter dest)
         {
-            if((object)instance.GetType() != typeof(global::StructMoZunInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructMoZunInfo), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructMoZunInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMoZunInfo), instance.GetType());
             {
                 int tmp = instance.ReEnergy;
                 // Zero is skipped. A ReEnergy of 0 produces no bytes, and a reader sees the same
@@ -291,57 +291,57 @@ namespace game.service.data {
         /// Reads StructMoZunInfo. Repeated field 10 is accepted in both packed and unpacked form,
         /// even though Write only ever emits the unpacked form.
         /// </summary>
-        private static global::StructMoZunInfo Read(global::StructMoZunInfo instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructMoZunInfo Read(global::game.service.data.StructMoZunInfo instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.ReEnergy = source.ReadInt32();
                         break;
                     }
                 case 2: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.ReEnergyRecoveryTime = source.ReadInt32();
                         break;
                     }
                 case 3: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.Bossgrouptableid = source.ReadInt32();
                         break;
                     }
                 case 4: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.ReHp = source.ReadInt32();
                         break;
                     }
                 case 5: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.Score = source.ReadInt32();
                         break;
                     }
                 case 6: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.BossNextReFreshTime = source.ReadInt32();
                         break;
                     }
                 case 7: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.OneKeyFiveStarsTimes = source.ReadInt32();
                         break;
                     }
                 case 8: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.EnergyBuyTimes = source.ReadInt32();
                         break;
                     }
                 case 9: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.MoZunPeriods = source.ReadInt32();
                         break;
                     }
                 case 10: {
-                        if(instance == null) { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
                             global::System.Collections.Generic.List<int> list = instance.ScoreRewardGetList;
                             if(list == null)
@@ -375,14 +375,14 @@ namespace game.service.data {
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructMoZunInfo(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
             }
             if(instance == null)
             {
-                instance = new global::StructMoZunInfo();
+                instance = new global::game.service.data.StructMoZunInfo();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -392,9 +392,9 @@ namespace game.service.data {
         /// Writes ScoreRewardGetList as unpacked repeated field 1. A null list and an empty list
         /// both produce no bytes, apart from any extension data.
         /// </summary>
-        private static void Write(global::StructMoZunScoreRewardRecorde instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructMoZunScoreRewardRecorde instance, global::ProtoBuf.ProtoWriter dest)
         {
-            if((object)instance.GetType() != typeof(global::StructMoZunScoreRewardRecorde)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructMoZunScoreRewardRecorde), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructMoZunScoreRewardRecorde)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructMoZunScoreRewardRecorde), instance.GetType());
             {
                 global::System.Collections.Generic.List<int> tmp = instance.ScoreRewardGetList;
                 if(tmp != null) {
@@ -412,12 +412,12 @@ namespace game.service.data {
         /// Same packed-or-unpacked handling as field 10 of StructMoZunInfo, but here the list is on
         /// field 1. Duplicate values are kept as they appear, with no de-duplication.
         /// </summary>
-        private static global::StructMoZunScoreRewardRecorde Read(global::StructMoZunScoreRewardRecorde instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructMoZunScoreRewardRecorde Read(global::game.service.data.StructMoZunScoreRewardRecorde instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructMoZunScoreRewardRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructMoZunScoreRewardRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
                             global::System.Collections.Generic.List<int> list = instance.ScoreRewardGetList;
                             if(list == null)
@@ -442,14 +442,14 @@ namespace game.service.data {
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructMoZunScoreRewardRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructMoZunScoreRewardRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
             }
             if(instance == null)
             {
-                instance = new global::StructMoZunScoreRewardRecorde();
+                instance = new global::game.service.data.StructMoZunScoreRewardRecorde();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -458,9 +458,9 @@ namespace game.service.data {
         /// <summary>
         /// Writes PayMoney, PayType and PayTime as fields 1 to 3, each omitted when zero.
         /// </summary>
-        private static void Write(global::StructPayOnceTime instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructPayOnceTime instance, global::ProtoBuf.ProtoWriter dest)
         {
-            if((object)instance.GetType() != typeof(global::StructPayOnceTime)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructPayOnceTime), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructPayOnceTime)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructPayOnceTime), instance.GetType());
             {
                 int tmp = instance.PayMoney;
                 if(tmp != default(int))
@@ -492,35 +492,35 @@ namespace game.service.data {
         /// Reads one StructPayOnceTime. It is also called as a nested item from StructPayRecorde
         /// with a null instance, so it always creates its own object.
         /// </summary>
-        private static global::StructPayOnceTime Read(global::StructPayOnceTime instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructPayOnceTime Read(global::game.service.data.StructPayOnceTime instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMoney = source.ReadInt32();
                         break;
                     }
                 case 2: {
-                        if(instance == null) { instance = new global::StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayType = source.ReadInt32();
                         break;
                     }
                 case 3: {
-                        if(instance == null) { instance = new global::StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayTime = source.ReadInt32();
                         break;
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructPayOnceTime(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
             }
             if(instance == null)
             {
-                instance = new global::StructPayOnceTime();
+                instance = new global::game.service.data.StructPayOnceTime();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
@@ -531,9 +531,9 @@ namespace game.service.data {
         /// ten ints (3 to 12), then the list in field 13. Readers accept any order, so this
         /// ordering only affects byte layout.
         /// </summary>
-        private static void Write(global::StructPayRecorde instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(global::game.service.data.StructPayRecorde instance, global::ProtoBuf.ProtoWriter dest)
         {
-            if((object)instance.GetType() != typeof(global::StructPayRecorde)) TypeModel.ThrowUnexpectedSubtype(typeof(global::StructPayRecorde), instance.GetType());
+            if((object)instance.GetType() != typeof(global::game.service.data.StructPayRecorde)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructPayRecorde), instance.GetType());
             {
                 global::System.Collections.Generic.List<int> tmp = instance.PayTypeIdRecordes;
                 if(tmp != null) {
@@ -545,9 +545,9 @@ namespace game.service.data {
 }
             }
             {
-                global::System.Collections.Generic.List<global::StructPayOnceTime> tmp = instance.PayRecordes;
+                global::System.Collections.Generic.List<global::game.service.data.StructPayOnceTime> tmp = instance.PayRecordes;
                 if(tmp != null) {
-                    global::System.Collections.Generic.List<global::StructPayOnceTime>.Enumerator en = tmp.GetEnumerator();
+                    global::System.Collections.Generic.List<global::game.service.data.StructPayOnceTime>.Enumerator en = tmp.GetEnumerator();
         try { while(en.MoveNext()) {
         // Each StructPayOnceTime is a length-delimited sub-message. A payment with all three
         // values at zero still writes a header and a zero length, 0x12 0x00, so the entry count is
@@ -660,12 +660,12 @@ namespace game.service.data {
         /// Reads StructPayRecorde. Fields 1 and 13 accept both packed and unpacked int lists. Field
         /// 2 is always a sequence of length-delimited sub-messages.
         /// </summary>
-        private static global::StructPayRecorde Read(global::StructPayRecorde instance, global::ProtoBuf.ProtoReader source)
+        private static global::game.service.data.StructPayRecorde Read(global::game.service.data.StructPayRecorde instance, global::ProtoBuf.ProtoReader source)
         {
             int fieldNumber;
             while((fieldNumber = source.ReadFieldHeader()) > 0) switch(fieldNumber) {
                 case 1: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
                             global::System.Collections.Generic.List<int> list = instance.PayTypeIdRecordes;
                             if(list == null)
@@ -689,11 +689,11 @@ namespace game.service.data {
                         break;
                     }
                 case 2: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
-                            global::System.Collections.Generic.List<global::StructPayOnceTime> list = instance.PayRecordes;
+                            global::System.Collections.Generic.List<global::game.service.data.StructPayOnceTime> list = instance.PayRecordes;
                             if(list == null)
-                            { list = new global::System.Collections.Generic.List<global::StructPayOnceTime>(); }
+                            { list = new global::System.Collections.Generic.List<global::game.service.data.StructPayOnceTime>(); }
                             // Consecutive field-2 entries are read in one loop, and each entry
                             // goes through its own sub-item token. A malformed length in one entry
                             // throws, and that stops the whole read.
@@ -702,7 +702,7 @@ namespace game.service.data {
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Nested payments are created fresh on every read and are never
                                 // merged into an existing item.
-                                global::StructPayOnceTime item = Read((global::StructPayOnceTime)null, source);
+                                global::game.service.data.StructPayOnceTime item = Read((global::game.service.data.StructPayOnceTime)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 list.Add(item);
                             } while(source.TryReadFieldHeader(lastFieldNumber));
@@ -710,57 +710,57 @@ namespace game.service.data {
                         break;
                     }
                 case 3: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMoneyTotal = source.ReadInt32();
                         break;
                     }
                 case 4: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMoneyLastTime = source.ReadInt32();
                         break;
                     }
                 case 5: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMoneyTimes = source.ReadInt32();
                         break;
                     }
                 case 6: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PaySuccessionDay = source.ReadInt32();
                         break;
                     }
                 case 7: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMonthCardDays = source.ReadInt32();
                         break;
                     }
                 case 8: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMonthCardGetFlg = source.ReadInt32();
                         break;
                     }
                 case 9: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayMonthCardGetGold = source.ReadInt32();
                         break;
                     }
                 case 10: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayLifeCardFlg = source.ReadInt32();
                         break;
                     }
                 case 11: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayLifeCatdGetFlg = source.ReadInt32();
                         break;
                     }
                 case 12: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         instance.PayLifeCatdGetGold = source.ReadInt32();
                         break;
                     }
                 case 13: {
-                        if(instance == null) { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        if(instance == null) { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         {
                             global::System.Collections.Generic.List<int> list = instance.PayTypeCDKRecordes;
                             if(list == null)
@@ -787,7 +787,7 @@ namespace game.service.data {
                     }
                 default: {
                         if(instance == null)
-                        { instance = new global::StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
+                        { instance = new global::game.service.data.StructPayRecorde(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
                         source.AppendExtensionData(instance);
                         break;
                     }
@@ -796,7 +796,7 @@ namespace game.service.data {
             // its lists are whatever the constructor leaves.
             if(instance == null)
             {
-                instance = new global::StructPayRecorde();
+                instance = new global::game.service.data.StructPayRecorde();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using GameProtocolsData;
 namespace game.service.data {
   public sealed partial class GameProtocols : global::ProtoBuf.Meta.TypeModel {
     private static StructRinkingInfo Read(StructRinkingInfo obj, ProtoReader reader) {
@@ -62,19 +61,19 @@ namespace game.service.data {
       // Proto3-style default omission: a zero value writes no field at all. After a round trip,
       // zero and "absent" cannot be told apart; both read back as 0.
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // WriteInt32 encodes negatives as a 10-byte varint, not zigzag. For example, -1 takes 10
         // bytes, while 1 takes 1 byte.
         ProtoWriter.WriteInt32(val, writer);
       }
       int val2 = obj.RobReEnergyRecoveryTime;
       if (val2 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val2, writer);
       }
       int val3 = obj.RobEnergyBuyTimes;
       if (val3 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val3, writer);
       }
       // A null list writes nothing, and so does an empty list. Both read back the same way: the
@@ -150,12 +149,12 @@ namespace game.service.data {
       if (obj.GetType() != typeof(StructRobMoZunInfo.StructEnemy)) TypeModel.ThrowUnexpectedSubtype(typeof(StructRobMoZunInfo.StructEnemy), obj.GetType());
       int val = obj.MoZunStars;
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
       }
       int val2 = obj.MoZunEnemyIndex;
       if (val2 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val2, writer);
       }
       StructRoleSimpleInfo Enemy = obj.Enemy;
@@ -296,13 +295,13 @@ namespace game.service.data {
           // The writer always emits the unpacked form, one header per element, so a reader that
           // only knows unpacked ints can still read it. Zero elements are written as well, because
           // no default check applies inside the loop.
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
           ProtoWriter.WriteInt32(en.Current, writer);
         }
       }
       int val = obj.HelpOutLevel;
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
@@ -332,7 +331,7 @@ namespace game.service.data {
             SubItemToken token1_22 = ProtoReader.StartSubItem(reader);
             // An empty packed block adds nothing, but obj.HelpOuts still gets a list if it was
             // null before.
-            while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+            while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
               list.Add(reader.ReadInt32());
             }
             ProtoReader.EndSubItem(token1_22, reader);
@@ -404,32 +403,32 @@ namespace game.service.data {
       if (obj.GetType() != typeof(StructRoleSimpleInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(StructRoleSimpleInfo), obj.GetType());
       int val = obj.Id;
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
       }
       int val2 = obj.Profession;
       if (val2 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val2, writer);
       }
       int val3 = obj.Sex;
       if (val3 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val3, writer);
       }
       int val4 = obj.Figure;
       if (val4 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val4, writer);
       }
       int val5 = obj.Level;
       if (val5 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val5, writer);
       }
       int val6 = obj.FightPower;
       if (val6 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val6, writer);
       }
       string val23 = obj.RoleName;
@@ -493,7 +492,7 @@ namespace game.service.data {
       if (obj.GetType() != typeof(StructRoundInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(StructRoundInfo), obj.GetType());
       int val = obj.RoundNumber;
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
       }
       List<StructFightInfo> FightSetupGroup = obj.FightSetupGroup;
@@ -551,12 +550,12 @@ namespace game.service.data {
       if (obj.GetType() != typeof(StructSellItem)) TypeModel.ThrowUnexpectedSubtype(typeof(StructSellItem), obj.GetType());
       int val = obj.ItemId;
       if (val != (default(int))) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
       }
       int val2 = obj.ItemCount;
       if (val2 != (default(int))) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val2, writer);
       }
       // Any unknown fields held from an earlier Read are emitted here, so they pass through

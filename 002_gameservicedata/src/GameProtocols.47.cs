@@ -65,11 +65,11 @@ namespace game.service.data {
             // Header byte here is (1 << 3) | 0 = 0x08. The varint grows with magnitude: 300 takes
             // two bytes (0xAC 0x02), while any negative value, even -1, takes ten because int32 is
             // sign-extended to 64 bits.
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.TeamFightTimes;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
             // Kept unknown fields are written after the known ones.
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, source);
@@ -114,19 +114,19 @@ namespace game.service.data {
             if(((object)obj).GetType() != typeof(global::game.service.data.StructTiggerBuff)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructTiggerBuff), ((object)obj).GetType());
            {
             int num = obj.BUFFId;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.EffectType;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.EffectSubType;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.EffectValue;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, source);
         }
@@ -175,11 +175,11 @@ namespace game.service.data {
             if(((object)obj).GetType() != typeof(global::game.service.data.StructUserRequestGuild)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructUserRequestGuild), ((object)obj).GetType());
            {
             int num = obj.GuildId;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.RequestTime;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, source);
         }
@@ -216,11 +216,11 @@ namespace game.service.data {
             if(((object)obj).GetType() != typeof(global::game.service.data.StructWorldEventsStats)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.StructWorldEventsStats), ((object)obj).GetType());
            {
             int num = obj.EventsId;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.EventsStats;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, source);
         }
@@ -258,31 +258,31 @@ namespace game.service.data {
             if(((object)obj).GetType() != typeof(global::game.service.data.SturctItemInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::game.service.data.SturctItemInfo), ((object)obj).GetType());
            {
             int num = obj.ItemId;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemTempletId;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemStreng;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.Position;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemStack;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemFightPower;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemQulity;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
             {global::game.service.data.StructEquipAttribute value = obj.Attribute;
             if (value != null)
@@ -299,18 +299,18 @@ namespace game.service.data {
             }}
            {
             int num = obj.ItemGodFlg;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            {
             int num = obj.ItemStrengFailedTime;
-            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
+            if (num != default(int)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); } 
            }
            // One header per element: field 11 varint gives header byte 0x58, (11 << 3) | 0. A null
            // or empty list writes nothing, and on read the property then keeps whatever it already
            // held.
            if(obj.ItemWishValues != null)
             foreach(int num in obj.ItemWishValues)
-            { ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); }
+            { ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, source); ProtoBuf.ProtoWriter.WriteInt32(num, source); }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, source);
         }
         /// <summary>
@@ -401,7 +401,7 @@ namespace game.service.data {
                         if(source.WireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) ItemWishValues.Add(source.ReadInt32());
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) ItemWishValues.Add(source.ReadInt32());
                             ProtoBuf.ProtoReader.EndSubItem(token2, source);
                         } else {
                         // Consecutive unpacked field 11 values are read in one pass.

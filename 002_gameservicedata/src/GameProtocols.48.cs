@@ -9,7 +9,7 @@ namespace game.service.data
 		/// the number this model gives that record's type. A key that names another type makes the
 		/// cast below throw InvalidCastException before anything is written.
 		/// </summary>
-		protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+		protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
 		{
 			// Keys run densely from 0 to 393 in the alphabetical order of the type names, with
 			// each request (Data) next to its reply (Result). Inserting a type anywhere but the

@@ -11,7 +11,7 @@ namespace game.service.data
 		/// InvalidCastException, so callers must pair each key with an instance of exactly the type
 		/// listed under it.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
 		{
 			// Keys run from 0 to 393 with no gaps. Each number is bound to one type, so this
 			// mapping must stay in step with whatever the model uses to turn a type into a key.
@@ -24,803 +24,803 @@ namespace game.service.data
 			// is MsgEqiupWishData and 44 is MsgEqiupWishResult, with the Reset pair on 42 and 43
 			// between them.
 			case 0:
-				return this.Read((MsgAccountNoticeResult)value, source);
+				return Read((MsgAccountNoticeResult)value, source);
 			case 1:
-				return this.Read((MsgAddFightBossTimesData)value, source);
+				return Read((MsgAddFightBossTimesData)value, source);
 			case 2:
-				return this.Read((MsgAddFightBossTimesResult)value, source);
+				return Read((MsgAddFightBossTimesResult)value, source);
 			case 3:
-				return this.Read((MsgAttributeData)value, source);
+				return Read((MsgAttributeData)value, source);
 			case 4:
-				return this.Read((MsgAttributeResult)value, source);
+				return Read((MsgAttributeResult)value, source);
 			case 5:
-				return this.Read((MsgBaptizeItemChangeData)value, source);
+				return Read((MsgBaptizeItemChangeData)value, source);
 			case 6:
-				return this.Read((MsgBaptizeItemChangeResult)value, source);
+				return Read((MsgBaptizeItemChangeResult)value, source);
 			case 7:
-				return this.Read((MsgBaptizeItemData)value, source);
+				return Read((MsgBaptizeItemData)value, source);
 			case 8:
-				return this.Read((MsgBaptizeItemResult)value, source);
+				return Read((MsgBaptizeItemResult)value, source);
 			case 9:
-				return this.Read((MsgBeastFamClearCDData)value, source);
+				return Read((MsgBeastFamClearCDData)value, source);
 			case 10:
-				return this.Read((MsgBeastFamClearCDResult)value, source);
+				return Read((MsgBeastFamClearCDResult)value, source);
 			case 11:
-				return this.Read((MsgBlackMarketInitData)value, source);
+				return Read((MsgBlackMarketInitData)value, source);
 			case 12:
-				return this.Read((MsgBlackMarketInitResult)value, source);
+				return Read((MsgBlackMarketInitResult)value, source);
 			case 13:
-				return this.Read((MsgBombMineData)value, source);
+				return Read((MsgBombMineData)value, source);
 			case 14:
-				return this.Read((MsgBombMineResult)value, source);
+				return Read((MsgBombMineResult)value, source);
 			case 15:
-				return this.Read((MsgBuyArenaSurplustimesData)value, source);
+				return Read((MsgBuyArenaSurplustimesData)value, source);
 			case 16:
-				return this.Read((MsgBuyArenaSurplustimesResult)value, source);
+				return Read((MsgBuyArenaSurplustimesResult)value, source);
 			case 17:
-				return this.Read((MsgBuyBlackMarketGoodsData)value, source);
+				return Read((MsgBuyBlackMarketGoodsData)value, source);
 			case 18:
-				return this.Read((MsgBuyBlackMarketGoodsResult)value, source);
+				return Read((MsgBuyBlackMarketGoodsResult)value, source);
 			case 19:
-				return this.Read((MsgBuyCoinData)value, source);
+				return Read((MsgBuyCoinData)value, source);
 			case 20:
-				return this.Read((MsgBuyCoinResult)value, source);
+				return Read((MsgBuyCoinResult)value, source);
 			case 21:
-				return this.Read((MsgClearTimeMineData)value, source);
+				return Read((MsgClearTimeMineData)value, source);
 			case 22:
-				return this.Read((MsgClearTimeMineResult)value, source);
+				return Read((MsgClearTimeMineResult)value, source);
 			case 23:
-				return this.Read((MsgCompoundItemData)value, source);
+				return Read((MsgCompoundItemData)value, source);
 			case 24:
-				return this.Read((MsgCompoundItemResult)value, source);
+				return Read((MsgCompoundItemResult)value, source);
 			case 25:
-				return this.Read((MsgCompoundPetData)value, source);
+				return Read((MsgCompoundPetData)value, source);
 			case 26:
-				return this.Read((MsgCompoundPetResult)value, source);
+				return Read((MsgCompoundPetResult)value, source);
 			case 27:
-				return this.Read((MsgConvertCDKeyData)value, source);
+				return Read((MsgConvertCDKeyData)value, source);
 			case 28:
-				return this.Read((MsgConvertCDKeyResult)value, source);
+				return Read((MsgConvertCDKeyResult)value, source);
 			case 29:
-				return this.Read((MsgCreateGuildData)value, source);
+				return Read((MsgCreateGuildData)value, source);
 			case 30:
-				return this.Read((MsgCreateGuildResult)value, source);
+				return Read((MsgCreateGuildResult)value, source);
 			case 31:
-				return this.Read((MsgDeleteMailData)value, source);
+				return Read((MsgDeleteMailData)value, source);
 			case 32:
-				return this.Read((MsgDeleteMailResult)value, source);
+				return Read((MsgDeleteMailResult)value, source);
 			case 33:
-				return this.Read((MsgEmployMinerData)value, source);
+				return Read((MsgEmployMinerData)value, source);
 			case 34:
-				return this.Read((MsgEmployMinerResult)value, source);
+				return Read((MsgEmployMinerResult)value, source);
 			case 35:
-				return this.Read((MsgEnergyLotteryData)value, source);
+				return Read((MsgEnergyLotteryData)value, source);
 			case 36:
-				return this.Read((MsgEnergyLotteryResult)value, source);
+				return Read((MsgEnergyLotteryResult)value, source);
 			case 37:
-				return this.Read((MsgEnterInWordBossData)value, source);
+				return Read((MsgEnterInWordBossData)value, source);
 			case 38:
-				return this.Read((MsgEnterInWordBossResult)value, source);
+				return Read((MsgEnterInWordBossResult)value, source);
 			case 39:
-				return this.Read((MsgEnterOutWordBossData)value, source);
+				return Read((MsgEnterOutWordBossData)value, source);
 			case 40:
-				return this.Read((MsgEnterOutWordBossResult)value, source);
+				return Read((MsgEnterOutWordBossResult)value, source);
 			case 41:
-				return this.Read((MsgEqiupWishData)value, source);
+				return Read((MsgEqiupWishData)value, source);
 			case 42:
-				return this.Read((MsgEqiupWishResetData)value, source);
+				return Read((MsgEqiupWishResetData)value, source);
 			case 43:
-				return this.Read((MsgEqiupWishResetResult)value, source);
+				return Read((MsgEqiupWishResetResult)value, source);
 			case 44:
-				return this.Read((MsgEqiupWishResult)value, source);
+				return Read((MsgEqiupWishResult)value, source);
 			case 45:
-				return this.Read((MsgEquipmentData)value, source);
+				return Read((MsgEquipmentData)value, source);
 			case 46:
-				return this.Read((MsgEquipmentResult)value, source);
+				return Read((MsgEquipmentResult)value, source);
 			case 47:
-				return this.Read((MsgEventsBuffResult)value, source);
+				return Read((MsgEventsBuffResult)value, source);
 			case 48:
-				return this.Read((MsgEventsData)value, source);
+				return Read((MsgEventsData)value, source);
 			case 49:
-				return this.Read((MsgEventsInfoResult)value, source);
+				return Read((MsgEventsInfoResult)value, source);
 			case 50:
-				return this.Read((MsgEventsResult)value, source);
+				return Read((MsgEventsResult)value, source);
 			case 51:
-				return this.Read((MsgExitGuildData)value, source);
+				return Read((MsgExitGuildData)value, source);
 			case 52:
-				return this.Read((MsgExitGuildResult)value, source);
+				return Read((MsgExitGuildResult)value, source);
 			case 53:
-				return this.Read((MsgExtendPackageData)value, source);
+				return Read((MsgExtendPackageData)value, source);
 			case 54:
-				return this.Read((MsgExtendPackageResult)value, source);
+				return Read((MsgExtendPackageResult)value, source);
 			case 55:
-				return this.Read((MsgFastFightBossData)value, source);
+				return Read((MsgFastFightBossData)value, source);
 			case 56:
-				return this.Read((MsgFastFightBossResult)value, source);
+				return Read((MsgFastFightBossResult)value, source);
 			case 57:
-				return this.Read((MsgFastFightData)value, source);
+				return Read((MsgFastFightData)value, source);
 			case 58:
-				return this.Read((MsgFastFightResult)value, source);
+				return Read((MsgFastFightResult)value, source);
 			case 59:
-				return this.Read((MsgFightData)value, source);
+				return Read((MsgFightData)value, source);
 			case 60:
-				return this.Read((MsgFightResult)value, source);
+				return Read((MsgFightResult)value, source);
 			// Unlike its neighbours, this key hands value on uncast to a separate helper. Any type
 			// check for key 61 happens inside _61, not here.
 			case 61:
-				return this._61(value, source);
+				return _61(value, source);
 			case 62:
-				return this.Read((MsgFinishRoleTaskData)value, source);
+				return Read((MsgFinishRoleTaskData)value, source);
 			case 63:
-				return this.Read((MsgFinishRoleTaskResult)value, source);
+				return Read((MsgFinishRoleTaskResult)value, source);
 			case 64:
-				return this.Read((MsgGetActivityAwardData)value, source);
+				return Read((MsgGetActivityAwardData)value, source);
 			case 65:
-				return this.Read((MsgGetActivityAwardResult)value, source);
+				return Read((MsgGetActivityAwardResult)value, source);
 			case 66:
-				return this.Read((MsgGetActivityInfoData)value, source);
+				return Read((MsgGetActivityInfoData)value, source);
 			case 67:
-				return this.Read((MsgGetActivityInfoResult)value, source);
+				return Read((MsgGetActivityInfoResult)value, source);
 			case 68:
-				return this.Read((MsgGetAthleticInfoData)value, source);
+				return Read((MsgGetAthleticInfoData)value, source);
 			case 69:
-				return this.Read((MsgGetAthleticInfoResult)value, source);
+				return Read((MsgGetAthleticInfoResult)value, source);
 			case 70:
-				return this.Read((MsgGetAthleticRankingInfoData)value, source);
+				return Read((MsgGetAthleticRankingInfoData)value, source);
 			case 71:
-				return this.Read((MsgGetAthleticRankingInfoResult)value, source);
+				return Read((MsgGetAthleticRankingInfoResult)value, source);
 			case 72:
-				return this.Read((MsgGetAutoFightIngoData)value, source);
+				return Read((MsgGetAutoFightIngoData)value, source);
 			case 73:
-				return this.Read((MsgGetAutoFightIngoResult)value, source);
+				return Read((MsgGetAutoFightIngoResult)value, source);
 			case 74:
-				return this.Read((MsgGetBeastFamData)value, source);
+				return Read((MsgGetBeastFamData)value, source);
 			case 75:
-				return this.Read((MsgGetBeastFamResult)value, source);
+				return Read((MsgGetBeastFamResult)value, source);
 			case 76:
-				return this.Read((MsgGetCharacterDetailedData)value, source);
+				return Read((MsgGetCharacterDetailedData)value, source);
 			case 77:
-				return this.Read((MsgGetCharacterDetailedResult)value, source);
+				return Read((MsgGetCharacterDetailedResult)value, source);
 			case 78:
-				return this.Read((MsgGetCoiLoginRewardData)value, source);
+				return Read((MsgGetCoiLoginRewardData)value, source);
 			case 79:
-				return this.Read((MsgGetCoiLoginRewardResult)value, source);
+				return Read((MsgGetCoiLoginRewardResult)value, source);
 			case 80:
-				return this.Read((MsgGetFightMatrixData)value, source);
+				return Read((MsgGetFightMatrixData)value, source);
 			case 81:
-				return this.Read((MsgGetFightMatrixResult)value, source);
+				return Read((MsgGetFightMatrixResult)value, source);
 			case 82:
-				return this.Read((MsgGetFightTowerData)value, source);
+				return Read((MsgGetFightTowerData)value, source);
 			case 83:
-				return this.Read((MsgGetFightTowerRankingData)value, source);
+				return Read((MsgGetFightTowerRankingData)value, source);
 			case 84:
-				return this.Read((MsgGetFightTowerRankingResult)value, source);
+				return Read((MsgGetFightTowerRankingResult)value, source);
 			case 85:
-				return this.Read((MsgGetFightTowerResult)value, source);
+				return Read((MsgGetFightTowerResult)value, source);
 			case 86:
-				return this.Read((MsgGetFightTowerReWardData)value, source);
+				return Read((MsgGetFightTowerReWardData)value, source);
 			case 87:
-				return this.Read((MsgGetFightTowerReWardResult)value, source);
+				return Read((MsgGetFightTowerReWardResult)value, source);
 			case 88:
-				return this.Read((MsgGetFiveStarCommentData)value, source);
+				return Read((MsgGetFiveStarCommentData)value, source);
 			case 89:
-				return this.Read((MsgGetFiveStarCommentResult)value, source);
+				return Read((MsgGetFiveStarCommentResult)value, source);
 			case 90:
-				return this.Read((MsgGetGodBeastData)value, source);
+				return Read((MsgGetGodBeastData)value, source);
 			case 91:
-				return this.Read((MsgGetGodBeastEatData)value, source);
+				return Read((MsgGetGodBeastEatData)value, source);
 			case 92:
-				return this.Read((MsgGetGodBeastEatResult)value, source);
+				return Read((MsgGetGodBeastEatResult)value, source);
 			case 93:
-				return this.Read((MsgGetGodBeastResult)value, source);
+				return Read((MsgGetGodBeastResult)value, source);
 			case 94:
-				return this.Read((MsgGetGuildDinnerData)value, source);
+				return Read((MsgGetGuildDinnerData)value, source);
 			case 95:
-				return this.Read((MsgGetGuildDinnerResult)value, source);
+				return Read((MsgGetGuildDinnerResult)value, source);
 			case 96:
-				return this.Read((MsgGetGuildInfoData)value, source);
+				return Read((MsgGetGuildInfoData)value, source);
 			case 97:
-				return this.Read((MsgGetGuildInfoListData)value, source);
+				return Read((MsgGetGuildInfoListData)value, source);
 			case 98:
-				return this.Read((MsgGetGuildInfoListResult)value, source);
+				return Read((MsgGetGuildInfoListResult)value, source);
 			case 99:
-				return this.Read((MsgGetGuildInfoResult)value, source);
+				return Read((MsgGetGuildInfoResult)value, source);
 			case 100:
-				return this.Read((MsgGetGuildMemberData)value, source);
+				return Read((MsgGetGuildMemberData)value, source);
 			case 101:
-				return this.Read((MsgGetGuildMemberResult)value, source);
+				return Read((MsgGetGuildMemberResult)value, source);
 			case 102:
-				return this.Read((MsgGetGuildRankingData)value, source);
+				return Read((MsgGetGuildRankingData)value, source);
 			case 103:
-				return this.Read((MsgGetGuildRankingResult)value, source);
+				return Read((MsgGetGuildRankingResult)value, source);
 			case 104:
-				return this.Read((MsgGetHelpOutData)value, source);
+				return Read((MsgGetHelpOutData)value, source);
 			case 105:
-				return this.Read((MsgGetHelpOutResult)value, source);
+				return Read((MsgGetHelpOutResult)value, source);
 			case 106:
-				return this.Read((MsgGetMailData)value, source);
+				return Read((MsgGetMailData)value, source);
 			case 107:
-				return this.Read((MsgGetMailInfoData)value, source);
+				return Read((MsgGetMailInfoData)value, source);
 			case 108:
-				return this.Read((MsgGetMailInfoResult)value, source);
+				return Read((MsgGetMailInfoResult)value, source);
 			case 109:
-				return this.Read((MsgGetMailResult)value, source);
+				return Read((MsgGetMailResult)value, source);
 			case 110:
-				return this.Read((MsgGetMineInfoData)value, source);
+				return Read((MsgGetMineInfoData)value, source);
 			case 111:
-				return this.Read((MsgGetMineInfoResult)value, source);
+				return Read((MsgGetMineInfoResult)value, source);
 			case 112:
-				return this.Read((MsgGetMonthLifeCardData)value, source);
+				return Read((MsgGetMonthLifeCardData)value, source);
 			case 113:
-				return this.Read((MsgGetMonthLifeCardResult)value, source);
+				return Read((MsgGetMonthLifeCardResult)value, source);
 			case 114:
-				return this.Read((MsgGetMoZunRanking56Data)value, source);
+				return Read((MsgGetMoZunRanking56Data)value, source);
 			case 115:
-				return this.Read((MsgGetMoZunRanking56Result)value, source);
+				return Read((MsgGetMoZunRanking56Result)value, source);
 			// Nested types get keys of their own right after their outer type. Here 114 and 115
 			// are the outer request and result, and 116 is the nested ranking entry. The same
 			// layout holds at 121, 126, 282, 344 to 345, 349, 361, 374 and 389.
 			case 116:
-				return this.Read((MsgGetMoZunRanking56Result.StructRankingInfo)value, source);
+				return Read((MsgGetMoZunRanking56Result.StructRankingInfo)value, source);
 			case 117:
-				return this.Read((MsgGetPayRecorderData)value, source);
+				return Read((MsgGetPayRecorderData)value, source);
 			case 118:
-				return this.Read((MsgGetPayRecorderResult)value, source);
+				return Read((MsgGetPayRecorderResult)value, source);
 			case 119:
-				return this.Read((MsgGetPetInfoData)value, source);
+				return Read((MsgGetPetInfoData)value, source);
 			case 120:
-				return this.Read((MsgGetPetInfoResult)value, source);
+				return Read((MsgGetPetInfoResult)value, source);
 			case 121:
-				return this.Read((MsgGetPetInfoResult.MsgGetPetInfo)value, source);
+				return Read((MsgGetPetInfoResult.MsgGetPetInfo)value, source);
 			case 122:
-				return this.Read((MsgGetPromotionsConfigData)value, source);
+				return Read((MsgGetPromotionsConfigData)value, source);
 			case 123:
-				return this.Read((MsgGetPromotionsConfigResult)value, source);
+				return Read((MsgGetPromotionsConfigResult)value, source);
 			case 124:
-				return this.Read((MsgGetReTalMsgData)value, source);
+				return Read((MsgGetReTalMsgData)value, source);
 			case 125:
-				return this.Read((MsgGetReTalMsgResult)value, source);
+				return Read((MsgGetReTalMsgResult)value, source);
 			case 126:
-				return this.Read((MsgGetReTalMsgResult.StructMassage)value, source);
+				return Read((MsgGetReTalMsgResult.StructMassage)value, source);
 			case 127:
-				return this.Read((MsgGetRoleEnergyData)value, source);
+				return Read((MsgGetRoleEnergyData)value, source);
 			case 128:
-				return this.Read((MsgGetRoleEnergyResult)value, source);
+				return Read((MsgGetRoleEnergyResult)value, source);
 			case 129:
-				return this.Read((MsgGetRoleTaskData)value, source);
+				return Read((MsgGetRoleTaskData)value, source);
 			case 130:
-				return this.Read((MsgGetRoleTaskResult)value, source);
+				return Read((MsgGetRoleTaskResult)value, source);
 			case 131:
-				return this.Read((MsgGetShopData)value, source);
+				return Read((MsgGetShopData)value, source);
 			case 132:
-				return this.Read((MsgGetShopResult)value, source);
+				return Read((MsgGetShopResult)value, source);
 			case 133:
-				return this.Read((MsgGetTeamFightData)value, source);
+				return Read((MsgGetTeamFightData)value, source);
 			case 134:
-				return this.Read((MsgGetTeamFightResult)value, source);
+				return Read((MsgGetTeamFightResult)value, source);
 			case 135:
-				return this.Read((MsgGetVipExpData)value, source);
+				return Read((MsgGetVipExpData)value, source);
 			case 136:
-				return this.Read((MsgGetWingInfoData)value, source);
+				return Read((MsgGetWingInfoData)value, source);
 			case 137:
-				return this.Read((MsgGetWingInfoResult)value, source);
+				return Read((MsgGetWingInfoResult)value, source);
 			case 138:
-				return this.Read((MsgGetWorldBossFightCheerData)value, source);
+				return Read((MsgGetWorldBossFightCheerData)value, source);
 			case 139:
-				return this.Read((MsgGetWorldBossFightCheerResult)value, source);
+				return Read((MsgGetWorldBossFightCheerResult)value, source);
 			case 140:
-				return this.Read((MsgGetWorldBossInfoData)value, source);
+				return Read((MsgGetWorldBossInfoData)value, source);
 			case 141:
-				return this.Read((MsgGetWorldBossInfoResult)value, source);
+				return Read((MsgGetWorldBossInfoResult)value, source);
 			case 142:
-				return this.Read((MsgGetWorldBossTopTenData)value, source);
+				return Read((MsgGetWorldBossTopTenData)value, source);
 			case 143:
-				return this.Read((MsgGetWorldBossTopTenResult)value, source);
+				return Read((MsgGetWorldBossTopTenResult)value, source);
 			case 144:
-				return this.Read((MsgGetWorldEventStatsData)value, source);
+				return Read((MsgGetWorldEventStatsData)value, source);
 			case 145:
-				return this.Read((MsgGetWorldEventStatsResult)value, source);
+				return Read((MsgGetWorldEventStatsResult)value, source);
 			case 146:
-				return this.Read((MsgGodEatData)value, source);
+				return Read((MsgGodEatData)value, source);
 			case 147:
-				return this.Read((MsgGodEatResult)value, source);
+				return Read((MsgGodEatResult)value, source);
 			case 148:
-				return this.Read((MsgGodInheritData)value, source);
+				return Read((MsgGodInheritData)value, source);
 			case 149:
-				return this.Read((MsgGodInheritResult)value, source);
+				return Read((MsgGodInheritResult)value, source);
 			case 150:
-				return this.Read((MsgGuanQiaData)value, source);
+				return Read((MsgGuanQiaData)value, source);
 			case 151:
-				return this.Read((MsgGuanQiaResult)value, source);
+				return Read((MsgGuanQiaResult)value, source);
 			case 152:
-				return this.Read((MsgGuildSearchData)value, source);
+				return Read((MsgGuildSearchData)value, source);
 			case 153:
-				return this.Read((MsgGuildSearchResult)value, source);
+				return Read((MsgGuildSearchResult)value, source);
 			case 154:
-				return this.Read((MsgGuildSignInData)value, source);
+				return Read((MsgGuildSignInData)value, source);
 			case 155:
-				return this.Read((MsgGuildSignInResult)value, source);
+				return Read((MsgGuildSignInResult)value, source);
 			case 156:
-				return this.Read((MsgHarvestMineData)value, source);
+				return Read((MsgHarvestMineData)value, source);
 			case 157:
-				return this.Read((MsgHarvestMineResult)value, source);
+				return Read((MsgHarvestMineResult)value, source);
 			case 158:
-				return this.Read((MsgJoinGuildData)value, source);
+				return Read((MsgJoinGuildData)value, source);
 			case 159:
-				return this.Read((MsgJoinGuildDinnerData)value, source);
+				return Read((MsgJoinGuildDinnerData)value, source);
 			case 160:
-				return this.Read((MsgJoinGuildDinnerResult)value, source);
+				return Read((MsgJoinGuildDinnerResult)value, source);
 			case 161:
-				return this.Read((MsgJoinGuildResult)value, source);
+				return Read((MsgJoinGuildResult)value, source);
 			case 162:
-				return this.Read((MsgLoginData)value, source);
+				return Read((MsgLoginData)value, source);
 			case 163:
-				return this.Read((MsgLoginResult)value, source);
+				return Read((MsgLoginResult)value, source);
 			case 164:
-				return this.Read((MsgLotteryDrawData)value, source);
+				return Read((MsgLotteryDrawData)value, source);
 			case 165:
-				return this.Read((MsgLotteryDrawInitData)value, source);
+				return Read((MsgLotteryDrawInitData)value, source);
 			case 166:
-				return this.Read((MsgLotteryDrawInitResult)value, source);
+				return Read((MsgLotteryDrawInitResult)value, source);
 			case 167:
-				return this.Read((MsgLotteryDrawResult)value, source);
+				return Read((MsgLotteryDrawResult)value, source);
 			case 168:
-				return this.Read((MsgModifyGuildNameData)value, source);
+				return Read((MsgModifyGuildNameData)value, source);
 			case 169:
-				return this.Read((MsgModifyGuildNameResult)value, source);
+				return Read((MsgModifyGuildNameResult)value, source);
 			case 170:
-				return this.Read((MsgModifyUserNameData)value, source);
+				return Read((MsgModifyUserNameData)value, source);
 			case 171:
-				return this.Read((MsgModifyUserNameResult)value, source);
+				return Read((MsgModifyUserNameResult)value, source);
 			case 172:
-				return this.Read((MsgMopUpFightTowerData)value, source);
+				return Read((MsgMopUpFightTowerData)value, source);
 			case 173:
-				return this.Read((MsgMopUpFightTowerResult)value, source);
+				return Read((MsgMopUpFightTowerResult)value, source);
 			case 174:
-				return this.Read((MsgMoZunOperateData)value, source);
+				return Read((MsgMoZunOperateData)value, source);
 			case 175:
-				return this.Read((MsgMoZunOperateResult)value, source);
+				return Read((MsgMoZunOperateResult)value, source);
 			case 176:
-				return this.Read((MsgNewMailResult)value, source);
+				return Read((MsgNewMailResult)value, source);
 			case 177:
-				return this.Read((MsgNewPlayerData)value, source);
+				return Read((MsgNewPlayerData)value, source);
 			case 178:
-				return this.Read((MsgNewPlayerResult)value, source);
+				return Read((MsgNewPlayerResult)value, source);
 			case 179:
-				return this.Read((MsgNoticeApplePayData)value, source);
+				return Read((MsgNoticeApplePayData)value, source);
 			case 180:
-				return this.Read((MsgNoticeApplePayResult)value, source);
+				return Read((MsgNoticeApplePayResult)value, source);
 			case 181:
-				return this.Read((MsgOneKeyInheritData)value, source);
+				return Read((MsgOneKeyInheritData)value, source);
 			case 182:
-				return this.Read((MsgOneKeyInheritResult)value, source);
+				return Read((MsgOneKeyInheritResult)value, source);
 			case 183:
-				return this.Read((MsgOpenGuildDinnerData)value, source);
+				return Read((MsgOpenGuildDinnerData)value, source);
 			case 184:
-				return this.Read((MsgOpenGuildDinnerResult)value, source);
+				return Read((MsgOpenGuildDinnerResult)value, source);
 			case 185:
-				return this.Read((MsgOperateJoinGuildData)value, source);
+				return Read((MsgOperateJoinGuildData)value, source);
 			case 186:
-				return this.Read((MsgOperateJoinGuildResult)value, source);
+				return Read((MsgOperateJoinGuildResult)value, source);
 			case 187:
-				return this.Read((MsgOperationGuildFightData)value, source);
+				return Read((MsgOperationGuildFightData)value, source);
 			case 188:
-				return this.Read((MsgOperationGuildFightResult)value, source);
+				return Read((MsgOperationGuildFightResult)value, source);
 			case 189:
-				return this.Read((MsgOutGuildMemberData)value, source);
+				return Read((MsgOutGuildMemberData)value, source);
 			case 190:
-				return this.Read((MsgOutGuildMemberResult)value, source);
+				return Read((MsgOutGuildMemberResult)value, source);
 			case 191:
-				return this.Read((MsgPackItemInfoData)value, source);
+				return Read((MsgPackItemInfoData)value, source);
 			case 192:
-				return this.Read((MsgPackItemInfoResult)value, source);
+				return Read((MsgPackItemInfoResult)value, source);
 			case 193:
-				return this.Read((MsgPetCyResolveData)value, source);
+				return Read((MsgPetCyResolveData)value, source);
 			case 194:
-				return this.Read((MsgPetCyResolveResult)value, source);
+				return Read((MsgPetCyResolveResult)value, source);
 			case 195:
-				return this.Read((MsgPetCyUpData)value, source);
+				return Read((MsgPetCyUpData)value, source);
 			case 196:
-				return this.Read((MsgPetCyUpResult)value, source);
+				return Read((MsgPetCyUpResult)value, source);
 			case 197:
-				return this.Read((MsgPetExtractData)value, source);
+				return Read((MsgPetExtractData)value, source);
 			case 198:
-				return this.Read((MsgPetExtractResult)value, source);
+				return Read((MsgPetExtractResult)value, source);
 			case 199:
-				return this.Read((MsgQueryPetFightFlgData)value, source);
+				return Read((MsgQueryPetFightFlgData)value, source);
 			case 200:
-				return this.Read((MsgQueryPetFightFlgResult)value, source);
+				return Read((MsgQueryPetFightFlgResult)value, source);
 			case 201:
-				return this.Read((MsgRefreshBeastFamData)value, source);
+				return Read((MsgRefreshBeastFamData)value, source);
 			case 202:
-				return this.Read((MsgRefreshBeastFamResult)value, source);
+				return Read((MsgRefreshBeastFamResult)value, source);
 			case 203:
-				return this.Read((MsgRefreshTeamMemberData)value, source);
+				return Read((MsgRefreshTeamMemberData)value, source);
 			case 204:
-				return this.Read((MsgRefreshTeamMemberResult)value, source);
+				return Read((MsgRefreshTeamMemberResult)value, source);
 			case 205:
-				return this.Read((MsgRequestGuildFightAgainstData)value, source);
+				return Read((MsgRequestGuildFightAgainstData)value, source);
 			case 206:
-				return this.Read((MsgRequestGuildFightAgainstResult)value, source);
+				return Read((MsgRequestGuildFightAgainstResult)value, source);
 			case 207:
-				return this.Read((MsgRequestGuildFightInfoData)value, source);
+				return Read((MsgRequestGuildFightInfoData)value, source);
 			case 208:
-				return this.Read((MsgRequestGuildFightInfoResult)value, source);
+				return Read((MsgRequestGuildFightInfoResult)value, source);
 			case 209:
-				return this.Read((MsgRequestGuildFightOperationsData)value, source);
+				return Read((MsgRequestGuildFightOperationsData)value, source);
 			case 210:
-				return this.Read((MsgRequestGuildFightOperationsResult)value, source);
+				return Read((MsgRequestGuildFightOperationsResult)value, source);
 			case 211:
-				return this.Read((MsgResetFightTowerData)value, source);
+				return Read((MsgResetFightTowerData)value, source);
 			case 212:
-				return this.Read((MsgResetFightTowerResult)value, source);
+				return Read((MsgResetFightTowerResult)value, source);
 			case 213:
-				return this.Read((MsgResetTeamFightData)value, source);
+				return Read((MsgResetTeamFightData)value, source);
 			case 214:
-				return this.Read((MsgResetTeamFightResult)value, source);
+				return Read((MsgResetTeamFightResult)value, source);
 			case 215:
-				return this.Read((MsgResolvePetData)value, source);
+				return Read((MsgResolvePetData)value, source);
 			case 216:
-				return this.Read((MsgResolvePetResult)value, source);
+				return Read((MsgResolvePetResult)value, source);
 			case 217:
-				return this.Read((MsgRewardBeastFamData)value, source);
+				return Read((MsgRewardBeastFamData)value, source);
 			case 218:
-				return this.Read((MsgRewardBeastFamResult)value, source);
+				return Read((MsgRewardBeastFamResult)value, source);
 			case 219:
-				return this.Read((MsgRobMoZunOperateData)value, source);
+				return Read((MsgRobMoZunOperateData)value, source);
 			case 220:
-				return this.Read((MsgRobMoZunOperateResult)value, source);
+				return Read((MsgRobMoZunOperateResult)value, source);
 			case 221:
-				return this.Read((MsgRoleCyUpData)value, source);
+				return Read((MsgRoleCyUpData)value, source);
 			case 222:
-				return this.Read((MsgRoleCyUpResult)value, source);
+				return Read((MsgRoleCyUpResult)value, source);
 			case 223:
-				return this.Read((MsgRoleLoginData)value, source);
+				return Read((MsgRoleLoginData)value, source);
 			case 224:
-				return this.Read((MsgRoleLoginResult)value, source);
+				return Read((MsgRoleLoginResult)value, source);
 			case 225:
-				return this.Read((MsgSellItemData)value, source);
+				return Read((MsgSellItemData)value, source);
 			case 226:
-				return this.Read((MsgSellItemResult)value, source);
+				return Read((MsgSellItemResult)value, source);
 			case 227:
-				return this.Read((MsgSendTalMsgData)value, source);
+				return Read((MsgSendTalMsgData)value, source);
 			case 228:
-				return this.Read((MsgSendTalMsgResult)value, source);
+				return Read((MsgSendTalMsgResult)value, source);
 			case 229:
-				return this.Read((MsgSetAutoFightInfoData)value, source);
+				return Read((MsgSetAutoFightInfoData)value, source);
 			case 230:
-				return this.Read((MsgSetAutoFightInfoResult)value, source);
+				return Read((MsgSetAutoFightInfoResult)value, source);
 			case 231:
-				return this.Read((MsgSetEquipSkillData)value, source);
+				return Read((MsgSetEquipSkillData)value, source);
 			case 232:
-				return this.Read((MsgSetEquipSkillResult)value, source);
+				return Read((MsgSetEquipSkillResult)value, source);
 			case 233:
-				return this.Read((MsgSetFightMatrixData)value, source);
+				return Read((MsgSetFightMatrixData)value, source);
 			case 234:
-				return this.Read((MsgSetFightMatrixResult)value, source);
+				return Read((MsgSetFightMatrixResult)value, source);
 			case 235:
-				return this.Read((MsgSetFightPetData)value, source);
+				return Read((MsgSetFightPetData)value, source);
 			case 236:
-				return this.Read((MsgSetFightPetResult)value, source);
+				return Read((MsgSetFightPetResult)value, source);
 			case 237:
-				return this.Read((MsgSetFightSceneData)value, source);
+				return Read((MsgSetFightSceneData)value, source);
 			case 238:
-				return this.Read((MsgSetFightSceneResult)value, source);
+				return Read((MsgSetFightSceneResult)value, source);
 			case 239:
-				return this.Read((MsgSetGuildMemberJobData)value, source);
+				return Read((MsgSetGuildMemberJobData)value, source);
 			case 240:
-				return this.Read((MsgSetGuildMemberJobResult)value, source);
+				return Read((MsgSetGuildMemberJobResult)value, source);
 			case 241:
-				return this.Read((MsgSetGuildMessageData)value, source);
+				return Read((MsgSetGuildMessageData)value, source);
 			case 242:
-				return this.Read((MsgSetGuildMessageResult)value, source);
+				return Read((MsgSetGuildMessageResult)value, source);
 			case 243:
-				return this.Read((MsgSetHelpIdData)value, source);
+				return Read((MsgSetHelpIdData)value, source);
 			case 244:
-				return this.Read((MsgSetHelpIdResult)value, source);
+				return Read((MsgSetHelpIdResult)value, source);
 			case 245:
-				return this.Read((MsgSetHelpOutData)value, source);
+				return Read((MsgSetHelpOutData)value, source);
 			case 246:
-				return this.Read((MsgSetHelpOutResult)value, source);
+				return Read((MsgSetHelpOutResult)value, source);
 			case 247:
-				return this.Read((MsgSetWingSkinData)value, source);
+				return Read((MsgSetWingSkinData)value, source);
 			case 248:
-				return this.Read((MsgSetWingSkinResult)value, source);
+				return Read((MsgSetWingSkinResult)value, source);
 			case 249:
-				return this.Read((MsgShopBuyData)value, source);
+				return Read((MsgShopBuyData)value, source);
 			case 250:
-				return this.Read((MsgShopBuyResult)value, source);
+				return Read((MsgShopBuyResult)value, source);
 			case 251:
-				return this.Read((MsgShopRefreshData)value, source);
+				return Read((MsgShopRefreshData)value, source);
 			case 252:
-				return this.Read((MsgShopRefreshResult)value, source);
+				return Read((MsgShopRefreshResult)value, source);
 			case 253:
-				return this.Read((MsgSkillData)value, source);
+				return Read((MsgSkillData)value, source);
 			case 254:
-				return this.Read((MsgSkillResult)value, source);
+				return Read((MsgSkillResult)value, source);
 			case 255:
-				return this.Read((MsgSkillUpLevelData)value, source);
+				return Read((MsgSkillUpLevelData)value, source);
 			case 256:
-				return this.Read((MsgSkillUpLevelResult)value, source);
+				return Read((MsgSkillUpLevelResult)value, source);
 			case 257:
-				return this.Read((MsgStartMineData)value, source);
+				return Read((MsgStartMineData)value, source);
 			case 258:
-				return this.Read((MsgStartMineResult)value, source);
+				return Read((MsgStartMineResult)value, source);
 			case 259:
-				return this.Read((MsgStrengthenInheritData)value, source);
+				return Read((MsgStrengthenInheritData)value, source);
 			case 260:
-				return this.Read((MsgStrengthenInheritResult)value, source);
+				return Read((MsgStrengthenInheritResult)value, source);
 			case 261:
-				return this.Read((MsgStrengthenItemData)value, source);
+				return Read((MsgStrengthenItemData)value, source);
 			case 262:
-				return this.Read((MsgStrengthenItemResult)value, source);
+				return Read((MsgStrengthenItemResult)value, source);
 			case 263:
-				return this.Read((MsgSummonBeastFamData)value, source);
+				return Read((MsgSummonBeastFamData)value, source);
 			case 264:
-				return this.Read((MsgSummonBeastFamResult)value, source);
+				return Read((MsgSummonBeastFamResult)value, source);
 			case 265:
-				return this.Read((MsgSyncActivityRecoderResult)value, source);
+				return Read((MsgSyncActivityRecoderResult)value, source);
 			case 266:
-				return this.Read((MsgSyncActivityUserDataResult)value, source);
+				return Read((MsgSyncActivityUserDataResult)value, source);
 			case 267:
-				return this.Read((MsgSyncAthleticPointResult)value, source);
+				return Read((MsgSyncAthleticPointResult)value, source);
 			case 268:
-				return this.Read((MsgSyncContributeResult)value, source);
+				return Read((MsgSyncContributeResult)value, source);
 			case 269:
-				return this.Read((MsgSyncFightInfoResult)value, source);
+				return Read((MsgSyncFightInfoResult)value, source);
 			case 270:
-				return this.Read((MsgSyncGuildNewDinnerResult)value, source);
+				return Read((MsgSyncGuildNewDinnerResult)value, source);
 			case 271:
-				return this.Read((MsgSyncGuildRequestBackResult)value, source);
+				return Read((MsgSyncGuildRequestBackResult)value, source);
 			case 272:
-				return this.Read((MsgSyncGuildRequestResult)value, source);
+				return Read((MsgSyncGuildRequestResult)value, source);
 			case 273:
-				return this.Read((MsgSyncMailResult)value, source);
+				return Read((MsgSyncMailResult)value, source);
 			case 274:
-				return this.Read((MsgSyncPetSoulResult)value, source);
+				return Read((MsgSyncPetSoulResult)value, source);
 			case 275:
-				return this.Read((MsgSyncRoleCoinResult)value, source);
+				return Read((MsgSyncRoleCoinResult)value, source);
 			case 276:
-				return this.Read((MsgSyncRoleExpResult)value, source);
+				return Read((MsgSyncRoleExpResult)value, source);
 			case 277:
-				return this.Read((MsgSyncRoleFightPowerResult)value, source);
+				return Read((MsgSyncRoleFightPowerResult)value, source);
 			case 278:
-				return this.Read((MsgSyncRoleGoldResult)value, source);
+				return Read((MsgSyncRoleGoldResult)value, source);
 			case 279:
-				return this.Read((MsgSyncRoleLevelResult)value, source);
+				return Read((MsgSyncRoleLevelResult)value, source);
 			case 280:
-				return this.Read((MsgSyncRoleTaskStatusResult)value, source);
+				return Read((MsgSyncRoleTaskStatusResult)value, source);
 			case 281:
-				return this.Read((MsgSyncSystemTimesResult)value, source);
+				return Read((MsgSyncSystemTimesResult)value, source);
 			case 282:
-				return this.Read((MsgSyncSystemTimesResult.StructSystemTimes)value, source);
+				return Read((MsgSyncSystemTimesResult.StructSystemTimes)value, source);
 			case 283:
-				return this.Read((MsgSyncTowerCoinResult)value, source);
+				return Read((MsgSyncTowerCoinResult)value, source);
 			case 284:
-				return this.Read((MsgSyncVipExpResult)value, source);
+				return Read((MsgSyncVipExpResult)value, source);
 			case 285:
-				return this.Read((MsgSyncWorldBossStatusResult)value, source);
+				return Read((MsgSyncWorldBossStatusResult)value, source);
 			case 286:
-				return this.Read((MsgSysPackChangeResult)value, source);
+				return Read((MsgSysPackChangeResult)value, source);
 			case 287:
-				return this.Read((MsgTeaseWingData)value, source);
+				return Read((MsgTeaseWingData)value, source);
 			case 288:
-				return this.Read((MsgTeaseWingResult)value, source);
+				return Read((MsgTeaseWingResult)value, source);
 			case 289:
-				return this.Read((MsgUnLoadEquipData)value, source);
+				return Read((MsgUnLoadEquipData)value, source);
 			case 290:
-				return this.Read((MsgUnLoadEquipResult)value, source);
+				return Read((MsgUnLoadEquipResult)value, source);
 			case 291:
-				return this.Read((MsgUpLevelHelpOutData)value, source);
+				return Read((MsgUpLevelHelpOutData)value, source);
 			case 292:
-				return this.Read((MsgUpLevelHelpOutResult)value, source);
+				return Read((MsgUpLevelHelpOutResult)value, source);
 			case 293:
-				return this.Read((MsgUseItemData)value, source);
+				return Read((MsgUseItemData)value, source);
 			case 294:
-				return this.Read((MsgUseItemResult)value, source);
+				return Read((MsgUseItemResult)value, source);
 			case 295:
-				return this.Read((MsgWorldBossCheerData)value, source);
+				return Read((MsgWorldBossCheerData)value, source);
 			case 296:
-				return this.Read((MsgWorldBossCheerResult)value, source);
+				return Read((MsgWorldBossCheerResult)value, source);
 			case 297:
-				return this.Read((MsgWorldBossReviveData)value, source);
+				return Read((MsgWorldBossReviveData)value, source);
 			case 298:
-				return this.Read((MsgWorldBossReviveResult)value, source);
+				return Read((MsgWorldBossReviveResult)value, source);
 			case 299:
-				return this.Read((MsgWorldTalkMsgResult)value, source);
+				return Read((MsgWorldTalkMsgResult)value, source);
 			case 300:
-				return this.Read((StaructResolvePetFragment)value, source);
+				return Read((StaructResolvePetFragment)value, source);
 			case 301:
-				return this.Read((StrucPlatform360)value, source);
+				return Read((StrucPlatform360)value, source);
 			case 302:
-				return this.Read((StrucPlatform39)value, source);
+				return Read((StrucPlatform39)value, source);
 			case 303:
-				return this.Read((StrucPlatformUC)value, source);
+				return Read((StrucPlatformUC)value, source);
 			case 304:
-				return this.Read((StrucRoleAthleticRankingInfo)value, source);
+				return Read((StrucRoleAthleticRankingInfo)value, source);
 			case 305:
-				return this.Read((StrucRoleFighTowerInfo)value, source);
+				return Read((StrucRoleFighTowerInfo)value, source);
 			case 306:
-				return this.Read((StructActivityCharacterData)value, source);
+				return Read((StructActivityCharacterData)value, source);
 			case 307:
-				return this.Read((StructActivityCharacterFinishInfo)value, source);
+				return Read((StructActivityCharacterFinishInfo)value, source);
 			case 308:
-				return this.Read((StructActivityCharacterInfo)value, source);
+				return Read((StructActivityCharacterInfo)value, source);
 			case 309:
-				return this.Read((StructActivityData)value, source);
+				return Read((StructActivityData)value, source);
 			case 310:
-				return this.Read((StructActivityKeyValueInfo)value, source);
+				return Read((StructActivityKeyValueInfo)value, source);
 			case 311:
-				return this.Read((StructActivityResultInfo)value, source);
+				return Read((StructActivityResultInfo)value, source);
 			case 312:
-				return this.Read((StructAllTaskInfo)value, source);
+				return Read((StructAllTaskInfo)value, source);
 			case 313:
-				return this.Read((StructAllWingInfo)value, source);
+				return Read((StructAllWingInfo)value, source);
 			case 314:
-				return this.Read((StructAthleticAwardItem)value, source);
+				return Read((StructAthleticAwardItem)value, source);
 			case 315:
-				return this.Read((StructAthleticEnemy)value, source);
+				return Read((StructAthleticEnemy)value, source);
 			case 316:
-				return this.Read((StructAthleticPetInfo)value, source);
+				return Read((StructAthleticPetInfo)value, source);
 			case 317:
-				return this.Read((StructAthleticRoleInfo)value, source);
+				return Read((StructAthleticRoleInfo)value, source);
 			case 318:
-				return this.Read((StructAttribute)value, source);
+				return Read((StructAttribute)value, source);
 			case 319:
-				return this.Read((StructBattlefieldUserInfo)value, source);
+				return Read((StructBattlefieldUserInfo)value, source);
 			// Like key 61, keys 320, 335 and 336 go through their own helpers with the uncast
 			// value.
 			case 320:
-				return this._320(value, source);
+				return _320(value, source);
 			case 321:
-				return this.Read((StructBeastFam)value, source);
+				return Read((StructBeastFam)value, source);
 			case 322:
-				return this.Read((StructBlackMarketGoodsInfo)value, source);
+				return Read((StructBlackMarketGoodsInfo)value, source);
 			// This type name starts with a lowercase letter but keeps its place in the sequence.
 			// Renaming it to start with a capital could change where it sorts, so any rename needs
 			// the key list updated too.
 			case 323:
-				return this.Read((structBuff)value, source);
+				return Read((structBuff)value, source);
 			case 324:
-				return this.Read((StructChaMiningInfo)value, source);
+				return Read((StructChaMiningInfo)value, source);
 			case 325:
-				return this.Read((StructCharacterBase)value, source);
+				return Read((StructCharacterBase)value, source);
 			case 326:
-				return this.Read((StructCharacterGuildRequest)value, source);
+				return Read((StructCharacterGuildRequest)value, source);
 			case 327:
-				return this.Read((StructCharacterShopInfo)value, source);
+				return Read((StructCharacterShopInfo)value, source);
 			case 328:
-				return this.Read((structChests)value, source);
+				return Read((structChests)value, source);
 			case 329:
-				return this.Read((structCompoundItem)value, source);
+				return Read((structCompoundItem)value, source);
 			case 330:
-				return this.Read((StructEquipAttribute)value, source);
+				return Read((StructEquipAttribute)value, source);
 			case 331:
-				return this.Read((structFight)value, source);
+				return Read((structFight)value, source);
 			case 332:
-				return this.Read((StructFightGetEquipInfo)value, source);
+				return Read((StructFightGetEquipInfo)value, source);
 			case 333:
-				return this.Read((StructFightInfo)value, source);
+				return Read((StructFightInfo)value, source);
 			case 334:
-				return this.Read((StructFightRoleInitInfo)value, source);
+				return Read((StructFightRoleInitInfo)value, source);
 			case 335:
-				return this._335(value, source);
+				return _335(value, source);
 			case 336:
-				return this._336(value, source);
+				return _336(value, source);
 			case 337:
-				return this.Read((StructGetMine)value, source);
+				return Read((StructGetMine)value, source);
 			case 338:
-				return this.Read((StructGodBeast)value, source);
+				return Read((StructGodBeast)value, source);
 			case 339:
-				return this.Read((StructGodBeastAttribute)value, source);
+				return Read((StructGodBeastAttribute)value, source);
 			case 340:
-				return this.Read((StructGodProperty)value, source);
+				return Read((StructGodProperty)value, source);
 			case 341:
-				return this.Read((StructGuildAllDinner)value, source);
+				return Read((StructGuildAllDinner)value, source);
 			case 342:
-				return this.Read((StructGuildDinnerInfo)value, source);
+				return Read((StructGuildDinnerInfo)value, source);
 			case 343:
-				return this.Read((StructGuildFightData)value, source);
+				return Read((StructGuildFightData)value, source);
 			case 344:
-				return this.Read((StructGuildFightData.StructGuildFightMember)value, source);
+				return Read((StructGuildFightData.StructGuildFightMember)value, source);
 			case 345:
-				return this.Read((StructGuildFightData.StructGuildFightScreen)value, source);
+				return Read((StructGuildFightData.StructGuildFightScreen)value, source);
 			case 346:
-				return this.Read((StructGuildInfo)value, source);
+				return Read((StructGuildInfo)value, source);
 			case 347:
-				return this.Read((StructGuildMemberInfo)value, source);
+				return Read((StructGuildMemberInfo)value, source);
 			case 348:
-				return this.Read((StructGuildOperationData)value, source);
+				return Read((StructGuildOperationData)value, source);
 			case 349:
-				return this.Read((StructGuildOperationData.StructOperation)value, source);
+				return Read((StructGuildOperationData.StructOperation)value, source);
 			case 350:
-				return this.Read((StructGuildRequestInfo)value, source);
+				return Read((StructGuildRequestInfo)value, source);
 			case 351:
-				return this.Read((StructGuildRequests)value, source);
+				return Read((StructGuildRequests)value, source);
 			case 352:
-				return this.Read((StructLootInfo)value, source);
+				return Read((StructLootInfo)value, source);
 			case 353:
-				return this.Read((StructLotteryRewardItem)value, source);
+				return Read((StructLotteryRewardItem)value, source);
 			case 354:
-				return this.Read((StructMail)value, source);
+				return Read((StructMail)value, source);
 			case 355:
-				return this.Read((StructMailContain)value, source);
+				return Read((StructMailContain)value, source);
 			case 356:
-				return this.Read((StructMailItem)value, source);
+				return Read((StructMailItem)value, source);
 			case 357:
-				return this.Read((StructMatrix)value, source);
+				return Read((StructMatrix)value, source);
 			case 358:
-				return this.Read((StructMining)value, source);
+				return Read((StructMining)value, source);
 			case 359:
-				return this.Read((StructMoZunActivityInfo)value, source);
+				return Read((StructMoZunActivityInfo)value, source);
 			case 360:
-				return this.Read((StructMoZunEneyms)value, source);
+				return Read((StructMoZunEneyms)value, source);
 			case 361:
-				return this.Read((StructMoZunEneyms.StructEnemy)value, source);
+				return Read((StructMoZunEneyms.StructEnemy)value, source);
 			case 362:
-				return this.Read((StructMoZunInfo)value, source);
+				return Read((StructMoZunInfo)value, source);
 			case 363:
-				return this.Read((StructMoZunScoreRewardRecorde)value, source);
+				return Read((StructMoZunScoreRewardRecorde)value, source);
 			case 364:
-				return this.Read((StructPayOnceTime)value, source);
+				return Read((StructPayOnceTime)value, source);
 			case 365:
-				return this.Read((StructPayRecorde)value, source);
+				return Read((StructPayRecorde)value, source);
 			case 366:
-				return this.Read((StructPetCultivate)value, source);
+				return Read((StructPetCultivate)value, source);
 			case 367:
-				return this.Read((StructPetFightFlg)value, source);
+				return Read((StructPetFightFlg)value, source);
 			case 368:
-				return this.Read((StructPromotionConfig)value, source);
+				return Read((StructPromotionConfig)value, source);
 			case 369:
-				return this.Read((StructPromotionRankAwardConfig)value, source);
+				return Read((StructPromotionRankAwardConfig)value, source);
 			case 370:
-				return this.Read((StructRankingInfo)value, source);
+				return Read((StructRankingInfo)value, source);
 			case 371:
-				return this.Read((StructResolveGetInfo)value, source);
+				return Read((StructResolveGetInfo)value, source);
 			case 372:
-				return this.Read((StructRinkingInfo)value, source);
+				return Read((StructRinkingInfo)value, source);
 			case 373:
-				return this.Read((StructRobMoZunInfo)value, source);
+				return Read((StructRobMoZunInfo)value, source);
 			case 374:
-				return this.Read((StructRobMoZunInfo.StructEnemy)value, source);
+				return Read((StructRobMoZunInfo.StructEnemy)value, source);
 			case 375:
-				return this.Read((StructRoleGodBeast)value, source);
+				return Read((StructRoleGodBeast)value, source);
 			case 376:
-				return this.Read((StructRoleHelpOut)value, source);
+				return Read((StructRoleHelpOut)value, source);
 			case 377:
-				return this.Read((StructRoleMatrix)value, source);
+				return Read((StructRoleMatrix)value, source);
 			case 378:
-				return this.Read((StructRoleSimpleInfo)value, source);
+				return Read((StructRoleSimpleInfo)value, source);
 			case 379:
-				return this.Read((StructRoundInfo)value, source);
+				return Read((StructRoundInfo)value, source);
 			case 380:
-				return this.Read((StructSellItem)value, source);
+				return Read((StructSellItem)value, source);
 			case 381:
-				return this.Read((StructShopInfo)value, source);
+				return Read((StructShopInfo)value, source);
 			case 382:
-				return this.Read((StructShopItemInfo)value, source);
+				return Read((StructShopItemInfo)value, source);
 			case 383:
-				return this.Read((StructSkillInfo)value, source);
+				return Read((StructSkillInfo)value, source);
 			case 384:
-				return this.Read((StructSkillProficiency)value, source);
+				return Read((StructSkillProficiency)value, source);
 			case 385:
-				return this.Read((StructSweepRewards)value, source);
+				return Read((StructSweepRewards)value, source);
 			case 386:
-				return this.Read((StructSyncTask)value, source);
+				return Read((StructSyncTask)value, source);
 			case 387:
-				return this.Read((StructTaskInfo)value, source);
+				return Read((StructTaskInfo)value, source);
 			case 388:
-				return this.Read((StructTeamFightData)value, source);
+				return Read((StructTeamFightData)value, source);
 			case 389:
-				return this.Read((StructTeamFightData.TeamFightData)value, source);
+				return Read((StructTeamFightData.TeamFightData)value, source);
 			case 390:
-				return this.Read((StructTiggerBuff)value, source);
+				return Read((StructTiggerBuff)value, source);
 			case 391:
-				return this.Read((StructUserRequestGuild)value, source);
+				return Read((StructUserRequestGuild)value, source);
 			case 392:
-				return this.Read((StructWorldEventsStats)value, source);
+				return Read((StructWorldEventsStats)value, source);
 			case 393:
-				return this.Read((SturctItemInfo)value, source);
+				return Read((SturctItemInfo)value, source);
 			}
 			// Any key outside 0 to 393 falls out of the switch and yields null. Nothing is read
 			// from source in that case, and no exception is thrown.

@@ -6,7 +6,7 @@ namespace game.service.data
     /// Fills a quick-battle result from the reader, field by field. The object is created lazily on
     /// the first field, so a non-null instance passed in is updated in place rather than replaced.
     /// </summary>
-    private static global::MsgFastFightResult Read(global::MsgFastFightResult instance, global::ProtoBuf.ProtoReader source)
+    private static global::game.service.data.MsgFastFightResult Read(global::game.service.data.MsgFastFightResult instance, global::ProtoBuf.ProtoReader source)
     {
       int num;
       // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
@@ -21,7 +21,7 @@ namespace game.service.data
             // assigned. NoteObject registers it with the reader for reference tracking, so it has
             // to run right after construction.
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             // A null string leaves the current Result unchanged. An empty string is not null, so
             // it is stored.
@@ -33,65 +33,65 @@ namespace game.service.data
             continue;
           case 2:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.Type = source.ReadInt32();
             continue;
           case 3:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.Time = source.ReadInt32();
             continue;
           case 4:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightCount = source.ReadInt32();
             continue;
           case 5:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightWinCount = source.ReadInt32();
             continue;
           case 6:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightStartLevel = source.ReadInt32();
             continue;
           case 7:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightEndLevel = source.ReadInt32();
             continue;
           case 8:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightExp = source.ReadInt32();
             continue;
           case 9:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FightMoney = source.ReadInt32();
             continue;
           case 10:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.BigDropCount = source.ReadInt32();
             continue;
           case 11:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             // If the list is null, a new one is started here; otherwise items are added to the
             // entries it already holds.
-            var tmp1 = instance.GetEquipInfo ?? new global::System.Collections.Generic.List<global::StructFightGetEquipInfo>();
+            var tmp1 = instance.GetEquipInfo ?? new global::System.Collections.Generic.List<global::game.service.data.StructFightGetEquipInfo>();
             // Repeated entries of one field usually follow each other. The loop keeps consuming
             // items while the next header has this same field number, and the outer switch handles
             // any later run.
@@ -103,7 +103,7 @@ namespace game.service.data
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
               // Passing null makes the nested Read create a fresh item for every entry instead of
               // reusing one.
-              global::StructFightGetEquipInfo value = Read((global::StructFightGetEquipInfo) null, source);
+              global::game.service.data.StructFightGetEquipInfo value = Read((global::game.service.data.StructFightGetEquipInfo) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp1.Add(value);
             }
@@ -111,14 +111,14 @@ namespace game.service.data
             continue;
           case 12:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
-            var tmp2 = instance.SkillProficiency ?? new global::System.Collections.Generic.List<global::StructSkillProficiency>();
+            var tmp2 = instance.SkillProficiency ?? new global::System.Collections.Generic.List<global::game.service.data.StructSkillProficiency>();
             int i2 = source.FieldNumber;
             do
             {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::StructSkillProficiency value = Read((global::StructSkillProficiency) null, source);
+              global::game.service.data.StructSkillProficiency value = Read((global::game.service.data.StructSkillProficiency) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp2.Add(value);
             }
@@ -126,7 +126,7 @@ namespace game.service.data
             continue;
           case 13:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             if ((s = source.ReadString()) != null)
             {
@@ -136,32 +136,32 @@ namespace game.service.data
             continue;
           case 14:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.FastFightTimes = source.ReadInt32();
             continue;
           case 15:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.SkillPoints = source.ReadInt32();
             continue;
           case 16:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.TowerCoin = source.ReadInt32();
             continue;
           case 17:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
             }
             instance.Gold = source.ReadInt32();
             continue;
         }
         // Field numbers with no case land here, including ones added by a newer peer.
         if (instance == null) {
-          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
         }
         // The unknown field is kept with the object, so Write can emit it again unchanged through
         // AppendExtensionData.
@@ -169,7 +169,7 @@ namespace game.service.data
       }
       // An empty message still returns a new object, never null.
       if (instance == null) {
-        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFastFightResult(), source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFastFightResult(), source);
       }
       return instance;
     }
@@ -182,8 +182,8 @@ namespace game.service.data
     {
       // Only the exact type is accepted. A subclass throws here rather than being written without
       // its extra members.
-      if (((object) instance).GetType() != typeof (global::MsgFightData)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::MsgFightData), ((object) instance).GetType());
+      if (((object) instance).GetType() != typeof (global::game.service.data.MsgFightData)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::game.service.data.MsgFightData), ((object) instance).GetType());
       }
       int num1 = instance.CharacterId;
       // Example: CharacterId 300 is written as header 0x08 (field 1, varint) followed by the
@@ -255,8 +255,8 @@ namespace game.service.data
     /// Fills a battle request, with the same lazy creation and the same handling of unknown fields
     /// as the quick-battle reader.
     /// </summary>
-    private static global::MsgFightData Read(
-      global::MsgFightData instance,
+    private static global::game.service.data.MsgFightData Read(
+      global::game.service.data.MsgFightData instance,
       global::ProtoBuf.ProtoReader source)
     {
       int num;
@@ -266,31 +266,31 @@ namespace game.service.data
         {
           case 1:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.CharacterId = source.ReadInt32();
             continue;
           case 2:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.FightType = source.ReadInt32();
             continue;
           case 3:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.BossGuanQia = source.ReadInt32();
             continue;
           case 4:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.RivalId = source.ReadInt32();
             continue;
           case 5:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             var tmp = instance.TeamMember ?? new global::System.Collections.Generic.List<int>();
             // Field 5 is accepted in both encodings. Packed form has wire type String (header
@@ -314,36 +314,36 @@ namespace game.service.data
             continue;
           case 6:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.TeamFightGuanQia = source.ReadInt32();
             continue;
           case 7:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.TeamFightDifficulty = source.ReadInt32();
             continue;
           case 8:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.MoZunFightType = source.ReadInt32();
             continue;
           case 9:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
             }
             instance.MoZunRobEnemyIndex = source.ReadInt32();
             continue;
         }
         if (instance == null) {
-          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
         }
         source.AppendExtensionData(instance);
       }
       if (instance == null) {
-        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightData(), source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightData(), source);
       }
       return instance;
     }
@@ -354,8 +354,8 @@ namespace game.service.data
     /// </summary>
     private static void Write(MsgFightResult instance, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object) instance).GetType() != typeof (global::MsgFightResult)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::MsgFightResult), ((object) instance).GetType());
+      if (((object) instance).GetType() != typeof (global::game.service.data.MsgFightResult)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::game.service.data.MsgFightResult), ((object) instance).GetType());
       }
       string s = instance.Result;
       // Both null and empty strings are left out, so after a round trip either of them reads back
@@ -373,7 +373,7 @@ namespace game.service.data
       }
       if (instance.FightRoleInfo != null)
       {
-        foreach (global::StructFightRoleInitInfo roleInitInfo in (global::System.Collections.Generic.List<global::StructFightRoleInitInfo>) instance.FightRoleInfo)
+        foreach (global::game.service.data.StructFightRoleInitInfo roleInitInfo in (global::System.Collections.Generic.List<global::game.service.data.StructFightRoleInitInfo>) instance.FightRoleInfo)
         {
           // Each nested item is length-prefixed. StartSubItem and EndSubItem fill in that length,
           // so a nested Write must run between them and nowhere else.
@@ -385,7 +385,7 @@ namespace game.service.data
       }
       if (instance.FightRoundGroup != null)
       {
-        foreach (global::StructRoundInfo structRoundInfo in (global::System.Collections.Generic.List<global::StructRoundInfo>) instance.FightRoundGroup)
+        foreach (global::game.service.data.StructRoundInfo structRoundInfo in (global::System.Collections.Generic.List<global::game.service.data.StructRoundInfo>) instance.FightRoundGroup)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(structRoundInfo, dest);
@@ -393,23 +393,23 @@ namespace game.service.data
           global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
       }
-      global::MsgFightResult.FightResult fresult = instance.FResult;
+      global::game.service.data.MsgFightResult.FightResult fresult = instance.FResult;
       // Win is the default here and is never written. A reader only sees Win if a new
       // MsgFightResult already starts with FResult equal to Win.
-      if (fresult != global::MsgFightResult.FightResult.Win)
+      if (fresult != global::game.service.data.MsgFightResult.FightResult.WIN)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         // Wire codes are Win 1, Lose 2, Equal 3. Example: Lose is written as header 0x28 followed
         // by 0x02. Renumbering these codes breaks compatibility with messages already encoded.
         switch (fresult)
         {
-          case global::MsgFightResult.FightResult.Win:
+          case global::game.service.data.MsgFightResult.FightResult.WIN:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case global::MsgFightResult.FightResult.Lose:
+          case global::game.service.data.MsgFightResult.FightResult.LOSE:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case global::MsgFightResult.FightResult.Equal:
+          case global::game.service.data.MsgFightResult.FightResult.LOSE_ROUND:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
           default:
@@ -433,7 +433,7 @@ namespace game.service.data
       }
       if (instance.LootInfo != null)
       {
-        foreach (global::StructLootInfo structLootInfo in (global::System.Collections.Generic.List<global::StructLootInfo>) instance.LootInfo)
+        foreach (global::game.service.data.StructLootInfo structLootInfo in (global::System.Collections.Generic.List<global::game.service.data.StructLootInfo>) instance.LootInfo)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(structLootInfo, dest);
@@ -443,7 +443,7 @@ namespace game.service.data
       }
       if (instance.SkillProficiency != null)
       {
-        foreach (global::StructSkillProficiency skillProficiency in (global::System.Collections.Generic.List<global::StructSkillProficiency>) instance.SkillProficiency)
+        foreach (global::game.service.data.StructSkillProficiency skillProficiency in (global::System.Collections.Generic.List<global::game.service.data.StructSkillProficiency>) instance.SkillProficiency)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(skillProficiency, dest);
@@ -507,8 +507,8 @@ namespace game.service.data
     /// Fills a full battle outcome. The repeated members use the same run-reading loop as the
     /// quick-battle reader.
     /// </summary>
-    private static global::MsgFightResult Read(
-      global::MsgFightResult instance,
+    private static global::game.service.data.MsgFightResult Read(
+      global::game.service.data.MsgFightResult instance,
       global::ProtoBuf.ProtoReader source)
     {
       int num;
@@ -519,7 +519,7 @@ namespace game.service.data
         {
           case 1:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             if ((s = source.ReadString()) != null)
             {
@@ -529,20 +529,20 @@ namespace game.service.data
             continue;
           case 2:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.GuanQia = source.ReadInt32();
             continue;
           case 3:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
-            var tmp1 = instance.FightRoleInfo ?? new global::System.Collections.Generic.List<global::StructFightRoleInitInfo>();
+            var tmp1 = instance.FightRoleInfo ?? new global::System.Collections.Generic.List<global::game.service.data.StructFightRoleInitInfo>();
             int i1 = source.FieldNumber;
             do
             {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::StructFightRoleInitInfo value = Read((global::StructFightRoleInitInfo) null, source);
+              global::game.service.data.StructFightRoleInitInfo value = Read((global::game.service.data.StructFightRoleInitInfo) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp1.Add(value);
             }
@@ -550,14 +550,14 @@ namespace game.service.data
             continue;
           case 4:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
-            var tmp2 = instance.FightRoundGroup ?? new global::System.Collections.Generic.List<global::StructRoundInfo>();
+            var tmp2 = instance.FightRoundGroup ?? new global::System.Collections.Generic.List<global::game.service.data.StructRoundInfo>();
             int i2 = source.FieldNumber;
             do
             {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::StructRoundInfo value = Read((global::StructRoundInfo) null, source);
+              global::game.service.data.StructRoundInfo value = Read((global::game.service.data.StructRoundInfo) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp2.Add(value);
             }
@@ -565,7 +565,7 @@ namespace game.service.data
             continue;
           case 5:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             // Only codes 1 to 3 map to a result. The code is read as a plain Int32 before it is
             // checked.
@@ -573,42 +573,42 @@ namespace game.service.data
             switch (code)
             {
               case 1:
-                instance.FResult = global::MsgFightResult.FightResult.Win;
+                instance.FResult = global::game.service.data.MsgFightResult.FightResult.WIN;
                 break;
               case 2:
-                instance.FResult = global::MsgFightResult.FightResult.Lose;
+                instance.FResult = global::game.service.data.MsgFightResult.FightResult.LOSE;
                 break;
               case 3:
-                instance.FResult = global::MsgFightResult.FightResult.Equal;
+                instance.FResult = global::game.service.data.MsgFightResult.FightResult.LOSE_ROUND;
                 break;
               default:
                 // An unknown code throws, so the rest of the message is not read.
-                source.ThrowEnumException(typeof (global::MsgFightResult.FightResult), code);
+                source.ThrowEnumException(typeof (global::game.service.data.MsgFightResult.FightResult), code);
                 break;
             }
             continue;
           case 6:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.Exp = source.ReadInt32();
             continue;
           case 7:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.Coin = source.ReadInt32();
             continue;
           case 8:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
-            var tmp3 = instance.LootInfo ?? new global::System.Collections.Generic.List<global::StructLootInfo>();
+            var tmp3 = instance.LootInfo ?? new global::System.Collections.Generic.List<global::game.service.data.StructLootInfo>();
             int i3 = source.FieldNumber;
             do
             {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::StructLootInfo value = Read((global::StructLootInfo) null, source);
+              global::game.service.data.StructLootInfo value = Read((global::game.service.data.StructLootInfo) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp3.Add(value);
             }
@@ -616,14 +616,14 @@ namespace game.service.data
             continue;
           case 9:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
-            var tmp4 = instance.SkillProficiency ?? new global::System.Collections.Generic.List<global::StructSkillProficiency>();
+            var tmp4 = instance.SkillProficiency ?? new global::System.Collections.Generic.List<global::game.service.data.StructSkillProficiency>();
             int i4 = source.FieldNumber;
             do
             {
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::StructSkillProficiency value = Read((global::StructSkillProficiency) null, source);
+              global::game.service.data.StructSkillProficiency value = Read((global::game.service.data.StructSkillProficiency) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               tmp4.Add(value);
             }
@@ -631,7 +631,7 @@ namespace game.service.data
             continue;
           case 10:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             if ((s = source.ReadString()) != null)
             {
@@ -641,54 +641,54 @@ namespace game.service.data
             continue;
           case 11:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.FightBossTimes = source.ReadInt32();
             continue;
           case 12:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.AthleticPoint = source.ReadInt32();
             continue;
           case 13:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.AthleticTimes = source.ReadInt32();
             continue;
           case 14:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.FightType = source.ReadInt32();
             continue;
           case 15:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.SkillPoints = source.ReadInt32();
             continue;
           case 16:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.TowerCoin = source.ReadInt32();
             continue;
           case 17:
             if (instance == null) {
-              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
             }
             instance.Gold = source.ReadInt32();
             continue;
         }
         if (instance == null) {
-          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
         }
         source.AppendExtensionData(instance);
       }
       if (instance == null) {
-        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::MsgFightResult(), source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance = new global::game.service.data.MsgFightResult(), source);
       }
       return instance;
     }
@@ -697,18 +697,18 @@ namespace game.service.data
     /// Writes a bare result as field 1. Unlike the member inside MsgFightResult, Win is written
     /// here too.
     /// </summary>
-    private static void Write(global::MsgFightResult.FightResult value, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::game.service.data.MsgFightResult.FightResult value, global::ProtoBuf.ProtoWriter dest)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (value)
       {
-        case global::MsgFightResult.FightResult.Win:
+        case global::game.service.data.MsgFightResult.FightResult.WIN:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::MsgFightResult.FightResult.Lose:
+        case global::game.service.data.MsgFightResult.FightResult.LOSE:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::MsgFightResult.FightResult.Equal:
+        case global::game.service.data.MsgFightResult.FightResult.LOSE_ROUND:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
         default:
@@ -721,28 +721,28 @@ namespace game.service.data
     /// Reads a bare result code. The instance argument is ignored, and the value comes only from
     /// the wire.
     /// </summary>
-    private static global::MsgFightResult.FightResult Read(
-      global::MsgFightResult.FightResult instance,
+    private static global::game.service.data.MsgFightResult.FightResult Read(
+      global::game.service.data.MsgFightResult.FightResult instance,
       global::ProtoBuf.ProtoReader source)
     {
-      global::MsgFightResult.FightResult fightResult;
+      global::game.service.data.MsgFightResult.FightResult fightResult;
       int code = source.ReadInt32();
       switch (code)
       {
         case 1:
-          fightResult = global::MsgFightResult.FightResult.Win;
+          fightResult = global::game.service.data.MsgFightResult.FightResult.WIN;
           break;
         case 2:
-          fightResult = global::MsgFightResult.FightResult.Lose;
+          fightResult = global::game.service.data.MsgFightResult.FightResult.LOSE;
           break;
         case 3:
-          fightResult = global::MsgFightResult.FightResult.Equal;
+          fightResult = global::game.service.data.MsgFightResult.FightResult.LOSE_ROUND;
           break;
         default:
-          source.ThrowEnumException(typeof (global::MsgFightResult.FightResult), code);
+          source.ThrowEnumException(typeof (global::game.service.data.MsgFightResult.FightResult), code);
           // ThrowEnumException throws; this assignment is there only because C# requires
           // fightResult to be definitely assigned before it is returned.
-          fightResult = default (global::MsgFightResult.FightResult);
+          fightResult = default (global::game.service.data.MsgFightResult.FightResult);
           break;
       }
       return fightResult;

@@ -58,7 +58,7 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.ActivityStage;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					// WriteInt32 uses plain varint encoding, so a negative value takes ten bytes,
 					// for example -1 becomes ten bytes while 1 takes one.
 					ProtoWriter.WriteInt32((int)val__, writer);
@@ -67,42 +67,42 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.FinishTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.FinishDayTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.FinishLastTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ExtractNormalTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ExtractGoldTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ExtractFreeLastTime;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
@@ -178,63 +178,63 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.ActivityId;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityLastFinishStage;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityPay;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityConsumption;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityDayPay;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityDayConsumption;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.FinishTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.FinishDayTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.FinishLastTimes;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
@@ -246,7 +246,7 @@ namespace game.service.data{
 				foreach(int item in (List<int>)val__) {
 					// Each element gets its own header; for example, stages {3, 5} become two
 					// field-10 entries and not one packed block.
-					ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)item, writer);
 				}
 			}
@@ -354,7 +354,7 @@ namespace game.service.data{
 					}
 					else {
 						SubItemToken __token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+						while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
 							__list.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(__token, reader);
@@ -443,14 +443,14 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.RewardSend;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.ActivityOpenTime;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
@@ -539,21 +539,21 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.Key;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.Value;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.UpdateTime;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
@@ -602,35 +602,35 @@ namespace game.service.data{
 			{
 				int val__ = (int)obj.Ranking;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.RankingValue;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.CharacterId;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.CharacterSex;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}
 			{
 				int val__ = (int)obj.CharacterPre;
 				if (val__ != default(int)) {
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((int)val__, writer);
 				}
 			}

@@ -81,7 +81,7 @@ namespace game.service.data
       // 3) | 0 = 0x08.
       if((num = instance.CharacterId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        1, global::ProtoBuf.WireType.Varint, dest);
+        1, global::ProtoBuf.WireType.Variant, dest);
         // A varint grows with the size of the value. 5 takes one byte, 300 takes two (0xAC 0x02),
         // and any negative int32 is sign-extended to ten bytes.
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
@@ -142,7 +142,7 @@ namespace game.service.data
       int num0;
       if((num0 = instance.FightBossRemind) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        3, global::ProtoBuf.WireType.Varint, dest);
+        3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -202,7 +202,7 @@ namespace game.service.data
       int num;
       if((num = instance.CharacterId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        1, global::ProtoBuf.WireType.Varint, dest);
+        1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -257,85 +257,85 @@ namespace game.service.data
       int num0;
       if((num0 = instance.Level) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        2, global::ProtoBuf.WireType.Varint, dest);
+        2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
       }
       int num1;
       if((num1 = instance.Exp) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        3, global::ProtoBuf.WireType.Varint, dest);
+        3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
       }
       int num2;
       if((num2 = instance.VipLevel) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        4, global::ProtoBuf.WireType.Varint, dest);
+        4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
       }
       int num3;
       if((num3 = instance.FightPower) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        5, global::ProtoBuf.WireType.Varint, dest);
+        5, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
       }
       int num4;
       if((num4 = instance.AttackMin) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        6, global::ProtoBuf.WireType.Varint, dest);
+        6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
       }
       int num5;
       if((num5 = instance.AttackMax) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        7, global::ProtoBuf.WireType.Varint, dest);
+        7, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
       }
       int num6;
       if((num6 = instance.AttackDefMin) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        8, global::ProtoBuf.WireType.Varint, dest);
+        8, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
       }
       int num7;
       if((num7 = instance.AttackDefMax) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        9, global::ProtoBuf.WireType.Varint, dest);
+        9, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
       }
       int num8;
       if((num8 = instance.McAttackMin) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        10, global::ProtoBuf.WireType.Varint, dest);
+        10, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num8, dest);
       }
       int num9;
       if((num9 = instance.McAttackMax) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        11, global::ProtoBuf.WireType.Varint, dest);
+        11, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
       }
       int num10;
       if((num10 = instance.McAttackDefMin) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        12, global::ProtoBuf.WireType.Varint, dest);
+        12, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num10, dest);
       }
       int num11;
       if((num11 = instance.McAttackDefMax) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        13, global::ProtoBuf.WireType.Varint, dest);
+        13, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num11, dest);
       }
       int num12;
       if((num12 = instance.ScAttackMin) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        14, global::ProtoBuf.WireType.Varint, dest);
+        14, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num12, dest);
       }
       int num13;
       if((num13 = instance.ScAttackMax) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        15, global::ProtoBuf.WireType.Varint, dest);
+        15, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num13, dest);
       }
       int num14;
@@ -343,37 +343,37 @@ namespace game.service.data
       // needs two varint bytes. Fields 16 to 25 here each cost one byte more than fields 1 to 15.
       if((num14 = instance.Hit) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        16, global::ProtoBuf.WireType.Varint, dest);
+        16, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num14, dest);
       }
       int num15;
       if((num15 = instance.Dodge) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        17, global::ProtoBuf.WireType.Varint, dest);
+        17, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num15, dest);
       }
       int num16;
       if((num16 = instance.Cri) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        18, global::ProtoBuf.WireType.Varint, dest);
+        18, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num16, dest);
       }
       int num17;
       if((num17 = instance.Toughness) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        19, global::ProtoBuf.WireType.Varint, dest);
+        19, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num17, dest);
       }
       int num18;
       if((num18 = instance.Hp) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        20, global::ProtoBuf.WireType.Varint, dest);
+        20, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num18, dest);
       }
       int num19;
       if((num19 = instance.Mp) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        21, global::ProtoBuf.WireType.Varint, dest);
+        21, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num19, dest);
       }
       string str0;
@@ -387,19 +387,19 @@ namespace game.service.data
       int num20;
       if((num20 = instance.FightSpeed) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        23, global::ProtoBuf.WireType.Varint, dest);
+        23, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num20, dest);
       }
       int num21;
       if((num21 = instance.CyLevel) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        24, global::ProtoBuf.WireType.Varint, dest);
+        24, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num21, dest);
       }
       int num22;
       if((num22 = instance.TeamFightPower) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        25, global::ProtoBuf.WireType.Varint, dest);
+        25, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num22, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -637,13 +637,13 @@ namespace game.service.data
       int num;
       if((num = instance.CharacterId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        1, global::ProtoBuf.WireType.Varint, dest);
+        1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       int num0;
       if((num0 = instance.ItemId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        2, global::ProtoBuf.WireType.Varint, dest);
+        2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -773,13 +773,13 @@ namespace game.service.data
       int num;
       if((num = instance.CharacterId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        1, global::ProtoBuf.WireType.Varint, dest);
+        1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       int num0;
       if((num0 = instance.ItemId) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        2, global::ProtoBuf.WireType.Varint, dest);
+        2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num0, dest);
       }
       System.Collections.Generic.List<int> list;
@@ -788,7 +788,7 @@ namespace game.service.data
       // and an empty list both write nothing, and element order and duplicates are kept as given.
       if((list = instance.AttributeTypeId) != null) { foreach (int el in list)  {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        3, global::ProtoBuf.WireType.Varint, dest);
+        3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(el, dest);
       }
       }
@@ -796,7 +796,7 @@ namespace game.service.data
       // LockAtt follows the list on the wire: field 4 comes after every field 3 entry.
       if((num1 = instance.LockAtt) != 0) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(
-        4, global::ProtoBuf.WireType.Varint, dest);
+        4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using LitJson;
 using UnityEngine;
 using game.modules.mainModule.commands;
 using game.modules.platform.commands;

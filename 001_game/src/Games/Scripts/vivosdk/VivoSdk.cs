@@ -1,4 +1,5 @@
 using System;
+using LitJson;
 using UnityEngine;
 using Games.Scripts.vivosdk;
 using game.service.http;

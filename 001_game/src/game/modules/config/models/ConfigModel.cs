@@ -204,6 +204,7 @@ namespace game.modules.config.models {
         public void loadDBConfig(Hashtable objServer, bool bNeverLocal) {
             NGUIDebug.Log("ConfigModel  loadDBConfig 拉取数据表配置文件" , DateTime.Now);
             m_strDbUrl = objServer["db"] + string.Empty;
+            m_isDbReady = false;
             // The cache file is named after the escaped DB URL, so a new DB URL always misses the
             // cache and downloads again.
             string localFilePath = m_strFilePath + "/" + WWW.EscapeURL(m_strDbUrl) + _getLocalDBExt();

@@ -21,6 +21,8 @@ using Games.Scripts.yijiesdk;
 using Games.Scripts.anzhisdk;
 using Games.Scripts.huawei;
 using WMiniJSON;
+using unionSdk;
+using LitJson;
 
 namespace game.modules.platform.model
 {
@@ -648,7 +650,7 @@ namespace game.modules.platform.model
                 case "yijie":
                     {
                         cost = cost * 100; //易接 充值金额单位为分
-                        YiJieSdk.staticPay((int)cost, prodName, 1, strOrderId, url_back);
+                        YiJieSdk.staticPay((int)cost, prodName, 1, strOrderId, url_back, "PayResult");
                         break;
                     }
                 case "anzhi":

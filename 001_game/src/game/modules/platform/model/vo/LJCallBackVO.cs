@@ -1,3 +1,4 @@
+using LitJson;
 namespace game.modules.platform.model.vo
 {
     public class LJCallBackVO

@@ -1,0 +1,10 @@
+namespace teltabex.mvc
+{
+	/// <summary>
+	/// An object kept as the only one of its kind by the manager (views, custom singletons).
+	/// </summary>
+	public interface IWSingleton
+	{
+		void dispose();
+	}
+}

@@ -1,0 +1,54 @@
+using teltabex.display;
+using teltabex.assistants.ui.layers;
+
+namespace teltabex.mvc
+{
+	/// <summary>
+	/// A view shown in a layer. hide keeps it for the next show unless disposeOnHide is set.
+	/// </summary>
+	public class WWindow : WView
+	{
+		/// <summary>
+		/// The parameter of the last show.
+		/// </summary>
+		protected object dataFromShow;
+
+		protected bool disposeOnHide = false;
+
+		/// <summary>
+		/// Puts the window on top of its layer and makes it visible.
+		/// </summary>
+		public virtual void show(object param = null)
+		{
+			dataFromShow = param;
+			_addToDisplay();
+			visible = true;
+		}
+
+		/// <summary>
+		/// Adding again moves the window above its siblings.
+		/// </summary>
+		protected virtual void _addToDisplay()
+		{
+			PopLayer.Instance.add(this);
+		}
+
+		public virtual void hide()
+		{
+			visible = false;
+			if (disposeOnHide)
+			{
+				dispose();
+			}
+		}
+
+		public override void onTargetClick(DisplayObject objTarget)
+		{
+			base.onTargetClick(objTarget);
+			if (objTarget.name == "bnClose")
+			{
+				hide();
+			}
+		}
+	}
+}

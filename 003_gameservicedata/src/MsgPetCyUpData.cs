@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace game.service.data
+{
+	[Serializable, ProtoContract(Name=@"MsgPetCyUpData")]
+	public class MsgPetCyUpData : IExtensible
+	{
+		private int _CharacterId = default(int);
+		[ProtoMember(1, IsRequired = false, Name=@"CharacterId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+		public int CharacterId
+		{
+			get { return _CharacterId; }
+			set { _CharacterId = value; }
+		}
+		private int _PetId = default(int);
+		[ProtoMember(2, IsRequired = false, Name=@"PetId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+		public int PetId
+		{
+			get { return _PetId; }
+			set { _PetId = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

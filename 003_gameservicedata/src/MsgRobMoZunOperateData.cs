@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace game.service.data
+{
+	[Serializable, ProtoContract(Name=@"MsgRobMoZunOperateData")]
+	public class MsgRobMoZunOperateData : IExtensible
+	{
+		private int _CharacterId = default(int);
+		[ProtoMember(1, IsRequired = false, Name=@"CharacterId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+		public int CharacterId
+		{
+			get { return _CharacterId; }
+			set { _CharacterId = value; }
+		}
+		private int _OperateCode = default(int);
+		[ProtoMember(2, IsRequired = false, Name=@"OperateCode", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+		public int OperateCode
+		{
+			get { return _OperateCode; }
+			set { _OperateCode = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,234 @@
+// Stand-in for Unity's engine (UnityEngine): Resources and Object.Instantiate, with blank prefab placeholders.
+//
+// Prefabs are engine assets and are not here. prefabs.txt (beside this assembly) names the script
+// each prefab carries, one line a prefab: `PrefabName Full.Class.Name`; a name with slashes
+// (`PrefabName/child/child Full.Class.Name`) names the script of a child; `-Full.Class.Name.field`
+// names a public field the editor left unwired. `#` starts a comment.
+// Resources.Load(path) looks the whole path up, then its last part. A placeholder is a GameObject
+// carrying that script; a child looked up on it (Transform.Find) is created empty on first
+// lookup, a component asked of it (GetComponent) is added on first request, and the public fields
+// of component types (and GameObject) its scripts leave null are filled with placeholder
+// children named after the field, as the editor's wiring would.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> s_loaded = new Dictionary<string, Object>();
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+		// Unlisted names give null, unless the asked type names the script (Load<SomeComponent>)
+		// or is an AudioClip, which is made empty.
+		public static Object Load(string path, Type type)
+		{
+			string name = path.Substring(path.LastIndexOf('/') + 1);
+			Object o;
+			if (type == typeof(AudioClip))
+			{
+				if (!s_loaded.TryGetValue("clip:" + path, out o) || !o) s_loaded["clip:" + path] = o = new AudioClip { name = name };
+				return o;
+			}
+			bool component = typeof(Component).IsAssignableFrom(type) && Placeholders.canAdd(type);
+			if (!s_loaded.TryGetValue(path, out o) || !o)
+			{
+				string key = Placeholders.scriptOf(path) != null ? path : name;
+				Type script = Placeholders.scriptOf(key);
+				if (script == null && !component) return null;
+				GameObject go = new GameObject(name);
+				go.m_asset = true;
+				go.m_prefabPath = key;
+				if (script != null) go.AddComponent(script);
+				s_loaded[path] = o = go;
+			}
+			return typeof(Component).IsAssignableFrom(type) ? ((GameObject)o).GetComponent(type) : o;
+		}
+
+		public static void UnloadUnusedAssets() { s_loaded.Clear(); }
+	}
+
+	internal static class Placeholders
+	{
+		static Dictionary<string, string> s_scripts;
+		static HashSet<string> s_unwired;
+		static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
+
+		static void load()
+		{
+			if (s_scripts != null) return;
+			s_scripts = new Dictionary<string, string>();
+			s_unwired = new HashSet<string>();
+			string file = Path.Combine(Path.GetDirectoryName(typeof(Placeholders).Assembly.Location), "prefabs.txt");
+			if (!File.Exists(file)) return;
+			foreach (string raw in File.ReadAllLines(file))
+			{
+				string line = raw.Trim();
+				if (line.Length == 0 || line[0] == '#') continue;
+				if (line[0] == '-') { s_unwired.Add(line.Substring(1)); continue; }
+				string[] p = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+				if (p.Length == 2) s_scripts[p[0]] = p[1];
+			}
+		}
+
+		internal static Type scriptOf(string path)
+		{
+			load();
+			string cls;
+			return path != null && s_scripts.TryGetValue(path, out cls) ? typeNamed(cls) : null;
+		}
+
+		static Type typeNamed(string full)
+		{
+			Type t;
+			if (s_types.TryGetValue(full, out t)) return t;
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				if ((t = a.GetType(full)) != null) break;
+			if (t == null) Debug.LogError("prefabs.txt: no class " + full);
+			return s_types[full] = t;
+		}
+
+		// Scene-only parts (the camera, the UI root) are never added to a placeholder on request.
+		internal static bool canAdd(Type t)
+		{
+			return typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Camera) && t.Name != "UIRoot";
+		}
+
+		internal static GameObject makeChild(GameObject parent, string name)
+		{
+			GameObject go = new GameObject(name);
+			go.m_asset = parent.m_asset;
+			go.m_prefabPath = parent.m_prefabPath + "/" + name;
+			go.transform.SetParent(parent.transform, false);
+			Type script = scriptOf(go.m_prefabPath);
+			if (script != null) go.AddComponent(script);
+			return go;
+		}
+
+		// GetComponentInChildren on a placeholder that has none: a child listed with a fitting
+		// script, else a child named after the type carrying it.
+		internal static Component childComponent(GameObject go, Type type)
+		{
+			load();
+			string prefix = go.m_prefabPath + "/";
+			foreach (KeyValuePair<string, string> e in s_scripts)
+			{
+				if (!e.Key.StartsWith(prefix) || e.Key.IndexOf('/', prefix.Length) >= 0) continue;
+				Type t = typeNamed(e.Value);
+				if (t != null && type.IsAssignableFrom(t)) return go.transform.Find(e.Key.Substring(prefix.Length)).GetComponent(type);
+			}
+			return canAdd(type) ? go.transform.Find(type.Name).GetComponent(type) : null;
+		}
+
+		internal static void fillFields(Component c)
+		{
+			load();
+			string[] path = c.m_go.m_prefabPath.Split('/');
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				Type ft = f.FieldType;
+				if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
+				if (!ReferenceEquals(f.GetValue(c), null) || Array.IndexOf(path, f.Name) >= 0) continue;
+				if (s_unwired.Contains(f.DeclaringType.FullName + "." + f.Name)) continue;
+				Transform child = c.transform.Find(f.Name);
+				object v = ft == typeof(GameObject) ? (object)child.gameObject : child.GetComponent(ft);
+				if (v != null) f.SetValue(c, v);
+			}
+		}
+
+		internal static Object instantiate(Object original, Transform parent)
+		{
+			if (ReferenceEquals(original, null) || original.m_destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
+			GameObject src = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
+			if (src == null)
+			{
+				Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
+				copy.name = original.name;
+				return copy;
+			}
+			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
+			GameObject clone;
+			FrameLoop.s_building++;
+			try
+			{
+				clone = cloneTree(src, map);
+				clone.name = src.name + "(Clone)";
+				foreach (KeyValuePair<Object, Object> e in map) if (e.Key is Component) copyFields(e.Key, e.Value, map);
+				if (parent != null) clone.transform.SetParent(parent, false);
+				foreach (KeyValuePair<Object, Object> e in map)
+					if (e.Value is MonoBehaviour && ((Component)e.Value).m_go.m_prefabPath != null) fillFields((Component)e.Value);
+			}
+			finally
+			{
+				FrameLoop.s_building--;
+			}
+			FrameLoop.refreshTree(clone);
+			return map[original];
+		}
+
+		static GameObject cloneTree(GameObject src, Dictionary<Object, Object> map)
+		{
+			GameObject go = new GameObject(src.name);
+			map[src] = go;
+			go.m_prefabPath = src.m_prefabPath;
+			go.layer = src.layer;
+			go.tag = src.tag;
+			if (!src.activeSelf) go.SetActive(false);
+			Transform t = go.transform, st = src.transform;
+			map[st] = t;
+			t.localPosition = st.localPosition;
+			t.localRotation = st.localRotation;
+			t.localScale = st.localScale;
+			foreach (Component c in src.m_components)
+			{
+				if (c is Transform || c.m_destroyed) continue;
+				Component n = (Component)Activator.CreateInstance(c.GetType(), true);
+				n.m_go = go;
+				go.m_components.Add(n);
+				map[c] = n;
+			}
+			foreach (Transform ct in st.m_children) cloneTree(ct.m_go, map).transform.SetParent(t, false);
+			return go;
+		}
+
+		// Copies what Unity serializes (public fields and [SerializeField] ones, not delegates),
+		// pointing references into the copied tree at their copies.
+		static void copyFields(Object from, Object to, Dictionary<Object, Object> map)
+		{
+			for (Type t = from.GetType(); t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+				{
+					if (f.IsInitOnly || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+					if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+					f.SetValue(to, remap(f.GetValue(from), map));
+				}
+		}
+
+		static object remap(object v, Dictionary<Object, Object> map)
+		{
+			Object o = v as Object;
+			Object m;
+			if (!ReferenceEquals(o, null)) return map.TryGetValue(o, out m) ? m : o;
+			Array a = v as Array;
+			if (a != null)
+			{
+				Array n = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
+				for (int i = 0; i < a.Length; i++) n.SetValue(remap(a.GetValue(i), map), i);
+				return n;
+			}
+			IList l = v as IList;
+			if (l != null && v.GetType().IsGenericType)
+			{
+				IList n = (IList)Activator.CreateInstance(v.GetType());
+				foreach (object e in l) n.Add(remap(e, map));
+				return n;
+			}
+			return v;
+		}
+	}
+}
