@@ -8,7 +8,6 @@ using game.modules.platform.commands;
 using teltabex.mvc;
 using game.common.utils;
 using teltabex.assistants.ui;
-using game.modules.player.consts;
 using game.common.commands;
 using teltabex.vo;
 using teltabex.assistant.manager;

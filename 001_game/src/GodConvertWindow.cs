@@ -13,7 +13,6 @@ using teltabex.vo;
 using game.modules.bag.model.vo;
 using game.modules.guide;
 using game.common.utils;
-using game.modules.bag.@event;
 using teltabex.assistants.ui;
 using game.modules.mainModule.model;
 

@@ -1,4 +1,3 @@
-using MVCPlugin;
 using teltabex.mvc;
 using game.modules.equip.view;
 public class RefreshForgeWindowCommand : WCommand

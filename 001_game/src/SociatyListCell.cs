@@ -1,6 +1,7 @@
 using UnityEngine;
 using teltabex.assistants.ui.comps;
 using game.service.data;
+using teltabex.mvc;
 
 /// <summary>
 /// Guild ranking row. The top three ranks use medal sprites; any other rank shows its number as

@@ -221,6 +221,7 @@ namespace game.service.data {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StructAttribute")]
   public class StructAttribute : global::ProtoBuf.IExtensible {
     public StructAttribute() {}
+    public enum Types { MaxHp = 1, Attack = 3, AbsoluteDefense = 4, MagicDefense = 5, Hit = 6, Dodge = 7, Crit = 8, Toughness = 9 }
     
     private int _Type = default(int);
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -39,6 +39,7 @@ namespace GameServer
 		private static readonly GameProtocols s_model = new GameProtocols();
 		private TcpClient m_client;
 		private NetworkStream m_stream;
+		private int m_cmd;
 		private uint m_seq;
 		/// <summary>The account user id after LOGIN, 0 before.</summary>
 		public int userId;
@@ -59,9 +60,9 @@ namespace GameServer
 				while ((head = _read(4)) != null)
 				{
 					byte[] rest = _read(BitConverter.ToInt32(head, 0));
-					int cmd = BitConverter.ToInt32(rest, 0);
+					m_cmd = BitConverter.ToInt32(rest, 0);
 					m_seq = BitConverter.ToUInt32(rest, 4);
-					Handlers.dispatch(this, cmd, new MemoryStream(rest, 8, rest.Length - 8));
+					Handlers.dispatch(this, m_cmd, new MemoryStream(rest, 8, rest.Length - 8));
 				}
 			}
 			catch (Exception e)
@@ -77,9 +78,9 @@ namespace GameServer
 		}
 
 		/// <summary>Answers the command being handled.</summary>
-		public void reply(int cmd, object msg)
+		public void reply(object msg)
 		{
-			_send(cmd, m_seq, msg);
+			_send(m_cmd, m_seq, msg);
 		}
 
 		/// <summary>Sends a message the client did not ask for (a sync).</summary>

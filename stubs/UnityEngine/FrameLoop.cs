@@ -28,7 +28,7 @@ namespace UnityEngine
 		static readonly List<MonoBehaviour> s_scripts = new List<MonoBehaviour>();
 		static readonly List<KeyValuePair<float, Object>> s_pending = new List<KeyValuePair<float, Object>>();
 		static readonly HashSet<GameObject> s_keep = new HashSet<GameObject>();
-		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		static readonly Stopwatch s_clock = Stopwatch.StartNew();
 		static double s_skipped, s_lastFrame;
 		static string s_level;
@@ -42,7 +42,9 @@ namespace UnityEngine
 			double real = s_clock.Elapsed.TotalSeconds + s_skipped - s_lastFrame;
 			if (real < seconds) s_skipped += seconds - real;
 			double t = s_clock.Elapsed.TotalSeconds + s_skipped;
-			Time.deltaTime = (float)(t - s_lastFrame);
+			Time.unscaledDeltaTime = (float)(t - s_lastFrame);
+			Time.unscaledTime = (float)t;
+			Time.deltaTime = Math.Min(Time.unscaledDeltaTime, Time.maximumDeltaTime);
 			Time.time += Time.deltaTime;
 			s_lastFrame = t;
 			Time.frameCount++;
@@ -180,11 +182,12 @@ namespace UnityEngine
 			return null;
 		}
 
-		// Calls a script method by name (no parameters, or one taking `arg`); exceptions are logged as Unity does.
-		internal static void call(MonoBehaviour b, string name, object arg = null)
+		// Calls a script method by name, one taking no parameters (or, for a message, one taking `arg`);
+		// exceptions are logged as Unity does.
+		internal static void call(MonoBehaviour b, string name, object arg = null, bool message = false)
 		{
 			if (b.m_destroyed) return;
-			MethodInfo m = method(b.GetType(), name);
+			MethodInfo m = method(b.GetType(), name, message);
 			if (m == null) return;
 			try
 			{
@@ -196,16 +199,20 @@ namespace UnityEngine
 			}
 		}
 
-		static MethodInfo method(Type type, string name)
+		static MethodInfo method(Type type, string name, bool message)
 		{
-			string key = type.AssemblyQualifiedName + ":" + name;
+			Dictionary<string, MethodInfo> byName;
+			if (!s_methods.TryGetValue(type, out byName)) s_methods[type] = byName = new Dictionary<string, MethodInfo>();
+			string key = message ? name + "/1" : name;
 			MethodInfo m;
-			if (s_methods.TryGetValue(key, out m)) return m;
+			if (byName.TryGetValue(key, out m)) return m;
 			for (Type t = type; m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (MethodInfo mi in t.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-					if (mi.Name == name && mi.GetParameters().Length <= 1 && !mi.ContainsGenericParameters) { m = mi; break; }
-			s_methods[key] = m;
-			return m;
+				{
+					int n = mi.GetParameters().Length;
+					if (mi.Name == name && !mi.ContainsGenericParameters && (n == 0 || message && n == 1) && (m == null || n == 0)) m = mi;
+				}
+			return byName[key] = m;
 		}
 
 		internal static Coroutine startCoroutine(MonoBehaviour b, IEnumerator routine)
@@ -273,7 +280,10 @@ namespace UnityEngine
 	{
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get { return deltaTime; } }
+		public static float unscaledTime { get; internal set; }
+		public static float unscaledDeltaTime { get; internal set; }
+		// Unity's cap on one frame's game-time step.
+		public static float maximumDeltaTime = 1f / 3f;
 		public static int frameCount { get; internal set; }
 		public static float realtimeSinceStartup { get { return FrameLoop.now; } }
 	}

@@ -26,7 +26,7 @@ namespace UnityEngine
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-		public static Object Instantiate(Object original) { return Placeholders.instantiate(original, null); }
+		public static Object Instantiate(Object original) { return Placeholders.instantiate(original); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object o = Instantiate(original);
@@ -43,7 +43,7 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target) { FrameLoop.keepOnLoad(target); }
 	}
 
-	public class Component : Object
+	public abstract class Component : Object
 	{
 		internal GameObject m_go;
 
@@ -60,7 +60,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value = null) { m_go.SendMessage(methodName, value); }
 	}
 
-	public class Behaviour : Component
+	public abstract class Behaviour : Component
 	{
 		private bool m_enabled = true;
 		public bool enabled
@@ -71,7 +71,7 @@ namespace UnityEngine
 		public bool isActiveAndEnabled { get { return m_enabled && m_go != null && m_go.activeInHierarchy; } }
 	}
 
-	public class MonoBehaviour : Behaviour
+	public abstract class MonoBehaviour : Behaviour
 	{
 		internal bool m_awoken, m_on, m_started;
 		internal List<Coroutine> m_routines;
@@ -176,7 +176,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (Component c in m_components.ToArray())
-				if (c is MonoBehaviour && !c.m_destroyed) FrameLoop.call((MonoBehaviour)c, methodName, value);
+				if (c is MonoBehaviour && !c.m_destroyed) FrameLoop.call((MonoBehaviour)c, methodName, value, true);
 		}
 
 		// Finds a live scene object by name, or by path "a/b" from a root.

@@ -1,14 +1,16 @@
 // Stand-in for Unity's engine (UnityEngine): Resources and Object.Instantiate, with blank prefab placeholders.
 //
-// Prefabs are engine assets and are not here. prefabs.txt (beside this assembly) names the script
-// each prefab carries, one line a prefab: `PrefabName Full.Class.Name`; a name with slashes
-// (`PrefabName/child/child Full.Class.Name`) names the script of a child; `-Full.Class.Name.field`
-// names a public field the editor left unwired. `#` starts a comment.
-// Resources.Load(path) looks the whole path up, then its last part. A placeholder is a GameObject
-// carrying that script; a child looked up on it (Transform.Find) is created empty on first
-// lookup, a component asked of it (GetComponent) is added on first request, and the public fields
-// of component types (and GameObject) its scripts leave null are filled with placeholder
-// children named after the field, as the editor's wiring would.
+// Prefabs are engine assets and are not here. prefabs.txt (beside this assembly) lists them, one
+// line a prefab: `PrefabName Full.Class.Name` (the script the prefab carries; leave the class out
+// for a prefab with none). `PrefabName/child/child [Full.Class.Name]` lists a child the prefab has
+// from the start, with its script. `-Full.Class.Name.field` names a public field the editor left
+// unwired. `#` starts a comment.
+// Resources.Load(path) looks the whole path up, then its last part. The placeholder is a GameObject
+// with the listed children and scripts; on it and its children a child looked up by name
+// (Transform.Find) is created empty on first lookup, a component asked of it (GetComponent) is
+// added on first request, and the public fields of component types (and GameObject) that its
+// scripts leave null are filled with placeholder children named after the field, as the editor's
+// wiring would. Instantiate copies what Unity serializes and keeps the copy a placeholder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -38,12 +40,13 @@ namespace UnityEngine
 			bool component = typeof(Component).IsAssignableFrom(type) && Placeholders.canAdd(type);
 			if (!s_loaded.TryGetValue(path, out o) || !o)
 			{
-				string key = Placeholders.scriptOf(path) != null ? path : name;
-				Type script = Placeholders.scriptOf(key);
-				if (script == null && !component) return null;
+				string key = Placeholders.listed(path) ? path : name;
+				if (!Placeholders.listed(key) && !component) return null;
 				GameObject go = new GameObject(name);
 				go.m_asset = true;
 				go.m_prefabPath = key;
+				foreach (string child in Placeholders.childrenOf(key)) go.transform.Find(child);
+				Type script = Placeholders.scriptOf(key);
 				if (script != null) go.AddComponent(script);
 				s_loaded[path] = o = go;
 			}
@@ -72,15 +75,25 @@ namespace UnityEngine
 				if (line.Length == 0 || line[0] == '#') continue;
 				if (line[0] == '-') { s_unwired.Add(line.Substring(1)); continue; }
 				string[] p = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-				if (p.Length == 2) s_scripts[p[0]] = p[1];
+				s_scripts[p[0]] = p.Length > 1 ? p[1] : null;
 			}
+		}
+
+		internal static bool listed(string path) { load(); return s_scripts.ContainsKey(path); }
+
+		internal static List<string> childrenOf(string prefab)
+		{
+			List<string> l = new List<string>();
+			foreach (string k in s_scripts.Keys) if (k.StartsWith(prefab + "/")) l.Add(k.Substring(prefab.Length + 1));
+			l.Sort(StringComparer.Ordinal);
+			return l;
 		}
 
 		internal static Type scriptOf(string path)
 		{
 			load();
 			string cls;
-			return path != null && s_scripts.TryGetValue(path, out cls) ? typeNamed(cls) : null;
+			return path != null && s_scripts.TryGetValue(path, out cls) && cls != null ? typeNamed(cls) : null;
 		}
 
 		static Type typeNamed(string full)
@@ -110,18 +123,9 @@ namespace UnityEngine
 			return go;
 		}
 
-		// GetComponentInChildren on a placeholder that has none: a child listed with a fitting
-		// script, else a child named after the type carrying it.
+		// GetComponentInChildren on a placeholder that has none: a child named after the type, carrying it.
 		internal static Component childComponent(GameObject go, Type type)
 		{
-			load();
-			string prefix = go.m_prefabPath + "/";
-			foreach (KeyValuePair<string, string> e in s_scripts)
-			{
-				if (!e.Key.StartsWith(prefix) || e.Key.IndexOf('/', prefix.Length) >= 0) continue;
-				Type t = typeNamed(e.Value);
-				if (t != null && type.IsAssignableFrom(t)) return go.transform.Find(e.Key.Substring(prefix.Length)).GetComponent(type);
-			}
 			return canAdd(type) ? go.transform.Find(type.Name).GetComponent(type) : null;
 		}
 
@@ -134,14 +138,21 @@ namespace UnityEngine
 				Type ft = f.FieldType;
 				if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
 				if (!ReferenceEquals(f.GetValue(c), null) || Array.IndexOf(path, f.Name) >= 0) continue;
-				if (s_unwired.Contains(f.DeclaringType.FullName + "." + f.Name)) continue;
+				if (s_unwired.Contains(f.DeclaringType.FullName + "." + f.Name) || !wiredByEditor(f.DeclaringType)) continue;
 				Transform child = c.transform.Find(f.Name);
 				object v = ft == typeof(GameObject) ? (object)child.gameObject : child.GetComponent(ft);
 				if (v != null) f.SetValue(c, v);
 			}
 		}
 
-		internal static Object instantiate(Object original, Transform parent)
+		// Only the project's own scripts are wired in its prefabs; engine and NGUI fields point at assets.
+		static bool wiredByEditor(Type t)
+		{
+			string a = t.Assembly.GetName().Name;
+			return a != "UnityEngine" && a != "NGUI";
+		}
+
+		internal static Object instantiate(Object original)
 		{
 			if (ReferenceEquals(original, null) || original.m_destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject src = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
@@ -159,7 +170,6 @@ namespace UnityEngine
 				clone = cloneTree(src, map);
 				clone.name = src.name + "(Clone)";
 				foreach (KeyValuePair<Object, Object> e in map) if (e.Key is Component) copyFields(e.Key, e.Value, map);
-				if (parent != null) clone.transform.SetParent(parent, false);
 				foreach (KeyValuePair<Object, Object> e in map)
 					if (e.Value is MonoBehaviour && ((Component)e.Value).m_go.m_prefabPath != null) fillFields((Component)e.Value);
 			}
@@ -190,6 +200,7 @@ namespace UnityEngine
 				Component n = (Component)Activator.CreateInstance(c.GetType(), true);
 				n.m_go = go;
 				go.m_components.Add(n);
+				if (c is Behaviour) ((Behaviour)n).enabled = ((Behaviour)c).enabled;
 				map[c] = n;
 			}
 			foreach (Transform ct in st.m_children) cloneTree(ct.m_go, map).transform.SetParent(t, false);

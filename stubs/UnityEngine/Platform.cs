@@ -61,6 +61,20 @@ namespace UnityEngine
 		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
 	}
 
+	public static class SystemInfo
+	{
+		// A stable id for this machine: a hash of its machine-id (else its name), as Unity's desktop player gives.
+		public static string deviceUniqueIdentifier
+		{
+			get
+			{
+				string id = File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : Environment.MachineName;
+				using (var sha = System.Security.Cryptography.SHA1.Create())
+					return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(id))).Replace("-", "").ToLowerInvariant();
+			}
+		}
+	}
+
 	public enum KeyCode { None = 0, Escape = 27 }
 
 	public class Gyroscope

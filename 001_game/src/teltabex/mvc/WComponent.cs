@@ -73,6 +73,32 @@ namespace teltabex.mvc
 			mvcCharge.registerCustomSingleton(this);
 		}
 
+		public void unregisterAsCustomSingleton()
+		{
+			m_bCustomSingleton = false;
+			mvcCharge.removeCustomSingleton(this);
+		}
+
+		/// <summary>
+		/// Gives the children their depths, then the standalone objects met on the way after all of
+		/// them, lowest standaloneDepth first, so those draw on top.
+		/// </summary>
+		protected int _setChildrenDepth(int dp)
+		{
+			Dictionary<int, List<DisplayObject>> standalones = new Dictionary<int, List<DisplayObject>>();
+			dp = _setChildrenDepth(dp, standalones);
+			List<int> keys = new List<int>(standalones.Keys);
+			keys.Sort();
+			foreach (int k in keys)
+			{
+				foreach (DisplayObject o in standalones[k])
+				{
+					dp = o.adjustDepthWithStandalone(dp);
+				}
+			}
+			return dp;
+		}
+
 		public override void dispose()
 		{
 			EnterFrame.Instance.remove(_runLater);
@@ -80,7 +106,7 @@ namespace teltabex.mvc
 			m_listLaterParams = null;
 			if (m_bCustomSingleton)
 			{
-				mvcCharge.removeCustomSingleton(this);
+				unregisterAsCustomSingleton();
 			}
 			base.dispose();
 		}

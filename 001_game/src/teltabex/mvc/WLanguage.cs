@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using teltabex.mvc;
 
 namespace teltabex.mvc
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using teltabex.display;
 using teltabex.assistants.ui.layers;
 
@@ -9,11 +10,26 @@ namespace teltabex.mvc
 	public class WWindow : WView
 	{
 		/// <summary>
+		/// The windows now shown, in the order they were shown.
+		/// </summary>
+		public static List<WWindow> winsOnShow = new List<WWindow>();
+
+		/// <summary>
 		/// The parameter of the last show.
 		/// </summary>
 		protected object dataFromShow;
 
 		protected bool disposeOnHide = false;
+
+		private bool m_bShow;
+
+		public bool isShow
+		{
+			get
+			{
+				return m_bShow;
+			}
+		}
 
 		/// <summary>
 		/// Puts the window on top of its layer and makes it visible.
@@ -23,6 +39,9 @@ namespace teltabex.mvc
 			dataFromShow = param;
 			_addToDisplay();
 			visible = true;
+			m_bShow = true;
+			winsOnShow.Remove(this);
+			winsOnShow.Add(this);
 		}
 
 		/// <summary>
@@ -35,6 +54,8 @@ namespace teltabex.mvc
 
 		public virtual void hide()
 		{
+			m_bShow = false;
+			winsOnShow.Remove(this);
 			visible = false;
 			if (disposeOnHide)
 			{
@@ -49,6 +70,13 @@ namespace teltabex.mvc
 			{
 				hide();
 			}
+		}
+
+		public override void dispose()
+		{
+			m_bShow = false;
+			winsOnShow.Remove(this);
+			base.dispose();
 		}
 	}
 }

@@ -4,13 +4,10 @@ using System;
 using UnityEngine;
 
 using game.modules.mainModule.commands;
-using game.modules.icon.commands;
 using teltabex.mvc;
 using teltabex.assistants.ui;
 using game.modules.platform.commands;
-using game.modules.orders;
 using game.modules.platform.model.vo;
-using game.modules.player.vo;
 
 namespace Games.Scripts.huawei
 {

@@ -185,7 +185,7 @@ namespace game.common.components
         /// When endTopoo is true, the effect returns itself to the pool after the clip's last
         /// frame.
         /// </summary>
-        public void playClip(String clip, Boolean endTopoo)
+        public void playClip(String clip, Boolean endTopoo = false)
         {
             m_isAutoRecycle = endTopoo;
             if (m_mc.created)

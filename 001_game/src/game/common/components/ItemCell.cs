@@ -8,7 +8,6 @@ using teltabex.assistants.manager;
 
 using game.common.utils;
 using game.common.consts;
-using game.common.renderer;
 
 namespace game.common.components {
 	/// <summary>
@@ -82,7 +81,7 @@ namespace game.common.components {
 			}
 		}
 
-		public void showGodEffect(bool bShow, int star) {
+		public void showGodEffect(bool bShow, int star = 0) {
 			// The star bar is 10 units wide per star, so 3 stars give width 30. A star count of 1
 			// or less hides the bar even when bShow is true.
 			if (bShow && star > 1) {

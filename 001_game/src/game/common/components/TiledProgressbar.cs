@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using teltabex.mvc;
-using teltabex.anim;
 using teltabex.assistants;
-using game.common.renderer;
 
 namespace game.common.components {
 	/// <summary>

@@ -1,4 +1,3 @@
-using teltabex.utils;
 using UnityEngine;
 
 namespace game.common.consts {

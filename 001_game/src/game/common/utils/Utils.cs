@@ -98,11 +98,18 @@ namespace game.common.utils
 		}
 
 		/// <summary>
-		/// True when start &lt;= now &lt;= end.
+		/// True when start &lt;= now &lt;= end. The bounds are a time stamp or a date text such as
+		/// "2016-08-17 00:00:00"; an empty bound is open.
 		/// </summary>
-		public static bool checkTimeBetween(int now, int start, int end)
+		public static bool checkTimeBetween(int now, string start, string end)
 		{
-			return now >= start && now <= end;
+			return (string.IsNullOrEmpty(start) || now >= _parseTime(start)) && (string.IsNullOrEmpty(end) || now <= _parseTime(end));
+		}
+
+		private static int _parseTime(string s)
+		{
+			int ts;
+			return int.TryParse(s, out ts) ? ts : getTimeStamp(DateTime.Parse(s));
 		}
 
 		/// <summary>

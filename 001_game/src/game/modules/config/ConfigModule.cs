@@ -1,9 +1,6 @@
 using game.modules.config.commands;
 using game.modules.config.models;
-using teltabex.mode;
 using teltabex.mvc;
-using teltabex.net.events;
-using teltabex.net.http;
 using teltabex.vo;
 using game.modules.config.models.dbvo;
 using game.common.vo;

@@ -2,7 +2,6 @@ using UnityEngine;
 using teltabex.mvc;
 using teltabex.vo;
 using game.modules.loginModule.models;
-using game.modules.loginModule.vos;
 using game.modules.loginModule.views;
 using teltabex.commands;
 

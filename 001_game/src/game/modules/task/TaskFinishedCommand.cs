@@ -11,9 +11,7 @@ using game.service;
 using game.service.data;
 using game.service.socket;
 using System.Xml.Serialization;
-using game.modules.Gamble.model;
 using game.modules.bag.model;
-using GameProtocols;
 using game.modules.config.models;
 using game.common.utils;
 

@@ -13,11 +13,7 @@ using teltabex.assistants.ui.layers;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.display;
-using teltabex.extensions;
-using teltabex.mode.procedure;
-using teltabex.modules;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 
 namespace game.modules.task

@@ -15,7 +15,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.IO;
-using game.common.managers;
 
 using System.Collections.Generic;
 

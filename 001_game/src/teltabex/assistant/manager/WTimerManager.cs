@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using teltabex.assistants.manager;
 
 namespace teltabex.assistant.manager
@@ -10,7 +9,6 @@ namespace teltabex.assistant.manager
 	public class WTimerManager
 	{
 		private static WTimerManager m_instance;
-		private static Stopwatch m_watch = Stopwatch.StartNew();
 
 		private List<WTimer> m_listTimers = new List<WTimer>();
 
@@ -27,13 +25,13 @@ namespace teltabex.assistant.manager
 		}
 
 		/// <summary>
-		/// Real time in milliseconds, the clock of all timers.
+		/// Real time since start in milliseconds, the clock of all timers and clips.
 		/// </summary>
 		public static double now
 		{
 			get
 			{
-				return m_watch.Elapsed.TotalMilliseconds;
+				return UnityEngine.Time.realtimeSinceStartup * 1000.0;
 			}
 		}
 

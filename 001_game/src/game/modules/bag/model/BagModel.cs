@@ -8,7 +8,6 @@ using game.modules.equip.commands;
 using game.modules.equip.model;
 using game.modules.mainModule.model;
 using game.modules.roleModule.model;
-using game.modules.town.model.vo;
 using game.service.data;
 using game.service.protocols;
 using game.service.socket;

@@ -1,11 +1,6 @@
 using System;
 using teltabex.mvc;
-using game.modules.equipment.commands;
-using teltabex.model;
-using teltabex.socket.model.vo;
-using teltabex.socket.controls;
 using game.service.data;
-using game.service.data.inner;
 using game.common.commands;
 using game.modules.battle.views;
 using game.modules.bag.model;

@@ -2,7 +2,6 @@ using UnityEngine;
 using teltabex.mvc;
 using game.modules.battle.views;
 using game.modules.guide.model;
-using game.common.enumType;
 
 namespace game.modules.battle.commands
 {

@@ -8,10 +8,7 @@ using game.modules.bag.model;
 using teltabex.vo;
 using game.modules.store.views;
 using teltabex.assistants.ui;
-using teltabex.model;
-using teltabex.assistants.assist.language;
 using teltabex.assistants.ui.layers;
-using game.common.enumType;
 using game.modules.config.models;
 
 namespace game.modules.battle.commands

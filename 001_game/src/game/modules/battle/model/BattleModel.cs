@@ -23,6 +23,7 @@ using teltabex.assistant.manager;
 using teltabex.assistants.ui;
 using teltabex.commands;
 using teltabex.vo;
+using teltabex.mvc;
 
 
 
@@ -212,7 +213,7 @@ namespace game.modules.battle.model
             return id <= mapsInfo.GuanQiaMaxId;
         }
 
-        public void requestSwitchMap(StartMapBattleVO vo)
+        public void requestSwitchMap(StartMapBattleVO vo = null)
         {
             // Stored before the switch, so a null VO both clears the queue and resets the tip.
             m_nextMap = vo;
@@ -426,7 +427,7 @@ namespace game.modules.battle.model
                 {
                     case StartMapBattleVO.BATTLE_TYPE_BOSS:
                         m_mainModel.fightBossTimes = vo.FightBossTimes;
-                        if (vo.FResult == MsgFightResult.FightResult.PROTAGONIST_WIN)
+                        if (vo.FResult == MsgFightResult.FightResult.WIN)
                         {
                             requestMapInfo();
                         }
@@ -436,7 +437,7 @@ namespace game.modules.battle.model
                         // Records the layer this fight was for, taken before the counter is bumped
                         // on a win.
                         heroTowerLayerOnFighting = m_CurrentHeroLayer;
-                        if (vo.FResult == MsgFightResult.FightResult.PROTAGONIST_WIN)
+                        if (vo.FResult == MsgFightResult.FightResult.WIN)
                         {
                             // The layer counter advances locally on a win, before any tower update
                             // arrives, so the next tip shows the next layer.

@@ -1,3 +1,4 @@
+using teltabex.mvc;
 namespace game.modules.blackMarket.model
 {
     using System.Collections.Generic;

@@ -6,9 +6,9 @@ using game.service.socket;
 using teltabex.assistants.ui;
 using game.modules.config.models;
 using UnityEngine;
-using teltabex.mode;
 using game.modules.mainModule.model;
 using game.modules.mainModule.consts;
+using teltabex.mvc;
 
 namespace game.modules.chat.models
 {

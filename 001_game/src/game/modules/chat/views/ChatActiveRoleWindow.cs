@@ -1,9 +1,7 @@
 using game.common;
 using game.modules.chat.models;
-using game.common.base_class;
 using teltabex.assistants.ui.comps;
 using teltabex.assistants.ui.layers;
-using teltabex.mode;
 using teltabex.mvc;
 using teltabex.vo;
 using teltabex.display;

@@ -1,14 +1,12 @@
 using teltabex.mvc;
 using UnityEngine;
 using game.modules.chat.models;
-using game.common.base_class;
 using teltabex.assistants.ui;
 using game.modules.chat.views.comp;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
 using teltabex.assistants.ui.layers;
 using teltabex.vo;
-using teltabex.mode;
 using teltabex.commands;
 using teltabex.assistants.manager;
 using game.common.utils;

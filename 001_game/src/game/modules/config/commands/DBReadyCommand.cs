@@ -4,7 +4,6 @@ using game.modules.config.models.dbvo;
 using teltabex.mvc;
 using teltabex.vo;
 using game.common.vo;
-using game.assistants.config;
 using game.modules.loginModule.models;
 
 namespace game.modules.config.commands

@@ -1,6 +1,4 @@
 using System;
-using wheel.lib.mvc;
-using wheel.utils;
 using game.common;
 using game.common.model;
 using game.modules.config.models;
@@ -15,6 +13,7 @@ using game.modules.digMine.model.vo;
 using game.common.utils;
 using teltabex.assistant.manager;
 using System.Collections.Generic;
+using teltabex.mvc;
 
 namespace game.modules.digMine.model
 {

@@ -6,8 +6,6 @@ using game.service.data;
 using game.modules.bag.model;
 using game.modules.digMine.views.coms;
 using game.modules.digMine.model;
-using game.service.protocol;
-using game.service.sockets;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.mvc;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MVCPlugin;
 using teltabex;
 using game.common.model;
 using game.service.socket;
@@ -16,6 +15,7 @@ using game.modules.config.models;
 using game.modules.battle.model.vo;
 using game.modules.map.commands;
 using game.modules.store.model;
+using teltabex.mvc;
 
 namespace game.modules.dragonCity.models 
 {

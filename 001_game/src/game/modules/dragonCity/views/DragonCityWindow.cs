@@ -1,5 +1,4 @@
 using UnityEngine;
-using MVCPlugin;
 using teltabex;
 using teltabex.mvc;
 using teltabex.vo;
@@ -15,7 +14,6 @@ using teltabex.assistants.ui;
 using game.modules.loginModule.commands;
 using game.modules.mainModule.model;
 using teltabex.commands;
-using sysProtocol;
 using game.modules.store.model;
 using game.modules.store.views;
 using System.Linq;

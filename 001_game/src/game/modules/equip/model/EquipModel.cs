@@ -1,16 +1,13 @@
+using teltabex.mvc;
 namespace game.modules.equip.model
 {
     using game.common.model;
-    using game.modules.bag.commands;
     using game.modules.bag.model;
     using game.modules.bag.model.vo;
-    using game.modules.config.converter;
     using game.modules.config.models;
     using game.modules.config.models.dbvo;
-    using game.modules.divine.commands;
     using game.modules.equip.commands;
     using game.modules.mainModule.model;
-    using game.modules.notice.models;
     using game.service;
     using game.service.data;
     using game.service.protocols;

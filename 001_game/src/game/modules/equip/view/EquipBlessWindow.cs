@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using teltabex.animators;
 using teltabex.assistants.ui;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 using teltabex.display;
 using game.common.consts;

@@ -5,7 +5,6 @@ using game.common.utils;
 using teltabex.mvc;
 using teltabex.vo;
 using teltabex.commands;
-using teltabex.animators;
 using teltabex.display;
 using teltabex.assistants.ui.comps;
 using game.common.consts;

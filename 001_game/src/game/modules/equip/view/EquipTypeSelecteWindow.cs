@@ -2,27 +2,22 @@ using System;
 using UnityEngine;
 using teltabex;
 using teltabex.assistants.ui;
-using teltabex.assistants.utils;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.view;
 using teltabex.vo;
 using game.service;
 using game.service.data;
 using game.common;
 using game.common.components;
-using game.common.data;
 using game.modules.mainModule.commands;
 using game.modules.roleModule.model;
+using game.modules.roleModule.model.vo;
 using game.modules.bag.model;
 using game.modules.bag.model.vo;
 using System.Collections.Generic;
 using game.modules.equip.model.vo;
 using teltabex.commands;
 using game.modules.equip.model;
-using teltabex.effects;
-using teltabex.tools;
-using game.modules.bag.service;
 
 namespace game.modules.equip.view
 {

@@ -4,32 +4,25 @@ using teltabex;
 using teltabex.display;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
-using teltabex.assistants.utils;
 using teltabex.mvc;
 using game.common;
 using game.common.components;
 using game.service;
 using game.service.data;
-using game.common.data;
 using game.modules.equip.model;
 using game.modules.mainModule.model;
 using game.modules.bag.model;
-using game.modules.equip.service;
 using game.modules.config.models;
 using game.modules.roleModule.model;
 using game.modules.roleModule.model.vo;
-using game.modules.bag.service;
 using game.modules.config.models.dbvo;
 using game.modules.equip.model.vo;
 using teltabex.commands;
+using game.modules.equip.commands;
 using game.modules.bag.model.vo;
-using teltabex.assistants.res;
 using game.common.consts;
 using game.modules.mainModule.commands;
-using teltabex.tips;
-using teltabex.tools;
 using game.modules.loginModule.commands;
-using game.service.protobuf;
 
 namespace game.modules.equip.view
 {

@@ -7,12 +7,10 @@ using teltabex.mvc;
 using game.modules.bag.model.vo;
 using teltabex.assistants.ui.comps;
 using game.modules.bag.model;
-using game.modules.bag.view;
 using teltabex.assistants.ui;
 using game.modules.equip.view.comps;
 using game.modules.equip.model.vo;
 using game.modules.guide.view;
-using teltabex.mvc.interfaces;
 using game.modules.guide;
 namespace game.modules.equip.view
 {

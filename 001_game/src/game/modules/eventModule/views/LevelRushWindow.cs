@@ -10,7 +10,6 @@ using game.service.data;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.assistants.ui.layers;
-using teltabex.common.assistants;
 using teltabex.display;
 using teltabex.mvc;
 

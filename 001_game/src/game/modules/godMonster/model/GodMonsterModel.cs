@@ -5,7 +5,6 @@ using game.common.model;
 using game.modules.mainModule.model;
 using game.service.data;
 using teltabex.assistant.manager;
-using teltabex.communication;
 using teltabex.mvc;
 using game.service.protocols;
 using teltabex.assistants.ui;

@@ -14,6 +14,7 @@ using teltabex.components;
 using teltabex.commands;
 using teltabex.vo;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 
 namespace game.modules.godMonster.views
 {

@@ -6,6 +6,7 @@ using game.modules.godMonster.views.comp;
 using teltabex.assistants.ui.comps;
 using game.modules.loginModule.commands;
 using game.modules.config.models;
+using game.modules.config.models.dbvo;
 using game.modules.mainModule.model;
 using game.modules.bag.model;
 using game.modules.roleModule.commands;

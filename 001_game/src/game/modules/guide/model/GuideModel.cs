@@ -1,11 +1,9 @@
 namespace game.modules.guide.model {
-	using galvazo.utils;
 	using game.common.model;
 	using game.common.vo;
 	using game.modules.battle.views.scripts;
 	using game.modules.config.models;
 	using game.modules.config.models.dbvo;
-	using game.modules.exile.views.compoment;
 	using game.modules.guide.model.vo;
 	using game.modules.guide.view;
 	using game.modules.mainModule.model;

@@ -12,6 +12,7 @@ using game.service.data;
 using game.service.socket;
 using UnityEngine;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 
 namespace game.modules.heroTower.model
 {

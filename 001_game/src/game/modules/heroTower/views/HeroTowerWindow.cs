@@ -1,19 +1,16 @@
 using game.common.vo;
-using game.engine.UI.ui;
 using game.modules.battle.views.comps;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.heroTower.model.vo;
 using game.modules.mainModule.model;
 using game.modules.store.model;
-using game.modules.store.vo.dbvo;
 using game.modules.store.views;
 using UnityEngine;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.assistants.ui;
 using teltabex.display;
-using teltabex.enums;
 using teltabex.mvc;
 using teltabex.vo;
 using game.modules.heroTower.model;
@@ -23,7 +20,6 @@ using game.modules.battle.model;
 using game.modules.map.commands;
 using game.modules.battle.model.vo;
 using teltabex.assistants.ui.comps;
-using teltabex.utils;
 using System.Collections.Generic;
 
 namespace game.modules.heroTower.views

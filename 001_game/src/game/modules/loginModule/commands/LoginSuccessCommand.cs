@@ -2,7 +2,6 @@ using teltabex.mvc;
 using teltabex.display;
 using game.modules.loginModule.views;
 using game.modules.loginModule.models;
-using game.modules.loginModule.vos;
 using teltabex.vo;
 using teltabex.commands;
 

@@ -1,11 +1,9 @@
 using teltabex.mvc;
 using teltabex.display;
 using teltabex.commands;
-using teltabex.ui;
 using game.modules.loginModule.models;
 using teltabex.components;
 using teltabex.vo;
-using game.modules.loginModule.vos;
 using game.modules.loginModule.views;
 
 namespace game.modules.loginModule.commands

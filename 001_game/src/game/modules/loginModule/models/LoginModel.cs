@@ -20,8 +20,10 @@ using game.modules.loginModule.commands;
 using teltabex.vo;
 using game.modules.platform.model;
 using teltabex.assistants.ui;
-using game.common.net.packs;
 using UnityEngine;
+using teltabex.mvc;
+using teltabex.assistants.ui.comps;
+using LitJson;
 
 
 namespace game.modules.loginModule.models

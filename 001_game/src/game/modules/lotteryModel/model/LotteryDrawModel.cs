@@ -12,6 +12,7 @@ using System.Linq;
 using UnityEngine;
 using teltabex.assistants.ui;
 using teltabex.mvc;
+using game.modules.config.models.dbvo;
 
 namespace game.modules.lotteryModel.model
 {

@@ -8,6 +8,7 @@ using game.service.socket;
 using System;
 using System.Collections.Generic;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 
 namespace game.modules.mail.model
 {

@@ -2,11 +2,9 @@ using game.modules.mail.model;
 using game.service.data;
 using System.Collections.Generic;
 using UnityEngine;
-using teltabex.assistants.display;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 
 namespace game.modules.mail.views

@@ -1,4 +1,3 @@
-using game.common.base_classes;
 using game.common.utils;
 using game.modules.battle.views.scripts;
 using game.service.http;

@@ -17,6 +17,7 @@ using teltabex.assistant.manager;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.assistants.ui.layers;
+using teltabex.mvc;
 
 namespace game.modules.mainModule.model
 {

@@ -1,11 +1,8 @@
 using System;
 using game.common;
-using game.common.ui.comps;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.mainModule.consts;
-using game.modules.skill.model;
-using game.modules.skill.model.vo;
 using UnityEngine;
 using teltabex.assistants.ui.layers;
 using teltabex.display;

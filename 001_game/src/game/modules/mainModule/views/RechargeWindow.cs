@@ -33,7 +33,7 @@ public	class	RechargeWindow : WWindow
 		base.onTargetClick( objTarget );
 		// Any click closes the payment web view and the window, so there is no separate close
 		// button to handle.
-		mvcCharge.fetchModel<PlatformModel>().exitTeldeZaPayWebView();
+		mvcCharge.fetchModel<PlatformModel>().exitHuiZongPayWebView();
 		hide();
 	}
 	

@@ -210,7 +210,7 @@ namespace game.modules.mainModule.views{
 			
 
 			getChildByName("txtVipTipText").visible = false;
-			for(int i=0; i<taskModel.TaskListVIP.Length; i++){
+			for(int i=0; i<taskModel.TaskListVIP.Count; i++){
 				TaskInfoVO t_tivo = taskModel.TaskListVIP[i];
 				CTaskSubVO t_cData = t_tivo.CData;
 				

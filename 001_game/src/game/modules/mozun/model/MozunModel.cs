@@ -762,7 +762,7 @@ namespace game.modules.mozun.model
         public void requestChanllengeMozun(int nType)
         {
             StartMapBattleVO vo = new StartMapBattleVO();
-            vo.battleType = (int)BattleType.MOZUN_BOSS_FIGHT;
+            vo.battleType = (int)BattleType.MOZUN;
             vo.moZunFightType = nType;
             // Level id the fight is sent with; the raid fight uses this plus one.
             vo.teamGuanKa = 6000000;
@@ -772,7 +772,7 @@ namespace game.modules.mozun.model
         public void requestGrabMozun(int nType, int id)
         {
             StartMapBattleVO vo = new StartMapBattleVO();
-            vo.battleType = (int)BattleType.MOZUN_ROB_FIGHT;
+            vo.battleType = (int)BattleType.MOZUN_GRAB;
             vo.moZunFightType = nType;
             // 掠夺的时候关卡要穿600万以上
             vo.teamGuanKa = 6000001;

@@ -1,7 +1,6 @@
 using game.common.utils;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
-using game.modules.market.model.vo;
 using game.modules.mozun.model;
 using game.modules.mozun.views.comps;
 using teltabex.assistants.ui.comps;

@@ -2,8 +2,6 @@ using game.modules.mozun.model;
 using game.modules.mozun.views.comps;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.mvc.enums;
-using teltabex.utils;
 
 namespace game.modules.mozun.views
 {

@@ -2,17 +2,10 @@ using teltabex.mvc;
 using teltabex.commands;
 using game.common.utils;
 using game.modules.battle.commands;
-using game.modules.bigMap.commands;
 using game.modules.config.models;
 using game.modules.mainModule.model;
-using game.modules.palaistra.model.vo;
 using game.modules.palaistra.views;
-using game.service.interf;
-using game.service.messages;
-using game.service.request.clientAction;
-using game.service.response;
 using game.service;
-using game.modules.dungeons.model;
 using game.modules.palaistra.model;
 using game.modules.palaistra.commands;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using teltabex.assistants.services;
 using teltabex.assistants.ui;
 using game.common.model;
 using game.common.utils;
@@ -9,20 +8,16 @@ using game.modules.config.models.dbvo;
 using game.modules.config.models;
 using game.modules.godMonster.model;
 using game.modules.mainModule.model;
-using game.modules.maps.vo;
-using game.modules.maps;
-using game.modules.pet.model;
-using game.modules.pveTrialStage.models;
 using game.modules.roleModule.commands;
 using game.modules.roleModule.model.vo;
 using game.modules.roleModule.model;
-using game.modules.soulStoneModule.models;
 using game.service.data;
 using game.service.protocols;
 using game.service.socket;
 using game.service;
 using UnityEngine;
 using game.modules.palaistra.commands;
+using teltabex.mvc;
 
 namespace game.modules.palaistra.model
 {

@@ -5,7 +5,6 @@ using UnityEngine;
 using teltabex.display;
 using teltabex.mvc;
 using game.common.vo;
-using teltabex.assistants.services;
 using teltabex.assistants.ui.comps;
 using game.modules.palaistra.model;
 using teltabex.assistants.ui;

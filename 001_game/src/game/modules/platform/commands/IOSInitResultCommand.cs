@@ -1,9 +1,6 @@
 using teltabex.mvc;
 using game.modules.platform.model;
 using game.modules.platform.consts;
-using Com.Game.Utils;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using teltabex.commands;
 using LitJson;
 using unionSdk;

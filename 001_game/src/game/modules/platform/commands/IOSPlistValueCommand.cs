@@ -1,9 +1,6 @@
 using System;
 using teltabex.mvc;
 using game.modules.platform.model;
-using Com.Game.Utils;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using teltabex.commands;
 using LitJson;
 

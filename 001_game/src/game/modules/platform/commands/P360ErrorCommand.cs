@@ -2,16 +2,10 @@ using teltabex.mvc;
 using game.modules.platform.model;
 using game.modules.platform.commands;
 using game.modules.platform.consts;
-using Com.Game.Manager;
-using Com.Game.Utils;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using UnityEngine;
 using teltabex.commands;
 using game.modules.mainModule.commands;
 using LitJson;
-using teltabex.utils;
-using com.qihoo.gamecenter.sdk.unity;
 using teltabex.assistants.ui;
 
 

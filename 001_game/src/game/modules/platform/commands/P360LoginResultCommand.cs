@@ -1,12 +1,8 @@
 using teltabex.mvc;
 using game.modules.platform.model;
 using game.modules.platform.consts;
-using Com.Game.Utils;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using teltabex.commands;
 using LitJson;
-using teltabex.utils;
 
 namespace game.modules.platform.commands
 {

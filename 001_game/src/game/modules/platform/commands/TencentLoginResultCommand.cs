@@ -1,12 +1,9 @@
 using teltabex.mvc;
 using game.modules.platform.model;
 using game.modules.platform.model.vo;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using teltabex.commands;
 using LitJson;
 using unionSdk;
-using teltabex.utils;
 
 namespace game.modules.platform.commands
 {

@@ -3,7 +3,6 @@ using teltabex.mvc;
 using game.modules.platform.model;
 using unionSdk;
 using LitJson;
-using teltabex.utils;
 using game.modules.platform.model.vo;
 using teltabex.assistants.ui;
 

@@ -1,6 +1,5 @@
 using System;
 using teltabex.mvc;
-using teltabex.utils;
 using game.modules.platform.model.vo;
 using teltabex.assistants.ui;
 using LitJson;

@@ -1,11 +1,8 @@
 using teltabex.mvc;
 using game.modules.platform.model;
 using game.modules.platform.model.vo;
-using calvelix.interfaces;
-using msg.shopMallMsg;
 using teltabex.commands;
 using LitJson;
-using teltabex.utils;
 
 namespace game.modules.platform.commands
 {

@@ -20,9 +20,9 @@ using Games.Scripts.vivosdk;
 using Games.Scripts.yijiesdk;
 using Games.Scripts.anzhisdk;
 using Games.Scripts.huawei;
-using WMiniJSON;
 using unionSdk;
 using LitJson;
+using teltabex.mvc;
 
 namespace game.modules.platform.model
 {

@@ -6,7 +6,6 @@ using teltabex.display;
 using teltabex.mvc;
 using System;
 using game.modules.promotion.model.vo;
-using teltabex.containers;
 using game.common.utils;
 using game.service.data;
 

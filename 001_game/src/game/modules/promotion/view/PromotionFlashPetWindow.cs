@@ -4,7 +4,6 @@ using teltabex.assistants.ui.comps;
 using game.modules.promotion.model;
 using game.modules.promotion.model.vo;
 using teltabex.display;
-using teltabex.containers;
 using game.common.utils;
 using teltabex.assistants.ui;
 using game.modules.roleModule.model;

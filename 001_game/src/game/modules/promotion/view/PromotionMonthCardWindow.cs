@@ -3,7 +3,6 @@ using teltabex.display;
 using game.modules.promotion.model;
 using game.modules.mainModule.model;
 using teltabex.assistants.ui.comps;
-using game.modules.mainModule.models.vo;
 using game.modules.platform.model;
 using teltabex.assistants.ui.layers;
 using game.modules.store.views;
@@ -11,7 +10,6 @@ using teltabex.commands;
 using teltabex.components;
 using teltabex.vo;
 using game.modules.config.models;
-using teltabex.containers;
 using game.common.utils;
 using game.modules.promotion.model.vo;
 

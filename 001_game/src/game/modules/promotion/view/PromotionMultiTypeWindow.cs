@@ -13,7 +13,6 @@ using game.modules.promotion.view.comps;
 using game.common.utils;
 using game.modules.mainModule.model;
 using game.modules.promotion.commands;
-using com.game.vo;
 
 namespace game.modules.promotion.view
 {

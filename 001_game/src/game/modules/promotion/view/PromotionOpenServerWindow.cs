@@ -9,6 +9,7 @@ using teltabex.components;
 using teltabex.vo;
 
 using game.modules.promotion.model;
+using game.modules.promotion.commands;
 using game.modules.promotion.model.vo;
 using game.modules.promotion.view.comps;
 using game.common.utils;

@@ -1,8 +1,5 @@
 using teltabex.mvc;
 using game.modules.mainModule.model;
-using game.service.net;
-using teltabex.net;
-using game.service.proto;
 using teltabex.commands;
 using teltabex.vo;
 using game.modules.bag.model.vo;

@@ -1,11 +1,6 @@
 using teltabex.mvc;
-using teltabex.mvc.model.vo;
 using teltabex.commands;
 using teltabex.vo;
-using game.modules.equipmentMake.model;
-using game.service.net;
-using teltabex.net;
-using game.service.proto;
 using game.modules.bag.model.vo;
 using game.modules.roleModule.model;
 using game.modules.bag.model;

@@ -2,7 +2,6 @@ using teltabex.mvc;
 using game.modules.bag.model.vo;
 using game.service.data;
 using game.modules.config.models;
-using game.modules.config.model;
 using game.modules.roleModule.model;
 
 namespace game.modules.roleModule.commands{

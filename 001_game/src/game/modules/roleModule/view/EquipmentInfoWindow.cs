@@ -18,6 +18,7 @@ using game.modules.roleModule.commands;
 using game.service.data;
 using game.common.components;
 using game.modules.mainModule.model;
+using game.modules.roleModule.model;
 
 namespace game.modules.roleModule.view
 {

@@ -7,7 +7,6 @@ using teltabex;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.display;
-using teltabex.manager;
 using teltabex.mvc;
 using teltabex.vo;
 namespace game.modules.roleModule.view

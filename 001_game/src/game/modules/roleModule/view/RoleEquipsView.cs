@@ -2,7 +2,6 @@ using game.common.utils;
 using teltabex.mvc;
 using game.common.components;
 using System;
-using game.common.datas;
 using game.modules.roleModule.commands;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;

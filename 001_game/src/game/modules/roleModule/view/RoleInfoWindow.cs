@@ -12,8 +12,8 @@ using game.common.utils;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using UnityEngine;
-using game.cfg;
 using System.Collections.Generic;
+using teltabex.display;
 
 namespace game.modules.roleModule.view
 {

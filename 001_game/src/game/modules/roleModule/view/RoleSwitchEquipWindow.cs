@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using teltabex;
 using game.common.utils;
 using game.service.data;
-using game.modules.user;
 using game.modules.guide.view;
 
 namespace game.modules.roleModule.view

@@ -4,7 +4,6 @@ using teltabex.vo;
 using teltabex.mvc;
 using teltabex.commands;
 using teltabex.assistants.ui;
-using teltabex.assistants.ui.tools;
 
 using game.modules.sociaty.model;
 using game.modules.sociaty.views;

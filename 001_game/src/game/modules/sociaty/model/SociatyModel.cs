@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using teltabex.assistant.manager;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 namespace game.modules.sociaty.model
 {
 	public class SociatyModel : BradaVikModel

@@ -12,8 +12,6 @@ using teltabex.assistants.ui.comps;
 using game.service;
 using game.modules.mainModule.model;
 using game.service.data;
-using game.service.messages;
-using teltabex.vipInfo;
 using System.Collections.Generic;
 
 //血盟宴会

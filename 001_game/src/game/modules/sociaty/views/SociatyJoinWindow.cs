@@ -7,8 +7,6 @@ using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using game.modules.loginModule.commands;
 using teltabex.components;
-using teltabex.service;
-using teltabex.config;
 using teltabex.assistants.ui.layers;
 using game.modules.config.models.dbvo;
 using game.modules.sociaty.model;

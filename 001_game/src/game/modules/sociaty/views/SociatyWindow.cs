@@ -2,29 +2,18 @@ using teltabex.assistants.ui;
 using teltabex.assistants.ui.layers;
 using teltabex.components;
 using teltabex.display;
-using bravaNia;
-using wyqk.util;
-using com.mg.game;
 using game.common.utils;
-using wrapper = pelteTia.DebugerWrapper;
 using game.service.data;
-using game.service.util;
 using game.common;
 using game.service;
-using game.common.audio;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.sociaty.views.comps;
 using teltabex.mvc;
 using game.modules.loginModule.commands;
-using wyqk.core;
-using jaldatra.objects;
-using game.service.scenes;
-using Pelrizo;
 using teltabex.commands;
 using game.modules.sociaty.model;
 using teltabex.vo;
-using game.modules.chargling.model;
 
 namespace game.modules.sociaty.views
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using game.modules.sociaty.views.comps;
-using com.mg.game;
 using game.service.data;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
@@ -10,7 +9,6 @@ using teltabex.components;
 using teltabex.display;
 using game.modules.sociaty.model;
 using teltabex.mvc;
-using game.service.scenes;
 using game.modules.mainModule.model;
 
 namespace game.modules.sociaty.views

@@ -9,7 +9,6 @@ using game.modules.config.models.dbvo;
 using game.modules.sociaty.model;
 using game.modules.equip.model;
 using game.common.model;
-using teltabex.mvc.interfaces;
 using teltabex.mvc;
 using game.modules.roleModule.model;
 namespace game.modules.store.model

@@ -1,10 +1,7 @@
-using game.modules.chat.model;
 using UnityEngine;
 using teltabex.mvc;
 using teltabex.assistants.ui.comps;
 using game.service.data;
-using game.common.display;
-using teltabex.utils;
 using game.modules.equip.model;
 using game.modules.bag.model;
 using teltabex.display;
@@ -181,7 +178,7 @@ namespace game.modules.store.views
 					xiaohaoObj.SetActive(false);
 				}
 				this.visible = true;
-			} else if (ivo.dataType == ItemVO.ItemDataType.BAGITEM)
+			} else if (ivo.dataType == ItemVO.ItemDataType.BAG)
 			{
 				BagItemVO bagItemVO = ivo.data as BagItemVO;
 				m_bagItemVO = bagItemVO;

@@ -1,7 +1,6 @@
 using game.modules.store.model;
 using game.service.data;
 using teltabex.assistants.ui;
-using teltabex.mvc.interfaces;
 using teltabex.mvc;
 
 namespace game.modules.store.views

@@ -4,7 +4,6 @@ using game.modules.store.model;
 using game.service.data;
 using teltabex.display;
 using UnityEngine;
-using game.common.display;
 using teltabex.assistants.ui;
 using game.modules.equip.model;
 using game.modules.config.models;

@@ -1,8 +1,6 @@
 using game.common.utils;
-using game.model;
 using game.modules.bag;
 using game.modules.bag.model;
-using game.modules.bag.vo;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.equip.model;

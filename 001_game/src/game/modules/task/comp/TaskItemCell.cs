@@ -1,22 +1,14 @@
-using game.modules.mainModule.command;
 using game.modules.mainModule.model;
 using game.modules.config.models;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
-using teltabex.extensions;
-using teltabex.mode.action;
 using teltabex.mvc;
-using teltabex.net;
 using game.modules.task.models;
-using teltabex.modules;
 using teltabex.components;
 using game.modules.bag.model;
 using game.modules.task.models.vo;
 using game.modules.config.models.dbvo;
-using game.modules.copy.model;
-using game.modules.commands;
-using teltabex.utils;
 
 namespace game.modules.task.comp
 {

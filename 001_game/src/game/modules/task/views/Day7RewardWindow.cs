@@ -1,17 +1,13 @@
 using UnityEngine;
 using teltabex.display;
-using Xml2CSharp;
-using game.move;
 using game.common.utils;
 using teltabex.vo;
 using teltabex.commands;
 using teltabex.mvc;
 using System.Collections.Generic;
-using teltabex.utils;
 using teltabex.assistants.ui.comps;
 using teltabex.assistants.ui.layers;
 using game.modules.config.models.dbvo;
-using game.modules.action.commands;
 using game.modules.config.models;
 using game.modules.mainModule.model;
 using game.modules.task.models;
@@ -19,7 +15,6 @@ using System;
 using teltabex.assistants.ui;
 using game.modules.bag.model;
 using game.modules.promotion.commands;
-using game.modules.bag.models.vo;
 
 namespace game.modules.task.views
 {

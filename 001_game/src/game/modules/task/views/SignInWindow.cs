@@ -12,9 +12,7 @@ using teltabex.assistants.ui.comps;
 using teltabex.assistants.ui.layers;
 using teltabex.commands;
 using teltabex.display;
-using teltabex.extensions;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 
 namespace game.modules.task.views

@@ -11,9 +11,8 @@ using game.service.data;
 using game.service.socket;
 using game.service.protocols;
 using game.modules.config.models.dbvo;
-using game.modules.skill.model;
-using game.modules.fight.model;
 using game.modules.zhuzhen.model.vo;
+using teltabex.mvc;
 
 namespace game.modules.zhuzhen.model
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using teltabex.display;
 using teltabex.mvc;
-using game.common.display.comps;
-using game.modules.ui.display.comps;
-using game.modules.ui.widgets;
 using game.modules.zhuzhen.view.comp;
 using teltabex.assistants.ui.comps;
 using game.modules.roleModule.model;

@@ -12,6 +12,10 @@ namespace game.modules.battle.model.vo
 
 		public int battleType;
 
+		public const int BATTLE_TYPE_NORMAL = BattleType.NORMAL, BATTLE_TYPE_BOSS = BattleType.NORMAL_BOSS, BATTLE_TYPE_ARENS = BattleType.ARENA,
+			BATTLE_TYPE_WORLDBOSS = BattleType.WORLD_BOSS, BATTLE_TYPE_HERO = BattleType.HEROTOWER, BATTLE_DRAGON = BattleType.TEAMFIGHT,
+			BATTLE_TYPE_GODMONSTER = BattleType.MIJING, BATTLE_MOZUN = BattleType.MOZUN, BATTLE_MOZUN_GRAB = BattleType.MOZUN_GRAB;
+
 		public StrucRoleAthleticRankingInfo arenaTarget;
 
 		public List<int> teamMember;

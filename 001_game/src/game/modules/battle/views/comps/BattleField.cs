@@ -6,7 +6,6 @@ using System;
 using game.modules.battle.views.scripts;
 using teltabex.mvc;
 using teltabex.assistants.ui;
-using PCustomDataType;
 using game.service.data;
 using game.modules.battle.model;
 using game.modules.config.models.dbvo;
@@ -143,7 +142,7 @@ namespace game.modules.battle.views.comps
 			if (bWin) {
 				getChildComponentByName<UISprite> ("txtFightTip2").spriteName = "battle_ZhanDouShengLi";
 				foreach (KeyValuePair<string,BattleUnit>unit in m_dicUnits) {
-					if (unit.Value.Horde == (int)StructFightRoleInitInfo.HordeType.HorderAI && !unit.Value.isShowDead) {
+					if (unit.Value.Horde == (int)StructFightRoleInitInfo.HordeType.DEFEND_HORDE && !unit.Value.isShowDead) {
 						MsgFightResult mfr = m_batCtrlor.battleInfo;
 					}
 				
@@ -586,7 +585,7 @@ namespace game.modules.battle.views.comps
 			// already attached.
 			tween.from = new Vector3(castUnit.x,castUnit.y,0);
 			Vector3 to = tween.from;
-			if(user.Horde == StructBattlefieldUserInfo.HordeType.ATTACKER){
+			if(user.Horde == StructBattlefieldUserInfo.HordeType.ATTACK_HORDE){
 				to.x+=20;
 			}else{
 				to.x-=20;
@@ -606,7 +605,7 @@ namespace game.modules.battle.views.comps
 			
 			twRtt.from = new Vector3(0,0,0);
 			Vector3 toRtt = twRtt.from;
-			if(user.Horde == StructBattlefieldUserInfo.HordeType.ATTACKER){
+			if(user.Horde == StructBattlefieldUserInfo.HordeType.ATTACK_HORDE){
 				toRtt.y-=20;
 			}else{
 				toRtt.y+=20;
@@ -670,7 +669,7 @@ namespace game.modules.battle.views.comps
 					dic1.Add("effect", dymc);
 					dic1.Add("bfui", fight.EffectGroup[i]);
 
-					dymc.flip = (fight.UserInfo.Horde != StructBattlefieldUserInfo.HordeType.ATTACKER);
+					dymc.flip = (fight.UserInfo.Horde != StructBattlefieldUserInfo.HordeType.ATTACK_HORDE);
 
 					if(dymc.created){
 						_onPlayFly(null, dic1);
@@ -705,7 +704,7 @@ namespace game.modules.battle.views.comps
 			// - 180 = -90. The 90/270 base angles differ by 180 because the defender side's effect
 			// is flipped.
 			float rotationZ = Mathf.Atan2((targetUnit.x - castUnit.x), (targetUnit.y - castUnit.y)) * 180 / Mathf.PI;
-			if(fight.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.ATTACKER){
+			if(fight.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.ATTACK_HORDE){
 				dymc.rotation = 90 - rotationZ;
 			}else{
 				dymc.rotation = 270 - rotationZ;
@@ -750,7 +749,7 @@ namespace game.modules.battle.views.comps
 				dic1.Add("battlefieldUserInfo", info);
 				dic1.Add ("StructFightInfo", fight);
 
-				dymc.flip = (fight.UserInfo.Horde != StructBattlefieldUserInfo.HordeType.ATTACKER);
+				dymc.flip = (fight.UserInfo.Horde != StructBattlefieldUserInfo.HordeType.ATTACK_HORDE);
 
 				string targetUnitUrl = ((int)info.Horde)+"_"+info.Position;
 				BattleUnit uTraget = m_dicUnits[targetUnitUrl];

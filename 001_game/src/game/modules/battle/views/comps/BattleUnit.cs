@@ -10,7 +10,6 @@ using game.modules.config.models.dbvo;
 using game.service.data;
 using teltabex.assistant.manager;
 using teltabex.display;
-using teltabex.error;
 using teltabex.mvc;
 
 namespace game.modules.battle.views.comps
@@ -63,6 +62,7 @@ public class BattleUnit : WComponent
     public BattleField battField;
     public bool isShowDead = false;
     public int type;
+    public const int UNIT_TYPE_PLAYER = 1, UNIT_TYPE_DEFENDER = 2, UNIT_TYPE_INVADER = 3;
 
 	public ulong hp
 	{
@@ -325,7 +325,7 @@ public class BattleUnit : WComponent
 		// The unit starts 450 above its slot, and the entry animation drops it back into place.
 		y = v2.y + 450;
 		m_v2Location = v2;
-		if (info.Type == StructFightRoleInitInfo.RoleType.Monster && mvcCharge.fetchModel<BattleModel>().getAttTypebyID(info.RoleId) == 2)
+		if (info.Type == StructFightRoleInitInfo.RoleType.MONSTER && mvcCharge.fetchModel<BattleModel>().getAttTypebyID(info.RoleId) == 2)
 		{
 			UISprite spIcon = getChildComponentByName<UISprite>("typeIcon");
             if (spIcon != null)

@@ -1,8 +1,6 @@
 using game.modules.battle.views.scripts;
-using player.model;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.error;
 using game.common;
 using game.modules.battle.model;
 

@@ -9,7 +9,6 @@ using teltabex.assistants.ui;
 using teltabex.commands;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 
 using UnityEngine;

@@ -9,7 +9,6 @@ using teltabex.assistant.manager;
 using teltabex.commands;
 using teltabex.display;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 using teltabex.assistants.ui.comps;
 

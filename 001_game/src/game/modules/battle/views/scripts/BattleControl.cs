@@ -238,7 +238,7 @@ namespace game.modules.battle.views.scripts
         public bool isWin
         {
             // False while no report has arrived.
-            get { return m_msgFightResult == null ? false : m_msgFightResult.FResult == MsgFightResult.FightResult.Win; }
+            get { return m_msgFightResult == null ? false : m_msgFightResult.FResult == MsgFightResult.FightResult.WIN; }
         }
 
 
@@ -420,17 +420,17 @@ namespace game.modules.battle.views.scripts
                     {
                         m_bFighting = false;//- 战斗结束
 
-                        if (m_delegateBattleOver != null) m_delegateBattleOver(m_msgFightResult.FResult == MsgFightResult.FightResult.Win);//- 广播执行下一步（奖励奖励、移动地图等事件）
+                        if (m_delegateBattleOver != null) m_delegateBattleOver(m_msgFightResult.FResult == MsgFightResult.FightResult.WIN);//- 广播执行下一步（奖励奖励、移动地图等事件）
                         switch (m_msgFightResult.FResult)
                         {
-                            case MsgFightResult.FightResult.Win:
+                            case MsgFightResult.FightResult.WIN:
                                 _addLog(WLanguage.getText("战斗完毕,获得胜利!"));
                                 m_strCDWords = WLanguage.getText("搜索中");
                                 // The cooldown length is stored as the timer's repeat count, so
                                 // each one-second tick is one second of waiting.
                                 m_timerMain.repeatCount = m_battleModel.getWaittingTime(m_msgFightResult.FightType, true, mapVO.fightTime, m_timerMain.currentCount, m_timerMain.delay);
                                 break;
-                            case MsgFightResult.FightResult.ReachMaxRounds:
+                            case MsgFightResult.FightResult.LOSE_ROUND:
                                 _addLog(WLanguage.getText("达到最大回合数，战斗失败！"));
                                 m_strCDWords = WLanguage.getText("恢复中");
                                 m_timerMain.repeatCount = m_battleModel.getWaittingTime(m_msgFightResult.FightType, false, mapVO.fightTime, m_timerMain.currentCount, m_timerMain.delay);
@@ -563,7 +563,7 @@ namespace game.modules.battle.views.scripts
             {
                 // Own side is shown green and the other side cyan; targets get the opposite
                 // colour.
-                if (sfi.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.MyHorde) attackerName = "[00FF00]" + attackerName + "[-] ";
+                if (sfi.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.ATTACK_HORDE) attackerName = "[00FF00]" + attackerName + "[-] ";
                 else attackerName = "[66FFFF]" + attackerName + "[-] ";
                 log = attackerName + "[FF0000]" + WLanguage.getText("无法行动，跳过战斗") + "[-]";
                 log = "[FF8000]【" + (m_nRoundIndex + 1) + "】[-]" + log;
@@ -586,7 +586,7 @@ namespace game.modules.battle.views.scripts
                 nSkillType = skillVO.skillActionType;
             }
             string strTargetColorHead;
-            if (sfi.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.MyHorde)
+            if (sfi.UserInfo.Horde == StructBattlefieldUserInfo.HordeType.ATTACK_HORDE)
             {
                 attackerName = "[00FF00]" + attackerName + "[-] ";
                 strTargetColorHead = "[66FFFF]";

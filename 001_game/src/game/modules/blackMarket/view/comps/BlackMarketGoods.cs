@@ -1,15 +1,15 @@
 using game.modules.blackMarket.model.vo;
 using teltabex.assistants.ui.comps;
 using game.common.utils;
-using game.common.base_class;
 using game.modules.store.views;
 using game.modules.blackMarket.model;
+using game.modules.mainModule.model;
 using teltabex.assistants.ui;
-using game.modules.blackMarket.control;
 using teltabex.display;
 using teltabex.commands;
 using game.common.components;
 using UnityEngine;
+using teltabex.mvc;
 
 namespace game.modules.blackMarket.view.comps
 {

@@ -1,10 +1,8 @@
 using teltabex.assistants.ui.comps;
 using game.modules.chat.models;
-using game.common.base_class;
 using teltabex.display;
 using teltabex.vo;
 using teltabex.commands;
-using game.modules.arena.views;
 
 namespace game.modules.chat.views.comp
 {

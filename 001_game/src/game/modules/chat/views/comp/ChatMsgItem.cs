@@ -2,14 +2,10 @@ using UnityEngine;
 using teltabex.assistants.ui.comps;
 using game.modules.chat.models;
 using game.service.data;
-using game.common.base_class;
 using teltabex.display;
-using game.modules.arena.views;
 using teltabex.vo;
 using teltabex.commands;
 using game.common.utils;
-using game.modules.vip.models;
-using teltabex.mode;
 
 namespace game.modules.chat.views.comp
 {

@@ -1,4 +1,3 @@
-using wheel.utils;
 
 namespace game.modules.config.models.dbvo
 {

@@ -1,4 +1,3 @@
-using wheel.utils;
 using game.modules.config.models.dbvo;
 using game.service.data;
 

@@ -14,7 +14,6 @@ using game.modules.digMine.model;
 using teltabex.assistant.manager;
 using game.common.utils;
 using game.modules.digMine.views;
-using game.modules.name;
 
 namespace game.modules.digMine.views.coms
 {

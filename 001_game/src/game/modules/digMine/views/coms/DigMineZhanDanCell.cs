@@ -5,8 +5,6 @@ using game.modules.digMine.model;
 using game.modules.digMine.model.vo;
 using game.modules.digMine.views;
 using game.modules.config.models;
-using game.service.protocol;
-using game.service.sockets;
 using game.modules.config.models.dbvo;
 using game.modules.mainModule.model;
 using game.modules.bag.model;

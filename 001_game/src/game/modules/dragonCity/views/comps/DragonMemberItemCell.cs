@@ -6,6 +6,7 @@ using game.modules.dragonCity.models;
 using game.modules.mainModule.model;
 using game.service.data;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 
 namespace game.modules.dragonCity.views.comps {
     /// <summary>

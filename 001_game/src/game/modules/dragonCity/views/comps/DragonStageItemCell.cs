@@ -1,4 +1,3 @@
-using MVCPlugin;
 using UnityEngine;
 using teltabex.assistants.ui.comps;
 using game.modules.dragonCity.models;
@@ -9,6 +8,7 @@ using teltabex.assistants.ui;
 using game.service.data;
 using game.common.utils;
 using game.modules.config.models;
+using teltabex.mvc;
 
 namespace game.modules.dragonCity.views.comps {
     /// <summary>

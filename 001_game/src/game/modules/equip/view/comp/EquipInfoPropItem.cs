@@ -1,10 +1,8 @@
 using UnityEngine;
 using game.modules.bag.model.vo;
 using teltabex.assistants.ui.comps;
-using game.modules.bag.view.vo;
 using System;
 using game.common.components;
-using game.modules.bag.lang;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using teltabex.mvc;

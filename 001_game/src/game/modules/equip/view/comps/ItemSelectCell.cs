@@ -1,10 +1,8 @@
 using UnityEngine;
 using game.modules.bag.model.vo;
 using teltabex.assistants.ui.comps;
-using game.modules.bag.view.vo;
 using System;
 using game.common.components;
-using game.modules.bag.lang;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using teltabex.mvc;
@@ -14,13 +12,12 @@ using game.service.data;
 using game.modules.bag.model;
 using game.modules.equip.model.vo;
 using game.modules.equip.model;
-using game.commCanvas.view;
 using game.modules.mail.model;
 using Assets.Games.Scripts.teltabex.components;
-using game.modules.bag.view;
-using WPE;
 using game.modules.roleModule.model;
 using game.common;
+using game.common.utils;
+using teltabex.display;
 namespace game.modules.equip.view.comps
 {
     /// <summary>

@@ -5,10 +5,10 @@ using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.palaistra.model;
 using game.modules.promotion.model.vo;
-using game.utils;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.vo;
+using teltabex.mvc;
 
 namespace game.modules.eventModule.views.comps
 {

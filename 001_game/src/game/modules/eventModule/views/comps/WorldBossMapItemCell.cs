@@ -5,6 +5,7 @@ using game.service.data;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
+using teltabex.mvc;
 
 namespace game.modules.eventModule.views.comps
 {

@@ -2,13 +2,13 @@ using game.common.utils;
 using game.modules.battle.commands;
 using game.modules.config.models;
 using game.modules.ghost.model.vo;
-using game.modules.skill.models;
 using UnityEngine;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.display;
 using teltabex.vo;
+using teltabex.mvc;
 
 namespace game.modules.ghost.views.comps
 {

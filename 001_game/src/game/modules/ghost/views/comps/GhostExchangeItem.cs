@@ -2,25 +2,21 @@ using game.common.utils;
 using game.modules.battle.commands;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
-using game.modules.friend.model;
 using game.modules.ghost.model;
 using game.modules.ghost.model.vo;
 using game.modules.mainModule.commands;
-using game.modules.scene.commands;
-using game.modules.store.commands;
 using game.modules.store.model;
-using game.modules.vip.models;
 using game.service.data;
 
 using UnityEngine;
 
 using teltabex.assistant.manager;
-using teltabex.assistant.manager.WTimerCallBack;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.display;
 using teltabex.vo;
+using teltabex.mvc;
 
 namespace game.modules.ghost.views.comps
 {

@@ -1,10 +1,11 @@
 using UnityEngine;
 using teltabex.assistant.manager;
-using teltabex.assistant.manager.WTimerCallBack;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
 using game.common.consts;
 using game.modules.ghost.model.vo;
+using teltabex.mvc;
+using game.common.utils;
 
 namespace game.modules.ghost.views.comps
 {

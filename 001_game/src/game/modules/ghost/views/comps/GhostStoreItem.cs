@@ -13,10 +13,10 @@ using game.modules.config.models.dbvo;
 using game.modules.mainModule.commands;
 using game.modules.mainModule.model;
 using game.modules.store.model;
-using game.modules.store.commands;
 using game.modules.store.views;
 using MainModel = game.modules.mainModule.model.MainModel;
 using game.service.data;
+using teltabex.mvc;
 
 namespace game.modules.ghost.views.comps
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using teltabex.assistant.manager;
-using teltabex.assistant.manager.WTimerCallBack;
 using teltabex.display;
 
 using game.common.consts;

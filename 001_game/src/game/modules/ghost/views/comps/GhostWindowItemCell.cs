@@ -17,11 +17,11 @@ using teltabex.components;
 using teltabex.display;
 using teltabex.vo;
 using game.modules.config.models;
-using game.modules.anouncement.view;
 using game.common.consts;
 using game.modules.mainModule.commands;
 using game.modules.mainModule.model;
 using game.modules.ghost.views;
+using teltabex.mvc;
 
 namespace game.modules.ghost.views.comps
 {

@@ -1,44 +1,18 @@
 namespace game.modules.godMonster.views.comp {
 	using game.modules.battle.views.scripts;
-	using game.modules.trail.views.scripts;
-	using game.modules.trail.model;
 	using game.modules.config.models;
 	using game.modules.config.models.dbvo;
-	using game.modules.common.utils;
 	using game.common.utils;
 	using game.modules.store.model;
 	using game.modules.store.views;
-	using game.modules.activity.fightpoint;
 	using game.service.data;
-	using Wys.Tips;
 	using game.common;
-	using game.modules.item.vo;
-	using game.modules.item.model;
-	using game.modules.backpack.model;
-	using game.modules.drama.model;
-	using game.service.incomingData;
-	using galvazo.net;
-	using game.script;
-	using game.modules.common;
-	using game.script.animationRender;
-	using game.modules.NewShop.model;
-	using game.modules.spirit.model;
 	using game.modules.mainModule;
 	using game.modules.mainModule.model;
-	using game.modules.skill.model;
-	using game.vo.enumType;
-	using game.modules.skill.views.compoment;
-	using galvazo.manager;
-	using game.modules.noticetips;
-	using galvazo.modles.ServerInNotify;
-	using PBandRPC.pb;
-	using galvazo.utils;
 	using teltabex.assistants.ui.comps;
 	using teltabex.assistants.ui;
-	using galvazo.tips;
 	using teltabex.mvc;
 	using game.modules.godMonster.model;
-	using login;
 
 	/// <summary>
 	/// List slot that starts locked. Awake shows the lock sprite, hides the icon and clears the

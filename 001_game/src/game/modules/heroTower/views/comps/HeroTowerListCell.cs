@@ -5,6 +5,7 @@ using game.modules.mainModule.model;
 using game.service.data;
 using teltabex.vo;
 using teltabex.commands;
+using teltabex.mvc;
 
 namespace game.modules.heroTower.views.comps
 {

@@ -1,11 +1,9 @@
 using game.modules.lotteryDraw.model.vo;
-using game.service.basic;
 using game.common.components;
 using game.common.utils;
 using game.service.data;
 using game.service.protocols;
 using game.service.socket;
-using wastes.debug;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.display;

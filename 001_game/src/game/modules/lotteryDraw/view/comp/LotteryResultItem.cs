@@ -1,5 +1,4 @@
 using UnityEngine;
-using wastes.debug;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.display;

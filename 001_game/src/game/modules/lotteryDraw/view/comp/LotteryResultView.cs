@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using teltabex.assistants.display.effects;
 using teltabex.assistants.ui.comps;
 using teltabex.mvc;
 using teltabex.display;
 using UnityEngine;
-using wastes.debug;
 
 
 namespace game.modules.lotteryDraw.view.comp

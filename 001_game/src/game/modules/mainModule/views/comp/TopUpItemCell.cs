@@ -6,6 +6,7 @@ using teltabex.assistants.ui.comps;
 using game.modules.config.models.dbvo;
 using game.modules.mainModule.model;
 using game.modules.platform.model;
+using teltabex.mvc;
 
 namespace game.modules.mainModule.views.comp
 {

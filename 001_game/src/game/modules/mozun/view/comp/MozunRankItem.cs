@@ -1,5 +1,4 @@
 using teltabex.display;
-using teltabex.assistants.@async;
 using teltabex.mvc;
 using teltabex.commands;
 using game.common;
@@ -12,13 +11,7 @@ using game.modules.mainModule.model;
 using game.modules.mozun.model;
 using game.modules.store.views;
 using game.service.data;
-using game.service.interf;
-using game.service.messages;
-using game.service.request;
-using game.service.response;
-using game.service.response.userdata;
 using game.service;
-using game.modules.main.commands;
 using game.modules.mozun.model.vo;
 
 namespace game.modules.mozun.view.comp

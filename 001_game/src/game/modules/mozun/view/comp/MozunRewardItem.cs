@@ -1,4 +1,3 @@
-using teltabex.assistants.@async;
 using teltabex.mvc;
 using teltabex.commands;
 using game.common;
@@ -11,13 +10,7 @@ using game.modules.mainModule.model;
 using game.modules.mozun.model;
 using game.modules.store.views;
 using game.service.data;
-using game.service.interf;
-using game.service.messages;
-using game.service.request;
-using game.service.response;
-using game.service.response.userdata;
 using game.service;
-using game.modules.main.commands;
 
 namespace game.modules.mozun.view.comp
 {

@@ -1,8 +1,6 @@
 using System;
 using teltabex.display;
-using teltabex.assistants.display.comps;
 using teltabex.assistants.ui;
-using teltabex.assistants.@async;
 using teltabex.mvc;
 using teltabex.commands;
 using teltabex.vo;
@@ -17,14 +15,7 @@ using game.modules.mainModule.model;
 using game.modules.mozun.model;
 using game.modules.store.views;
 using game.service.data;
-using game.service.interf;
-using game.service.messages;
-using game.service.request;
-using game.service.response;
-using game.service.response.userdata;
 using game.service;
-using game.modules.main.commands;
-using game.modules.mozun.commands;
 using game.modules.mozun.views.comps;
 using game.modules.mozun.model.vo;
 

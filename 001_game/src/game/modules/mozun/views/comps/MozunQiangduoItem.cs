@@ -1,6 +1,5 @@
 using teltabex.display;
 using teltabex.assistants.ui;
-using teltabex.assistants.@async;
 using teltabex.mvc;
 using teltabex.commands;
 using game.common;
@@ -13,13 +12,7 @@ using game.modules.mainModule.model;
 using game.modules.mozun.model;
 using game.modules.store.views;
 using game.service.data;
-using game.service.interf;
-using game.service.messages;
-using game.service.request;
-using game.service.response;
-using game.service.response.userdata;
 using game.service;
-using game.modules.main.commands;
 
 namespace game.modules.mozun.views.comps
 {

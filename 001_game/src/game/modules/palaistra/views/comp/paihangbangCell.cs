@@ -3,6 +3,7 @@ using game.service.data;
 using teltabex.assistants.ui.comps;
 using game.modules.palaistra.model;
 using game.modules.mainModule.model;
+using teltabex.mvc;
 
 namespace game.modules.palaistra.views.comp
 {

@@ -10,6 +10,7 @@ using game.modules.config.models;
 using game.modules.promotion.model.vo;
 using game.modules.mainModule.model;
 using game.common.utils;
+using teltabex.mvc;
 
 namespace game.modules.promotion.view.comps
 {

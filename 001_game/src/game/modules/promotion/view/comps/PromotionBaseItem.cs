@@ -4,19 +4,13 @@ using teltabex.display;
 using UnityEngine;
 
 using game.modules.promotion.model;
-using game.modules.promotion.view.renders;
-using game.modules.actRank.model;
 using teltabex.mvc;
-using game.common.net.packet.act;
-using com.game.protocol.Message.Activity.Info;
 using game.modules.config.models.dbvo;
 using game.modules.promotion.model.vo;
 using game.modules.store.views;
 using teltabex.commands;
 using game.modules.config.models;
-using com.game.vo;
 using game.modules.mainModule.model;
-using game.common.net;
 
 namespace game.modules.promotion.view.comps
 {

@@ -6,14 +6,13 @@ using teltabex.display;
 using game.common;
 using game.modules.bag.model.vo;
 using game.modules.config.models;
-using game.modules.equipmentMake.model.vo;
 using game.modules.promotion.model;
 using game.modules.promotion.model.vo;
 using game.service;
-using game.service.proto;
 using teltabex.commands;
 using game.modules.config.models.dbvo;
-using teltabex.assistants.ui.layouts;
+using teltabex.mvc;
+using teltabex.vo;
 
 
 

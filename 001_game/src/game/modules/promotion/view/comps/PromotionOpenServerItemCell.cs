@@ -3,8 +3,6 @@ using teltabex.display;
 using teltabex.assistants.ui.comps;
 using UnityEngine;
 using game.modules.promotion.model.vo;
-using teltabex.mvc.BaseModels;
-using teltabex.mvc.model.vo;
 using game.modules.promotion.model;
 using teltabex.assistants.ui;
 using teltabex.commands;
@@ -12,11 +10,10 @@ using teltabex.vo;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.common.components;
-using game.service.proto;
 using game.common;
 using game.service;
-using game.service.net;
 using game.modules.mainModule.model;
+using teltabex.mvc;
 
 
 namespace game.modules.promotion.view.comps{

@@ -1,16 +1,11 @@
 using UnityEngine;
-using cyravex.component;
 using teltabex.assistants.ui.comps;
-using teltabex.assistants.ui.tools;
-using teltabex.assistants.utils;
 using teltabex.display;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.vo;
 using teltabex.mvc;
 using teltabex.assistants.manager;
-using game.common.loader;
-using game.common.effect;
 using game.common.utils;
 using game.modules.roleModule.model;
 using game.modules.roleModule.model.vo;

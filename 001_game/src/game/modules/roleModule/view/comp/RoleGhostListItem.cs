@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using cyravex.component;
-using cyravex.weffect;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
 using teltabex.vo;
@@ -11,9 +9,8 @@ using game.modules.roleModule.model;
 using game.modules.config.models;
 using game.modules.roleModule.model.vo;
 using game.modules.config.models.dbvo;
-using game.common.loader;
 using game.common.utils;
-using game.common.effect;
+using teltabex.mvc;
 
 namespace game.modules.roleModule.view.comp
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using cyravex.component;
 using teltabex.assistants.ui.comps;
 using teltabex.display;
 using teltabex.vo;
@@ -9,8 +8,6 @@ using teltabex.mvc;
 using UnityEngine;
  
 using game.common.utils;
-using game.common.effect;
-using game.common.loader;
 using game.modules.mainModule.model;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;

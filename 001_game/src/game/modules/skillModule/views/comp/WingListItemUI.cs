@@ -9,6 +9,7 @@ using game.modules.roleModule.model;
 using game.modules.roleModule.model.vo;
 using teltabex.components;
 using game.modules.config.models;
+using teltabex.mvc;
 
 namespace game.modules.skillModule.views.comp
 {

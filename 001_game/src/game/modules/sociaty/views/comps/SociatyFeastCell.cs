@@ -1,16 +1,11 @@
 using System;
 using UnityEngine;
 using teltabex.assistants.ui.comps;
-using teltabex.areas.pageList.vo;
-using teltabex.areas;
-using teltabex.areas.vo;
 using teltabex.display;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.layers;
 using teltabex.components;
-using com.mg.game;
 using game.common;
-using game.service.scenes;
 using game.modules.sociaty.model;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;

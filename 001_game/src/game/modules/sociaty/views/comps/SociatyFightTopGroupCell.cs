@@ -1,7 +1,6 @@
 using UnityEngine;
 using teltabex.assistants.ui.comps;
 using teltabex.components;
-using com.mg.game;
 using game.service.data;
 using game.modules.sociaty.model;
 using teltabex.mvc;

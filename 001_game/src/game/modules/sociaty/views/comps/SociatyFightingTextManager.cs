@@ -1,7 +1,6 @@
 using UnityEngine;
 
 
-using com.u3d.bases.debug;
 
 using game.common;
 using teltabex.assistants.ui;

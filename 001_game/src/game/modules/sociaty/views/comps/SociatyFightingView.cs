@@ -12,17 +12,13 @@ using teltabex.assistants.manager;
 using teltabex.assistants.ui;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
-using teltabex.assistants.tools;
 using teltabex.components;
 using game.modules.battle.views.comps;
-using game.modules.settings.comps;
 using game.modules.sociaty.model;
 using game.modules.sociaty.views.comps;
 using game.modules.store.views;
 using game.common.components;
-using game.utils;
 using game.service.data;
-using game.model.gameobject;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 

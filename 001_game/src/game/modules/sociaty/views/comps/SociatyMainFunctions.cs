@@ -10,18 +10,11 @@ using teltabex.assistants;
 using teltabex.vo;
 using teltabex.assistant.manager;
 
-using game.modules.task.model;
-using game.modules.dungeon.commands;
 
 using game.modules.sociaty.views;
 using teltabex.assistants.ui.comps;
-using game.modules.social.model;
 
-using game.modules.timelimitactive.model;
-using teltabex.update;
 
-using game.modules.client.commands;
-using teltabex.assistants.tools;
 
 namespace game.modules.sociaty.views.comps
 {

@@ -1,4 +1,3 @@
-using UnityEngine.Events;
 using UnityEngine;
 using teltabex.components;
 using teltabex.commands;

@@ -8,6 +8,7 @@ using game.modules.config.models.dbvo;
 using game.modules.task.models.vo;
 using game.common;
 using teltabex.assistants.ui;
+using teltabex.mvc;
 namespace game.modules.sociaty.views.comps
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using teltabex.vo;
 using game.modules.config.models.dbvo;
-using game.modules.bag.models.vo;
 using game.service.data;
 
 namespace game.modules.task.models.vo

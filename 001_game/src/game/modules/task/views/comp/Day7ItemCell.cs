@@ -12,9 +12,7 @@ using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.components;
 using teltabex.display;
-using teltabex.extensions;
 using teltabex.mvc;
-using teltabex.utils;
 using teltabex.vo;
 
 namespace game.modules.task.views.comp

@@ -3,15 +3,12 @@ using game.common.components;
 using game.modules.config.models;
 using game.modules.config.models.dbvo;
 using game.modules.loginModule.models;
-using game.modules.promotionActivity.commands;
 using game.modules.task.models;
 using teltabex.assistants.ui.comps;
 using teltabex.commands;
 using teltabex.display;
-using teltabex.extensions;
 using teltabex.mvc;
 using teltabex.vo;
-using teltabex.utils;
 
 namespace game.modules.task.views.comp
 {

@@ -3,7 +3,6 @@ using game.modules.config.models.dbvo;
 using game.modules.mainModule.model;
 using game.modules.roleModule.model;
 using game.modules.roleModule.model.vo;
-using game.modules.modelConfig;
 using game.modules.zhuzhen.model;
 using game.modules.zhuzhen.model.vo;
 using System;

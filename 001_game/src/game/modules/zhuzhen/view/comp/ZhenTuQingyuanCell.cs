@@ -1,4 +1,3 @@
-using game.modules.developing.view.comp;
 using game.modules.roleModule.model.vo;
 using game.modules.zhuzhen.model;
 using game.modules.zhuzhen.model.vo;

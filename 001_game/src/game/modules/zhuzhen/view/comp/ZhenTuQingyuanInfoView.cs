@@ -1,5 +1,4 @@
 using game.common;
-using game.modules.developing.view.comp;
 using game.modules.roleModule.model;
 using game.modules.roleModule.model.vo;
 using game.modules.zhuzhen.model;

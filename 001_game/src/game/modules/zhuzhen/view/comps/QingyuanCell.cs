@@ -8,10 +8,8 @@ using game.modules.roleModule.model;
 using teltabex.display;
 using System.Collections.Generic;
 using game.common.utils;
-using ft = FT.FrameTimer;
-using game.modules.fight.model;
 using teltabex;
-using game.modules.fight.common;
+using teltabex.mvc;
 
 namespace game.modules.zhuzhen.view.comps
 {

@@ -4,7 +4,7 @@ using teltabex.commands;
 using teltabex.vo;
 
 namespace Assets.Games.Scripts.game.common.components {
-	public class ShowMainWindowButton : teltabex.components.WButton {
+	public class ShowMainWindowButton : global::teltabex.components.WButton {
 		public ShowMainWindowButton() : base() {
 		}
 
