@@ -9,7 +9,7 @@ using game.service.protocols;
 
 namespace GameServer
 {
-	static class Handlers
+	static partial class Handlers
 	{
 		private delegate void Handler(Session s, Stream body);
 		private static readonly Dictionary<int, Handler> s_table = new Dictionary<int, Handler>();
@@ -22,7 +22,21 @@ namespace GameServer
 			on<MsgRoleLoginData>(SocketCommands.ROLE_LOGIN, roleLogin);
 			on<MsgGetPromotionsConfigData>(12001, getPromotions);
 			on<MsgPackItemInfoData>(SocketCommands.BAG_INFO, bagInfo);
+			// Each area's handlers stand in a Handlers.<Area>.cs of their own.
+			onMain(); onBag(); onEquip(); onRole(); onBattle(); onSocial(); onShop(); onTask(); onPet(); onActivity(); onGuide();
 		}
+
+		static partial void onMain();
+		static partial void onBag();
+		static partial void onEquip();
+		static partial void onRole();
+		static partial void onBattle();
+		static partial void onSocial();
+		static partial void onShop();
+		static partial void onTask();
+		static partial void onPet();
+		static partial void onActivity();
+		static partial void onGuide();
 
 		private static void on<T>(int cmd, Action<Session, T> f)
 		{

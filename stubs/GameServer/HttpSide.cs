@@ -1,7 +1,7 @@
 // Stand-in for the game's servers (not rebuilt): the HTTP side. Answers plain and proxy-style
 // requests (absolute URI in the request line) by path, whatever host is named:
 //   .../client_config/plats/<plat>.json  start-up config (data/config.json, $HTTP $TCP $DBVER filled in)
-//   /db/...                              zlib-compressed JSON of all config tables (data/tables.json)
+//   /db/...                              zlib-compressed JSON of all config tables (data/tables*.json)
 //   /center/login                        login center: checks the request's sign, issues the game login
 using System;
 using System.Collections.Generic;
@@ -32,7 +32,14 @@ namespace GameServer
 			this.port = ((IPEndPoint)m_listener.LocalEndpoint).Port;
 			m_tcpPort = tcpPort;
 			// Compact JSON: the client's local cache reader splits the text on "}}," at table ends.
-			m_db = zlib(Encoding.UTF8.GetBytes(compact(File.ReadAllText(Path.Combine(dataDir, "tables.json")))));
+			// Each data/tables*.json holds some tables; their objects are joined into one.
+			List<string> parts = new List<string>();
+			foreach (string f in Directory.GetFiles(dataDir, "tables*.json"))
+			{
+				string t = compact(File.ReadAllText(f)).Trim();
+				if (t.Length > 2) parts.Add(t.Substring(1, t.Length - 2));
+			}
+			m_db = zlib(Encoding.UTF8.GetBytes("{" + string.Join(",", parts) + "}"));
 			// The client names its DB cache after the DB URL, so the URL carries the data's hash.
 			string dbVer = md5(m_db).Substring(0, 8);
 			m_config = File.ReadAllText(Path.Combine(dataDir, "config.json")).Replace("$HTTP", "http://127.0.0.1:" + this.port)
