@@ -32,14 +32,18 @@ namespace GameServer
 			this.port = ((IPEndPoint)m_listener.LocalEndpoint).Port;
 			m_tcpPort = tcpPort;
 			// Compact JSON: the client's local cache reader splits the text on "}}," at table ends.
-			// Each data/tables*.json holds some tables; their objects are joined into one.
-			List<string> parts = new List<string>();
+			// Each data/tables*.json holds rows of some tables; they are joined table by table, row by row.
+			JsonData db = new JsonData();
+			db.SetJsonType(JsonType.Object);
 			foreach (string f in Directory.GetFiles(dataDir, "tables*.json"))
 			{
-				string t = compact(File.ReadAllText(f)).Trim();
-				if (t.Length > 2) parts.Add(t.Substring(1, t.Length - 2));
+				foreach (KeyValuePair<string, JsonData> table in JsonMapper.ToObject(File.ReadAllText(f)))
+				{
+					if (!db.ContainsKey(table.Key)) db[table.Key] = table.Value;
+					else foreach (KeyValuePair<string, JsonData> row in table.Value) db[table.Key][row.Key] = row.Value;
+				}
 			}
-			m_db = zlib(Encoding.UTF8.GetBytes("{" + string.Join(",", parts) + "}"));
+			m_db = zlib(Encoding.UTF8.GetBytes(compact(db.ToJson())));
 			// The client names its DB cache after the DB URL, so the URL carries the data's hash.
 			string dbVer = md5(m_db).Substring(0, 8);
 			m_config = File.ReadAllText(Path.Combine(dataDir, "config.json")).Replace("$HTTP", "http://127.0.0.1:" + this.port)

@@ -32,7 +32,7 @@ namespace Game.Tests
 
 		public void startServer()
 		{
-			m_server = _start("stubs/GameServer/bin/Debug/net48/GameServer.exe", "0 0 \"" + dataDir + "\"", null);
+			m_server = _start(_exe("GameServer"), "0 0 \"" + dataDir + "\"", null);
 			string line = m_server.StandardOutput.ReadLine() ?? string.Empty;
 			httpPort = int.Parse(line.Split(' ')[3].Split(':')[1]);
 			Process server = m_server;
@@ -44,7 +44,7 @@ namespace Game.Tests
 		/// <summary>Starts (or, after quit, starts again) the player with the same saved data.</summary>
 		public void startPlayer()
 		{
-			m_player = _start("stubs/UnityPlayer/bin/Debug/net48/UnityPlayer.exe", string.Empty, "http://127.0.0.1:" + httpPort);
+			m_player = _start(_exe("UnityPlayer"), string.Empty, "http://127.0.0.1:" + httpPort);
 			m_player.ErrorDataReceived += (o, e) => { lock (log) log.AppendLine(e.Data); };
 			m_player.BeginErrorReadLine();
 		}
@@ -101,7 +101,7 @@ namespace Game.Tests
 
 		private Process _start(string exe, string args, string proxy)
 		{
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(root, exe) + "\" " + args);
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args);
 			psi.UseShellExecute = false;
 			psi.RedirectStandardInput = psi.RedirectStandardOutput = psi.RedirectStandardError = true;
 			psi.StandardOutputEncoding = psi.StandardErrorEncoding = Encoding.UTF8;
@@ -123,9 +123,17 @@ namespace Game.Tests
 			foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
 		}
 
+		/// <summary>The stand-in's program, where test.sh built it (BUILD_ROOT keeps one builder's output apart).</summary>
+		private static string _exe(string name)
+		{
+			string buildRoot = Environment.GetEnvironmentVariable("BUILD_ROOT");
+			return string.IsNullOrEmpty(buildRoot) ? Path.Combine(root, "stubs", name, "bin/Debug/net48", name + ".exe")
+				: Path.Combine(buildRoot, "bin", name, "Debug/net48", name + ".exe");
+		}
+
 		private static string _findRoot()
 		{
-			string d = AppDomain.CurrentDomain.BaseDirectory;
+			string d = Environment.GetEnvironmentVariable("GAME_ROOT") ?? AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(d, "Game.sln"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
 			return d;
 		}
