@@ -8,12 +8,15 @@ namespace Game.Tests
 		[Fact]
 		public void StartShowsLoginAndNoticeThenCachesTheDb()
 		{
-			using (Session s = Session.Start())
+			// Every CRandomName row gives the same parts, so the drawn name is known.
+			string rows = "{\"CRandomName\":{";
+			for (int i = 1; i <= 5; i++) rows += (i > 1 ? "," : "") + "\"" + i + "\":{\"id\":" + i + ",\"familyName\":\"甲\",\"name\":\"乙\"}";
+			using (Session s = Session.Start(x => File.WriteAllText(Path.Combine(x.dataDir, "tables.test.json"), rows + "}}")))
 			{
 				Assert.Contains("本地一服", s.WaitFor("LoginWindow", "txtServer"));
 				Assert.Contains("欢迎进入游戏", s.Dump("SystemNoticeWindow"));
 				s.Do("click LoginWindow/bnOK");
-				s.WaitFor("PopLayer", "CreateRoleWindow");
+				Assert.Contains("txtName label=\"甲乙\"", s.WaitFor("PopLayer", "CreateRoleWindow"));
 				Assert.Single(Directory.GetFiles(Path.Combine(s.dir, "persistent/xxtl"), "*.wj"));
 				s.Quit();
 				s.startPlayer();
