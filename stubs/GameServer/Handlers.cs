@@ -23,7 +23,7 @@ namespace GameServer
 			on<MsgGetPromotionsConfigData>(12001, getPromotions);
 			on<MsgPackItemInfoData>(SocketCommands.BAG_INFO, bagInfo);
 			// Each area's handlers stand in a Handlers.<Area>.cs of their own.
-			onMain(); onBag(); onEquip(); onRole(); onBattle(); onSocial(); onShop(); onTask(); onPet(); onActivity(); onGuide();
+			onMain(); onBag(); onEquip(); onRole(); onBattle(); onSocial(); onShop(); onTask(); onPet(); onActivity(); onGuide(); onMainFunctions();
 		}
 
 		static partial void onMain();
@@ -37,6 +37,7 @@ namespace GameServer
 		static partial void onPet();
 		static partial void onActivity();
 		static partial void onGuide();
+		static partial void onMainFunctions();
 
 		private static void on<T>(int cmd, Action<Session, T> f)
 		{
@@ -86,6 +87,19 @@ namespace GameServer
 			r.HasRole = ok && Account.hasRole ? "True" : "False";
 			r.CharacterId = ok && Account.hasRole ? Account.role.CharacterId : 0;
 			s.reply(r);
+			if (ok && s_online != null && s_online != s) kick(s_online, "您的账号已在别处登录");
+			if (ok) s_online = s;
+		}
+
+		/// <summary>The session the account last logged in on; a newer login puts the older one out.</summary>
+		private static Session s_online;
+
+		private static void kick(Session s, string msg)
+		{
+			s.userId = 0;
+			s.roleOnline = false;
+			try { s.push(905, new MsgAccountNoticeResult { Result = "TRUE", NoticeMsg = msg }); }
+			catch (Exception) { } // that client is gone already
 		}
 
 		private static void createRole(Session s, MsgNewPlayerData d)

@@ -3,6 +3,7 @@
 //   .../client_config/plats/<plat>.json  start-up config (data/config.json, $HTTP $TCP $DBVER filled in)
 //   /db/...                              zlib-compressed JSON of all config tables (data/tables*.json)
 //   /center/login                        login center: checks the request's sign, issues the game login
+//   /center/order                        order center: checks the sign, issues an unpaid order (Handlers.MainFunctions)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,6 +86,7 @@ namespace GameServer
 					if (path.Contains("/client_config/") && path.EndsWith(".json")) res = Encoding.UTF8.GetBytes(m_config);
 					else if (path.StartsWith("/db/")) { res = m_db; type = "application/octet-stream"; }
 					else if (path == "/center/login") res = Encoding.UTF8.GetBytes(_centerLogin(_form(Encoding.UTF8.GetString(body), "data")));
+					else if (path == "/center/order") res = Encoding.UTF8.GetBytes(Handlers.centerOrder(_form(Encoding.UTF8.GetString(body), "data")));
 					else { res = Encoding.UTF8.GetBytes("not found"); type = "text/plain"; status = "404 Not Found"; }
 
 					Console.WriteLine("GameServer http " + req[0] + " " + path + " -> " + status);

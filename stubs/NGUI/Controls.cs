@@ -90,7 +90,9 @@ public class UIToggle : MonoBehaviour
 public class UIInput : MonoBehaviour
 {
 	[SerializeField] string mValue = "";
-	public string value { get { return mValue; } set { mValue = value ?? ""; } }
+	public UILabel label;
+	// The label shows what is typed.
+	public string value { get { return mValue; } set { mValue = value ?? ""; if (label != null) label.text = mValue; } }
 }
 
 public class UIScrollView : MonoBehaviour
@@ -136,12 +138,20 @@ public class UITextList : MonoBehaviour
 	public float scrollValue;
 	readonly List<string> mParagraphs = new List<string>();
 
+	public UILabel textLabel;
 	public string[] paragraphs { get { return mParagraphs.ToArray(); } }
-	public void Clear() { mParagraphs.Clear(); }
+	public void Clear() { mParagraphs.Clear(); show(); }
 	public void Add(string text)
 	{
 		mParagraphs.Add(text);
 		if (mParagraphs.Count > paragraphHistory) mParagraphs.RemoveAt(0);
+		show();
+	}
+	// The paragraphs show in the text label, found among the children when unset.
+	void show()
+	{
+		if (textLabel == null) textLabel = GetComponentInChildren<UILabel>();
+		if (textLabel != null) textLabel.text = string.Join("\n", mParagraphs.ToArray());
 	}
 }
 

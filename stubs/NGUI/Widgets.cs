@@ -57,7 +57,8 @@ public class UIBasicSprite : UIWidget
 
 public class UISprite : UIBasicSprite
 {
-	public UIAtlas atlas;
+	// A sprite of a prefab carries its atlas asset; a blank one stands in until code sets another.
+	public UIAtlas atlas = Resources.Load<UIAtlas>("atlas");
 	public string spriteName;
 }
 

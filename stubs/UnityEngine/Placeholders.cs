@@ -3,8 +3,10 @@
 // Prefabs are engine assets and are not here. prefabs.txt (beside this assembly) lists them, one
 // line a prefab: `PrefabName Full.Class.Name` (the script the prefab carries; leave the class out
 // for a prefab with none). `PrefabName/child/child [Full.Class.Name]` lists a child the prefab has
-// from the start, with its script. `-Full.Class.Name.field` names a public field the editor left
-// unwired. `#` starts a comment.
+// from the start, with its script. After the class, `field=value` sets a field of that script as the
+// editor saved it: a reference names an object of the prefab by its path (an array of them: paths
+// joined by commas), other values are JSON.
+// `-Full.Class.Name.field` names a public field the editor left unwired. `#` starts a comment.
 // Resources.Load(path) looks the whole path up, then its last part. The placeholder is a GameObject
 // with the listed children and scripts; on it and its children a child looked up by name
 // (Transform.Find) is created empty on first lookup, a component asked of it (GetComponent) is
@@ -46,8 +48,8 @@ namespace UnityEngine
 				go.m_asset = true;
 				go.m_prefabPath = key;
 				foreach (string child in Placeholders.childrenOf(key)) go.transform.Find(child);
-				Type script = Placeholders.scriptOf(key);
-				if (script != null) go.AddComponent(script);
+				foreach (Type script in Placeholders.scriptsOf(key)) go.AddComponent(script);
+				Placeholders.setValues(go, key);
 				s_loaded[path] = o = go;
 			}
 			return typeof(Component).IsAssignableFrom(type) ? ((GameObject)o).GetComponent(type) : o;
@@ -60,6 +62,7 @@ namespace UnityEngine
 	{
 		static Dictionary<string, string> s_scripts;
 		static HashSet<string> s_unwired;
+		static readonly Dictionary<string, string[]> s_values = new Dictionary<string, string[]>();
 		static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
 
 		static void load()
@@ -76,6 +79,7 @@ namespace UnityEngine
 				if (line[0] == '-') { s_unwired.Add(line.Substring(1)); continue; }
 				string[] p = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 				s_scripts[p[0]] = p.Length > 1 ? p[1] : null;
+				if (p.Length > 2) s_values[p[0]] = p;
 			}
 		}
 
@@ -89,11 +93,43 @@ namespace UnityEngine
 			return l;
 		}
 
-		internal static Type scriptOf(string path)
+		internal static void setValues(GameObject root, string prefab)
+		{
+			foreach (KeyValuePair<string, string[]> e in s_values)
+			{
+				if (e.Key != prefab && !e.Key.StartsWith(prefab + "/")) continue;
+				GameObject go = find(root, prefab, e.Key);
+				for (int i = 2; i < e.Value.Length; i++)
+				{
+					string[] kv = e.Value[i].Split(new[] { '=' }, 2);
+					Component c = Array.Find(Array.ConvertAll(scriptsOf(e.Key), go.GetComponent), s => s.GetType().GetField(kv[0]) != null);
+					FieldInfo f = c.GetType().GetField(kv[0]);
+					Type el = f.FieldType.GetElementType();
+					if (el != null && typeof(Component).IsAssignableFrom(el))
+					{
+						string[] paths = kv[1].Split(',');
+						Array refs = Array.CreateInstance(el, paths.Length);
+						for (int j = 0; j < paths.Length; j++) refs.SetValue(find(root, prefab, paths[j]).GetComponent(el), j);
+						f.SetValue(c, refs);
+						continue;
+					}
+					f.SetValue(c, typeof(Component).IsAssignableFrom(f.FieldType) ? find(root, prefab, kv[1]).GetComponent(f.FieldType)
+						: new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize(kv[1], f.FieldType));
+				}
+			}
+		}
+
+		static GameObject find(GameObject root, string prefab, string path)
+		{
+			return path == prefab ? root : root.transform.Find(path.Substring(prefab.Length + 1)).gameObject;
+		}
+
+		// `A,B` for the class lists two scripts on the object; a field=value goes to the one with that field.
+		internal static Type[] scriptsOf(string path)
 		{
 			load();
 			string cls;
-			return path != null && s_scripts.TryGetValue(path, out cls) && cls != null ? typeNamed(cls) : null;
+			return path != null && s_scripts.TryGetValue(path, out cls) && cls != null ? Array.ConvertAll(cls.Split(','), typeNamed) : new Type[0];
 		}
 
 		static Type typeNamed(string full)
@@ -118,8 +154,7 @@ namespace UnityEngine
 			go.m_asset = parent.m_asset;
 			go.m_prefabPath = parent.m_prefabPath + "/" + name;
 			go.transform.SetParent(parent.transform, false);
-			Type script = scriptOf(go.m_prefabPath);
-			if (script != null) go.AddComponent(script);
+			foreach (Type script in scriptsOf(go.m_prefabPath)) go.AddComponent(script);
 			return go;
 		}
 
@@ -139,6 +174,8 @@ namespace UnityEngine
 				if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
 				if (!ReferenceEquals(f.GetValue(c), null) || Array.IndexOf(path, f.Name) >= 0) continue;
 				if (s_unwired.Contains(f.DeclaringType.FullName + "." + f.Name) || !wiredByEditor(f.DeclaringType)) continue;
+				string[] vals;
+				if (s_values.TryGetValue(c.m_go.m_prefabPath, out vals) && Array.Exists(vals, v => v.StartsWith(f.Name + "="))) continue;
 				Transform child = c.transform.Find(f.Name);
 				object v = ft == typeof(GameObject) ? (object)child.gameObject : child.GetComponent(ft);
 				if (v != null) f.SetValue(c, v);

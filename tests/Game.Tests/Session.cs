@@ -84,6 +84,7 @@ namespace Game.Tests
 			WaitFor("LoginWindow", "bnOK");
 			Do("click LoginWindow/bnOK");
 			WaitFor("NormalLayer", "MainView");
+			Do("frames 10"); // MainView.Start runs on its first frame
 		}
 
 		public void Quit()

@@ -57,6 +57,7 @@ namespace teltabex.mvc
 			m_bShow = false;
 			winsOnShow.Remove(this);
 			visible = false;
+			sendCommand<game.modules.guide.commands.CheckGuideCommand>();
 			if (disposeOnHide)
 			{
 				dispose();

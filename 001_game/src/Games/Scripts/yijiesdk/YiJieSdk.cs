@@ -191,11 +191,10 @@ namespace Games.Scripts.yijiesdk
             {
                 YIJIECallBackVO callbackVo = new YIJIECallBackVO();
                 callbackVo.isSuccess = false;
-                // On failure UserName carries customParams, and the result goes to
-                // LJLoginResultCommand rather than the YIJIE command.
+                // On failure UserName carries customParams.
                 callbackVo.UserName = params0;
 
-                MVCCharge.Instance.sendCommand<LJLoginResultCommand>(callbackVo);
+                MVCCharge.Instance.sendCommand<YIJIELoginResultCommand>(callbackVo);
                 str = "login result = login failed" + params0;
             }
         }

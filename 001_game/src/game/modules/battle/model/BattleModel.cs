@@ -925,6 +925,10 @@ namespace game.modules.battle.model
                     {
                         PopUpTextManager.getInstance().add(WLanguage.getText("等级不够，需要到达{0}级才可挑战", voMap.mapVO.needLevel));
                     }
+                    else if (!canFightBoss())
+                    {
+                        MsgBox.ask(WLanguage.getText("今日挑战BOSS次数已用完，是否使用一张BOSS挑战券？"), WLanguage.getText("温馨提示"), _decideUserBossItem, string.Empty, voMap);
+                    }
                     else
                     {
                         StartMapBattleVO vo = _getBattleStartVO(true, voMap);

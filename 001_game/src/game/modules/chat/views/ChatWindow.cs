@@ -40,6 +40,7 @@ namespace game.modules.chat.views
             listItems.setArrangeMethod(-itemHeight,true);
             listItems.numItemsOnce = 20;
             listItems.onAllItemsShow = _onAllItemsShow;
+            EventDelegate.Add(worldType.onChange, onTypeChange);
         }
 
         protected override void _addToDisplay()
@@ -88,6 +89,9 @@ namespace game.modules.chat.views
                     break;
                 case "bnExit":
                     _tweenToExit();
+                    break;
+                case "bnActiveRole":
+                    showActiveRoleWindow();
                     break;
             }
         }

@@ -217,12 +217,13 @@ namespace game.modules.equip.view
 					sendCommand<OpenWindowCommand>(new WindowVO("EquipTypeSelecteWindow",selectItemParam));
 					return;
 				} else if (name == "putongdazao") {
+					sendCommand<OpenWindowCommand> (new WindowVO ("ForgeWindow", (object)3));
 					return;
 				} else if (name == "gaojidazao") {
 					PopUpTextManager.getInstance ().add (WLanguage.getText ("此功能即将开放", new object[0]));
 					return;
 				} else if (name == "shenqiduihuan") {
-					sendCommand<OpenWindowCommand> (new WindowVO ("StoreWindow",(object)1));
+					sendCommand<OpenWindowCommand> (new WindowVO ("GodConvertWindow", null));
 					return;
 				} else if (name == "bnHelp") {
 					sendCommand<ShowHelpWindowCommand> (10012);

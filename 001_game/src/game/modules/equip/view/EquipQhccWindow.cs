@@ -100,9 +100,6 @@ namespace game.modules.equip.view
             BagModel m = mvcCharge.fetchModel<BagModel>();
             m.requestBagInfo();
             m_RoleModel.requestAllRolesInfo();
-            // mEquipModel is cleared here and fetched again only in IntiUI, which runs once; the
-            // next show calls addDataBinding on the null field.
-            mEquipModel = null;
             base.hide();
         }
 

@@ -19,7 +19,7 @@ namespace game.modules.ghost.model
 {
 	/// <summary>
 	/// Spirit module: tier-up of a spirit or the hero, making a spirit from fragments, the altar's
-	/// free-draw flag and the recruit-result popup.
+	/// draws and free-draw flag, and the recruit-result popup.
 	/// </summary>
 	public class GhostModel : BradaVikModel
 	{
@@ -27,6 +27,7 @@ namespace game.modules.ghost.model
 		private const int PET_CY_UP = 317;
 		private const int ROLE_CY_UP = 318;
 		private const int COMPOUND_PET = 319;
+		private const int PET_EXTRACT = 320;
 
 		private MainModel m_mainModel;
 		private RoleModel m_roleModel;
@@ -45,6 +46,7 @@ namespace game.modules.ghost.model
 			addSocketCallBack(PET_CY_UP, _onPetCyUp);
 			addSocketCallBack(ROLE_CY_UP, _onRoleCyUp);
 			addSocketCallBack(COMPOUND_PET, _onCompoundPet);
+			addSocketCallBack(PET_EXTRACT, _onExtract);
 			m_mainModel.addDataBinding(_onFreeExtractTime, "lastFreeExtractGhostTime");
 			WTimerCallBack callBack = new WTimerCallBack();
 			callBack.onRunning = _onFreeExtractTime;
@@ -164,6 +166,32 @@ namespace game.modules.ghost.model
 				return;
 			}
 			sendCommand<GhostExchangeResultCommand>(result.PetTempletId);
+			m_roleModel.requestGhostsList();
+		}
+
+		/// <summary>
+		/// The altar's draw: lotteryType 1 one, 2 ten; expendType 0 the free draw, 1 the draw items, 2 yuan bao.
+		/// </summary>
+		public void requestExtractGhost(int lotteryType, int expendType)
+		{
+			MsgPetExtractData data = new MsgPetExtractData();
+			data.CharacterId = m_mainModel.roleId;
+			data.LotteryType = lotteryType;
+			data.ExpendType = expendType;
+			sendSocket(PET_EXTRACT, data);
+		}
+
+		private void _onExtract(SocketReceivedCommandCell cell)
+		{
+			MsgPetExtractResult result = cell.getData<MsgPetExtractResult>();
+			if (result.Result != "TRUE")
+			{
+				PopUpTextManager.getInstance().add("[ff0000]" + WLanguage.getText(result.ResultMsg) + "[-]");
+				return;
+			}
+			m_mainModel.petExtractTimes = result.PetExtractTimes;
+			m_mainModel.lastFreeExtractGhostTime = result.PetExtractFreeTime;
+			showGhostExtractResult(result.LootInfo);
 			m_roleModel.requestGhostsList();
 		}
 

@@ -16,14 +16,10 @@ namespace game.modules.platform.commands
 		{
 		}
 
-		/// <summary>
-		/// The same param is cast to both LJCallBackVO and JsonData, so it must be an object valid
-		/// as both.
-		/// </summary>
 		override public void execute (object param)
 		{
             LJCallBackVO vo = (LJCallBackVO)param;
-            JsonData jsondata = (JsonData)param;
+            JsonData jsondata = vo.data;
 			if (vo.isSuccess)
             {
 				// Each field is cast straight to string; a missing or non-string field throws

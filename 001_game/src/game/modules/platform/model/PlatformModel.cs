@@ -696,6 +696,11 @@ namespace game.modules.platform.model
                         HuaweiSdk.pay(json.ToJson());
                         break;
                     }
+                case "AppStore":
+                    {
+                        _appStorePay(url_back, cost, productId, prodName, strOrderId);
+                        break;
+                    }
                 default:
                     {
                         PopUpTextManager.getInstance().add(WLanguage.getText("当前平台{0}暂时不支持充值", m_currentPlat));
@@ -747,6 +752,7 @@ namespace game.modules.platform.model
 
         public void onIAPResult(string strReceipt, string strPId, string strOrderId)
         {
+            mvcCharge.fetchModel<MainModel>().requestIAP(strReceipt);
         }
 
         private void _onIapToCenter(object objData)

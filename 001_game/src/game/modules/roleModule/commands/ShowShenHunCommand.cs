@@ -13,13 +13,15 @@ namespace game.modules.roleModule.commands{
 		{
 			MainModel MM = mvcCharge.fetchModel<MainModel>();
 			// A positive result is the level needed to open feature 27; zero or less means open,
-			// and only then does the window open.
+			// and only then does the soul view open on its SHEN_HUN page.
 			int level = MM.checkFunctionIsOpen(27);
 			if (level > 0) {
 				teltabex.assistants.ui.PopUpTextManager.getInstance().add("[FF2F2F]" + WLanguage.getText("开放等级：{0}级", level) + "[-]");
 			}
 			else {
-			 	this.sendCommand<OpenWindowCommand>(new WindowVO("GodMonsterWindow"));
+				SoulView view = ((SoulView)mvcCharge.fetchView("SoulView"));
+				view.show(SoulView.SHEN_HUN);
+				view.setData(param as RoleListVO);
 			}
 			base.execute (param);
 		}

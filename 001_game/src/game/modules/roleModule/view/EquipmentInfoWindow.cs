@@ -270,6 +270,10 @@ namespace game.modules.roleModule.view
                     sendCommand<teltabex.commands.OpenWindowCommand>(new WindowVO("EquipCastWindow", dataFromShow));
                     _hideLater();
                     break;
+                case "bnXiLian":
+                    sendCommand<teltabex.commands.OpenWindowCommand>(new WindowVO("EquipXiLianWindow", dataFromShow));
+                    _hideLater();
+                    break;
             }
         }
         /// <summary>

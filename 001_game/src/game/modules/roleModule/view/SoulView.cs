@@ -146,7 +146,7 @@ namespace game.modules.roleModule.view
             else
             {
                 int nextMin = mRoleModel.GetNextJieMinLevel(cqhvo.nextGroup);
-                NexDes = "[ff0000] " + WLanguage.getText("全身装备强化等级达到", nextMin) + "[-][ffffff]";
+                NexDes = "[ff0000] " + WLanguage.getText("全身装备强化等级达到{0}", nextMin) + "[-][ffffff]";
                 Nextjie = qhdb.getCQiangHunVO(nextMin).stage;
                 List<CAddAttibuteGroupVO> GetDesList = mRoleModel.GetAddAttibuteGroupList(next);
                 foreach (CAddAttibuteGroupVO vo in GetDesList)
@@ -205,6 +205,7 @@ namespace game.modules.roleModule.view
             else
             {
                 NexDes = "[3cc800]" + WLanguage.getText("神兽培养总等级达到{0}", cshvo.nextMinLevel) + "[-][ffd200]";
+                Nextjie = shen.getCShenHunVO(cshvo.nextMinLevel).stage;
                 List<CAddAttibuteGroupVO> GetDesList = mGodMonsterModel.GetAddAttibuteGroupList(next);
                 foreach (CAddAttibuteGroupVO vo in GetDesList)
                 {

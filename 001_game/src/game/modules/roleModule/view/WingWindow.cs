@@ -112,9 +112,9 @@ namespace game.modules.roleModule.view
 
         private CWingTeaseDBModel wingteasedb;
 
-        protected override void Start()
+        protected override void Awake()
         {
-            base.Start();
+            base.Awake();
             roleModel = mvcCharge.fetchModel<RoleModel>();
             roleModel.addDataBinding(_onWingInfoUpdate, "WingInfo");
             roleModel.addDataBinding(_onTeaseBack, "WingTeaseInfo");

@@ -423,6 +423,7 @@ namespace game.modules.sociaty.model
 			MsgExitGuildResult data = cell.getData<MsgExitGuildResult>();
 			if (data.Result == "TRUE")
 			{
+				this.requestMySociety();
 				PopUpTextManager.getInstance().add(WLanguage.getText("退出血盟完成！", new object[0]));
 			}
 			else

@@ -48,7 +48,7 @@ namespace game.modules.dragonCity.views.comps {
             base._updateUI(objParam);
 
             infoData = (CTeamFightVO)data;
-            StructTeamFightData.TeamFightData currentLevel = mDcModel.getTeamStageDataByID(infoData.id);
+            StructTeamFightData.TeamFightData currentLevel = mDcModel.getTeamStageDataByID(infoData.stageID);
             txtName.text = infoData.name;
             spIcon.spriteName = infoData.icon;
             spBG.spriteName = infoData.mapIcon;
