@@ -162,11 +162,11 @@ namespace Game.Tests
 				s.WaitFor("CommentWindow", "bnOK");
 				s.Do("click CommentWindow/bnOK");
 				s.WaitFor("MainView/topBar/bnComment", "(inactive)");
-				Assert.Contains("OpenURL http://127.0.0.1/comment", s.Log);
+				waitLog(s, "OpenURL http://127.0.0.1/comment");
 				s.Quit();
 				s.startPlayer();
 				s.EnterGame();
-				Assert.Contains("bnComment (inactive)", s.Dump("MainView/topBar/bnComment"));
+				s.WaitFor("MainView/topBar/bnComment", "bnComment (inactive)");
 			}
 		}
 
