@@ -102,7 +102,7 @@ public class UIScrollView : MonoBehaviour
 
 	public Movement movement = Movement.Horizontal;
 	public OnDragNotification onStoppedMoving;
-	Vector3 mStart;
+	Vector3 mStart, mLastPos;
 
 	public UIPanel panel { get { return GetComponent<UIPanel>(); } }
 
@@ -117,8 +117,33 @@ public class UIScrollView : MonoBehaviour
 		if (p != null) p.clipOffset -= (Vector2)d;
 	}
 
-	// The content is never dragged here, so it never needs pulling back inside.
+	// Nothing pulls the content back inside the clip region here.
 	public bool RestrictWithinBounds(bool instant) { return false; }
+
+	// A touch dragging the view (NGUI's UIDragScrollView calls these; here the player does): the content
+	// follows the pointer along its movement, the clip region with it. With no momentum it stops on release.
+	public void Press(bool pressed)
+	{
+		mLastPos = UICamera.currentCamera.ScreenToWorldPoint(Input.mousePosition);
+		if (!pressed && onStoppedMoving != null) onStoppedMoving();
+	}
+
+	public void Drag()
+	{
+		Vector3 p = UICamera.currentCamera.ScreenToWorldPoint(Input.mousePosition);
+		Vector3 d = transform.InverseTransformPoint(p) - transform.InverseTransformPoint(mLastPos);
+		mLastPos = p;
+		if (movement == Movement.Horizontal) d.y = 0;
+		if (movement == Movement.Vertical) d.x = 0;
+		MoveRelative(d);
+	}
+
+	public void MoveRelative(Vector3 relative)
+	{
+		transform.localPosition += relative;
+		UIPanel p = panel;
+		if (p != null) p.clipOffset -= (Vector2)relative;
+	}
 }
 
 public class UIDragScrollView : MonoBehaviour

@@ -101,6 +101,8 @@ public class UIRoot : MonoBehaviour
 
 	void OnEnable() { list.Add(this); }
 	void OnDisable() { list.Remove(this); }
+	// As NGUI scales the root: manualHeight UI units span the UI camera's 2 world units.
+	void Update() { transform.localScale = Vector3.one * (2f / manualHeight); }
 }
 
 // Sits on the UI camera; with one camera it is always the one that saw the last event.

@@ -4,6 +4,8 @@
 //   FrameLoop.Tick()            runs one frame; its deltaTime is the real time since the last frame.
 //   FrameLoop.Tick(seconds)     runs one frame at least `seconds` long: the clock is moved on if less
 //                               real time has passed (Time.* and NGUI's RealTime see the moved clock).
+//   FrameLoop.Tick(seconds, touch)  the same, handling the player's touch after the frame's Start pass and
+//                               before Update, where Unity handles input.
 //   FrameLoop.loadLevel         Action<string> the host sets to build a scene by name; Application.LoadLevel
 //                               clears the scene at the end of the frame, then calls it.
 //   FrameLoop.quitRequested     set by Application.Quit; the host ends its loop on it.
@@ -37,7 +39,7 @@ namespace UnityEngine
 		internal static float now { get { return (float)(s_clock.Elapsed.TotalSeconds + s_skipped); } }
 
 		public static void Tick() { Tick(0f); }
-		public static void Tick(float seconds)
+		public static void Tick(float seconds, Action touch = null)
 		{
 			double real = s_clock.Elapsed.TotalSeconds + s_skipped - s_lastFrame;
 			if (real < seconds) s_skipped += seconds - real;
@@ -51,6 +53,7 @@ namespace UnityEngine
 
 			MonoBehaviour[] scripts = s_scripts.ToArray();
 			foreach (MonoBehaviour b in scripts) if (b.m_on && !b.m_started) { b.m_started = true; call(b, "Start"); }
+			if (touch != null) touch();
 			foreach (MonoBehaviour b in scripts) if (b.m_on && b.m_started) call(b, "Update");
 			foreach (MonoBehaviour b in scripts) if (b.m_routines != null && b.m_on) stepAll(b);
 			foreach (MonoBehaviour b in scripts) if (b.m_on && b.m_started) call(b, "LateUpdate");

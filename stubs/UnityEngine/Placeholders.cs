@@ -3,9 +3,9 @@
 // Prefabs are engine assets and are not here. prefabs.txt (beside this assembly) lists them, one
 // line a prefab: `PrefabName Full.Class.Name` (the script the prefab carries; leave the class out
 // for a prefab with none). `PrefabName/child/child [Full.Class.Name]` lists a child the prefab has
-// from the start, with its script. After the class, `field=value` sets a field of that script as the
-// editor saved it: a reference names an object of the prefab by its path (an array of them: paths
-// joined by commas), other values are JSON.
+// from the start, with its script (`child*N`: N siblings of that name, copies of the first). After
+// the class, `field=value` sets a field of that script as the editor saved it: a reference names an
+// object of the prefab by its path (an array of them: paths joined by commas), other values are JSON.
 // `-Full.Class.Name.field` names a public field the editor left unwired. `#` starts a comment.
 // Resources.Load(path) looks the whole path up, then its last part. The placeholder is a GameObject
 // with the listed children and scripts; on it and its children a child looked up by name
@@ -50,6 +50,7 @@ namespace UnityEngine
 				foreach (string child in Placeholders.childrenOf(key)) go.transform.Find(child);
 				foreach (Type script in Placeholders.scriptsOf(key)) go.AddComponent(script);
 				Placeholders.setValues(go, key);
+				Placeholders.copy(go, key);
 				s_loaded[path] = o = go;
 			}
 			return typeof(Component).IsAssignableFrom(type) ? ((GameObject)o).GetComponent(type) : o;
@@ -64,6 +65,7 @@ namespace UnityEngine
 		static HashSet<string> s_unwired;
 		static readonly Dictionary<string, string[]> s_values = new Dictionary<string, string[]>();
 		static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
+		static readonly Dictionary<string, int> s_copies = new Dictionary<string, int>();
 
 		static void load()
 		{
@@ -78,6 +80,8 @@ namespace UnityEngine
 				if (line.Length == 0 || line[0] == '#') continue;
 				if (line[0] == '-') { s_unwired.Add(line.Substring(1)); continue; }
 				string[] p = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+				int n = p[0].IndexOf('*');
+				if (n > 0) { s_copies[p[0].Substring(0, n)] = int.Parse(p[0].Substring(n + 1)); p[0] = p[0].Substring(0, n); }
 				s_scripts[p[0]] = p.Length > 1 ? p[1] : null;
 				if (p.Length > 2) s_values[p[0]] = p;
 			}
@@ -115,6 +119,25 @@ namespace UnityEngine
 					}
 					f.SetValue(c, typeof(Component).IsAssignableFrom(f.FieldType) ? find(root, prefab, kv[1]).GetComponent(f.FieldType)
 						: new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize(kv[1], f.FieldType));
+				}
+			}
+		}
+
+		internal static void copy(GameObject root, string prefab)
+		{
+			foreach (KeyValuePair<string, int> e in s_copies)
+			{
+				if (!e.Key.StartsWith(prefab + "/")) continue;
+				GameObject first = find(root, prefab, e.Key);
+				for (int i = 1; i < e.Value; i++)
+				{
+					Dictionary<Object, Object> map = new Dictionary<Object, Object>();
+					FrameLoop.s_building++;
+					GameObject go = cloneTree(first, map);
+					FrameLoop.s_building--;
+					foreach (KeyValuePair<Object, Object> m in map)
+						if (m.Key is Component) copyFields(m.Key, m.Value, map); else ((GameObject)m.Value).m_asset = true;
+					go.transform.SetParent(first.transform.parent, false);
 				}
 			}
 		}
@@ -167,12 +190,11 @@ namespace UnityEngine
 		internal static void fillFields(Component c)
 		{
 			load();
-			string[] path = c.m_go.m_prefabPath.Split('/');
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				Type ft = f.FieldType;
 				if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
-				if (!ReferenceEquals(f.GetValue(c), null) || Array.IndexOf(path, f.Name) >= 0) continue;
+				if (!ReferenceEquals(f.GetValue(c), null)) continue;
 				if (s_unwired.Contains(f.DeclaringType.FullName + "." + f.Name) || !wiredByEditor(f.DeclaringType)) continue;
 				string[] vals;
 				if (s_values.TryGetValue(c.m_go.m_prefabPath, out vals) && Array.Exists(vals, v => v.StartsWith(f.Name + "="))) continue;

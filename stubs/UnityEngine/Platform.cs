@@ -82,12 +82,13 @@ namespace UnityEngine
 		public Vector3 gravity { get { return Vector3.zero; } }
 	}
 
-	// No keyboard, pointer or sensors: nothing is pressed, the pointer rests at the origin.
+	// No keyboard or sensors: nothing is pressed. The pointer (screen pixels) is where the host puts it
+	// (the player's drag), at first the origin.
 	public static class Input
 	{
 		static readonly Gyroscope s_gyro = new Gyroscope();
 		public static Gyroscope gyro { get { return s_gyro; } }
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static Vector3 mousePosition { get; set; }
 		public static bool GetKey(KeyCode key) { return false; }
 	}
 

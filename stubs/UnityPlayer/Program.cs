@@ -7,16 +7,23 @@
 //                     onTargetClick(object), as the prefab's clickNotifyTarget wiring would
 //   input PATH TEXT   sets the UIInput's value to TEXT (the rest of the line)
 //   toggle PATH       flips the UIToggle's value (onChange runs once the toggle has started)
+//   drag PATH DX DY   NGUI's drag: the pointer pressed where the object is on screen, moved DX, DY screen
+//                     pixels over 10 frames (OnDrag to the object each frame) and released there; the
+//                     nearest scroll view of the object or its parents moves with it and, on release,
+//                     calls onStoppedMoving, as the prefab's UIDragScrollView would
 //   dump [PATH]       the live tree under PATH (default: the scene), labels' text, sprites' names
 //   quit
 // Each command answers one line on standard output, `ok` or `error: ...`; the game logs to standard error.
-// No frames run between commands. The program ends on quit, end of input or Application.Quit.
+// No frames run between commands; a touch (click, input, toggle, each step of a drag) is one frame, handled
+// after its Start pass and before Update, as Unity handles input. The program ends on quit, end of input
+// or Application.Quit.
 // PATH is object names joined by '/', from a scene root ("UIRoot/PopLayer/LoginWindow/btnLogin") or any
 // tail of such a path ("LoginWindow/btnLogin", "btnLogin"); a name also matches its "(Clone)" copy.
 // Of several matches the first active one in tree order is taken, else the first inactive one.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -94,9 +101,9 @@ namespace UnityPlayer
 				Console.Out.Write(all);
 				return null;
 			}
-			if (cmd != "dump" && cmd != "click" && cmd != "input" && cmd != "toggle") return "unknown command " + cmd;
+			if (cmd != "dump" && cmd != "click" && cmd != "input" && cmd != "toggle" && cmd != "drag") return "unknown command " + cmd;
 			string path = rest, text = "";
-			if (cmd == "input" && (sp = rest.IndexOf(' ')) >= 0) { path = rest.Substring(0, sp); text = rest.Substring(sp + 1); }
+			if ((cmd == "input" || cmd == "drag") && (sp = rest.IndexOf(' ')) >= 0) { path = rest.Substring(0, sp); text = rest.Substring(sp + 1); }
 			if (path.Length == 0) return cmd + " takes a path";
 			GameObject go = find(path);
 			if (go == null) return "no object " + path;
@@ -108,22 +115,66 @@ namespace UnityPlayer
 				return null;
 			}
 			if (!go.activeInHierarchy) return pathOf(go) + " is inactive";
-			if (cmd == "click") return click(go);
+			if (cmd == "click") return touch(() => click(go));
+			if (cmd == "drag") return drag(go, text);
 			if (cmd == "input")
 			{
 				// On a prefab placeholder the component is added on first request, as for the game.
 				UIInput input = go.GetComponent<UIInput>();
 				if (input == null) return pathOf(go) + " has no UIInput";
-				input.value = text;
-				return null;
+				return touch(() => { input.value = text; return null; });
 			}
 			UIToggle toggle = go.GetComponent<UIToggle>();
 			if (toggle == null) return pathOf(go) + " has no UIToggle";
-			toggle.value = !toggle.value;
-			return null;
+			return touch(() => { toggle.value = !toggle.value; return null; });
 		}
 
-		static void frames(int n)
+		// Runs one frame with the touch in it; what it throws is thrown here, after the frame.
+		static string touch(Func<string> act)
+		{
+			string error = null;
+			Exception thrown = null;
+			frames(1, () => { try { error = act(); } catch (Exception e) { thrown = e; } });
+			if (thrown != null) ExceptionDispatchInfo.Capture(thrown).Throw();
+			return error;
+		}
+
+		static string drag(GameObject go, string by)
+		{
+			string[] d = by.Split(' ');
+			int dx, dy;
+			if (d.Length != 2 || !int.TryParse(d[0], out dx) || !int.TryParse(d[1], out dy)) return "drag takes a path, DX and DY";
+			UIScrollView view = null;
+			for (Transform t = go.transform; view == null && t != null; t = t.parent)
+				foreach (UIScrollView v in t.GetComponents<UIScrollView>()) view = v;
+			Vector3 step = new Vector3(dx, dy) / 10;
+			touch(() =>
+			{
+				// The object's place on screen, through the UI camera (world = (screen - o) * u).
+				Camera cam = UICamera.currentCamera;
+				Vector3 o = cam.ScreenToWorldPoint(Vector3.zero), u = cam.ScreenToWorldPoint(Vector3.one) - o, w = go.transform.position;
+				Input.mousePosition = new Vector3((w.x - o.x) / u.x, (w.y - o.y) / u.y);
+				UICamera.Notify(go, "OnPress", true);
+				if (view) view.Press(true);
+				return null;
+			});
+			for (int i = 0; i < 10; i++)
+				touch(() =>
+				{
+					Input.mousePosition += step;
+					UICamera.Notify(go, "OnDrag", (Vector2)step);
+					if (view) view.Drag();
+					return null;
+				});
+			return touch(() =>
+			{
+				UICamera.Notify(go, "OnPress", false);
+				if (view) view.Press(false);
+				return null;
+			});
+		}
+
+		static void frames(int n, Action touch = null)
 		{
 			float step = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 30);
 			for (int i = 0; i < n && !FrameLoop.quitRequested; i++)
@@ -131,7 +182,8 @@ namespace UnityPlayer
 				double wait = s_lastFrame + step - s_clock.Elapsed.TotalSeconds;
 				if (wait > 0) Thread.Sleep((int)(wait * 1000));
 				s_lastFrame = s_clock.Elapsed.TotalSeconds;
-				FrameLoop.Tick(step);
+				FrameLoop.Tick(step, touch);
+				touch = null;
 			}
 		}
 

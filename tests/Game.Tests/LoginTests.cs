@@ -54,10 +54,13 @@ namespace Game.Tests
 				string name = s.WaitFor("CreateRoleWindow/txtName", "label=\"");
 				Assert.Matches("label=\"[李赵林王苏](逍遥|灵儿|月如|小虎|媚)\"", name);
 				s.Do("toggle CreateRoleWindow/sex1");
+				s.Do("drag CreateRoleWindow/roles -450 0");
 				s.Do("click CreateRoleWindow/BnStart");
 				string top = s.WaitFor("MainView/topBar", "txtLevel");
 				Assert.Contains(name.Substring(name.IndexOf("label=")), top);
-				Assert.Contains("roleIcon sprite=\"zhanshi_nv\"", top);
+				Assert.Contains("roleIcon sprite=\"daoshi_nv\"", top);
+				Assert.Contains("profFlag sprite=\"prof_flag_2\"", top);
+				Assert.DoesNotContain("Exception", s.Log);
 			}
 		}
 

@@ -201,6 +201,19 @@ namespace Game.Tests
 				s.Do("click RoleWindow/bnDeploy");
 				s.WaitFor("RoleFightMatrixWindow", "上阵人数：2/4");
 				Assert.Contains("spIcon sprite=\"pet_1901\"", s.Dump("RoleFightMatrixWindow/cell2"));
+				// The role dragged from place 1 to place 4 is kept there by the server: a new start shows it there.
+				s.Do("drag RoleFightMatrixWindow/cell1 -120 280");
+				s.Do("click RoleFightMatrixWindow/bnClose");
+				s.Quit();
+				s.startPlayer();
+				s.EnterGame();
+				s.Do("click bottomBar/bnRole");
+				s.WaitFor("RoleWindow/infoView", "测试");
+				s.Do("click RoleWindow/bnDeploy");
+				s.WaitFor("RoleFightMatrixWindow/cell4", "zhanshi_nans");
+				Assert.Contains("spIcon sprite=\"pet_1901\"", s.Dump("RoleFightMatrixWindow/cell2"));
+				Assert.Contains("spIcon sprite=\"\"", s.Dump("RoleFightMatrixWindow/cell1/spAvatar"));
+				Assert.DoesNotContain("Exception", s.Log);
 			}
 		}
 

@@ -14,7 +14,7 @@ namespace Game.Tests
 			using (Session s = Session.Start(x => File.WriteAllText(Path.Combine(x.dataDir, "tables.test.json"), rows + "}}")))
 			{
 				Assert.Contains("本地一服", s.WaitFor("LoginWindow", "txtServer"));
-				Assert.Contains("欢迎进入游戏", s.Dump("SystemNoticeWindow"));
+				s.WaitFor("SystemNoticeWindow", "欢迎进入游戏");
 				s.Do("click LoginWindow/bnOK");
 				Assert.Contains("txtName label=\"甲乙\"", s.WaitFor("PopLayer", "CreateRoleWindow"));
 				Assert.Single(Directory.GetFiles(Path.Combine(s.dir, "persistent/xxtl"), "*.wj"));
