@@ -323,7 +323,14 @@ namespace GameServer
 			if (err != null) return actRefuseFight(err);
 			List<FightUnit> units = fightParty((int)group["partyId"]);
 			units.Insert(0, fightRole(100));
-			foreach (JsonData p in s_actPlayers) if (d.TeamMember.Contains((int)p["Id"])) { FightUnit m = actRival(Account.fromJson<StructRoleSimpleInfo>(p)); m.info.Horde = StructFightRoleInitInfo.HordeType.ATTACK_HORDE; units.Insert(1, m); }
+			foreach (JsonData p in s_actPlayers) if (d.TeamMember.Contains((int)p["Id"]))
+			{
+				FightUnit m = actRival(Account.fromJson<StructRoleSimpleInfo>(p));
+				m.info.Horde = StructFightRoleInitInfo.HordeType.ATTACK_HORDE;
+				// A teammate takes the first place on its side that no one holds.
+				for (m.info.Position = 1; units.Exists(u => u.info.Horde == m.info.Horde && u.info.Position == m.info.Position); ) m.info.Position++;
+				units.Insert(1, m);
+			}
 			MsgFightResult r = reckonFight(units, btInt(s_btData, "maxRounds"));
 			r.FightType = 7;
 			if (t.TeamFightResidue-- >= teamMax()) t.TeamFightRecoveryStartTime = now();
@@ -449,6 +456,13 @@ namespace GameServer
 			m.MoZunPeriods = mozunPeriod();
 		}
 
+		/// <summary>1 in the first bonus hours of the day (the all-out attack and the sweep cost one energy less), else 0.</summary>
+		private static int mozunBoon()
+		{
+			TimeSpan tod = DateTime.Now.TimeOfDay;
+			return tod > TimeSpan.Parse((string)cfg("CMoZunConfig", 1)["boonBeginTime1"]) && tod < TimeSpan.Parse((string)cfg("CMoZunConfig", 1)["boonEndTime1"]) ? 1 : 0;
+		}
+
 		private static void mozunBoss(int row)
 		{
 			s_actMozun.Bossgrouptableid = row;
@@ -464,9 +478,7 @@ namespace GameServer
 			JsonData boss = m.BossNextReFreshTime > 0 ? null : cfg("CMoZunBossGroup", m.Bossgrouptableid);
 			JsonData reward = d.OperateCode == 4 ? cfg("CMoZunReward", d.OperateSubCode) : null;
 			int five = 2, cost = 0;
-			TimeSpan tod = DateTime.Now.TimeOfDay;
-			int energy = actInt("CMoZunConfig", 1, "seckillEnergy") - (boss == null ? 0 : (int)boss["reduceExpendEnergy"])
-				- (tod > TimeSpan.Parse((string)cfg("CMoZunConfig", 1)["boonBeginTime1"]) && tod < TimeSpan.Parse((string)cfg("CMoZunConfig", 1)["boonEndTime1"]) ? 1 : 0);
+			int energy = actInt("CMoZunConfig", 1, "seckillEnergy") - (boss == null ? 0 : (int)boss["reduceExpendEnergy"]) - mozunBoon();
 			string err = !owns(s, d.CharacterId) ? "角色未登录" : m.MoZunPeriods == 0 ? "魔尊尚未来袭" : null;
 			switch (err == null ? d.OperateCode : 0)
 			{
@@ -509,7 +521,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Type 9 fights the boss (MoZunFightType 0 normal, 1 all-out: its energy less the boss's reduceExpendEnergy)
+		/// Type 9 fights the boss (MoZunFightType 0 normal, 1 all-out: its energy less the boss's reduceExpendEnergy and the bonus hours' one)
 		/// for points by the damage, all its rewardPoints for the kill; type 10 robs rival MoZunRobEnemyIndex (rob
 		/// times by kind) for its stars' score.
 		/// </summary>
@@ -521,7 +533,7 @@ namespace GameServer
 			bool rob = d.FightType == 10;
 			StructRobMoZunInfo.StructEnemy e = rob ? s_actRob.Enemys.Find(x => x.MoZunEnemyIndex == d.MoZunRobEnemyIndex) : null;
 			int cost = rob ? (int)cfgRow[d.MoZunFightType == 1 ? "specialRobNeedEnergy" : "normalRobNeedEnergy"]
-				: (d.MoZunFightType == 1 ? (int)cfgRow["advChallengeEnergy"] - (boss == null ? 0 : (int)boss["reduceExpendEnergy"]) : (int)cfgRow["normalChallengeEnergy"]);
+				: (d.MoZunFightType == 1 ? (int)cfgRow["advChallengeEnergy"] - (boss == null ? 0 : (int)boss["reduceExpendEnergy"]) - mozunBoon() : (int)cfgRow["normalChallengeEnergy"]);
 			string err = m.MoZunPeriods == 0 ? "魔尊尚未来袭" : rob ? (e == null ? "抢夺对象不存在" : s_actRob.RobReEnergy < cost ? "需要更多的抢夺次数" : null)
 				: boss == null ? "魔尊尚未现身，暂时不能挑战" : m.ReEnergy < cost ? "需要更多的能量" : null;
 			if (err != null) return actRefuseFight(err);

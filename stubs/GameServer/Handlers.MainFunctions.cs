@@ -55,7 +55,8 @@ namespace GameServer
 
 		private static void payRecorder(Session s, MsgGetPayRecorderData d)
 		{
-			MsgGetPayRecorderResult r = new MsgGetPayRecorderResult { Result = owns(s, d.CharacterId) ? "TRUE" : "FALSE", ResultInfo = owns(s, d.CharacterId) ? string.Empty : "角色未登录" };
+			MsgGetPayRecorderResult r = owns(s, d.CharacterId) ? Account.fromJson<MsgGetPayRecorderResult>(s_actCards) : new MsgGetPayRecorderResult { ResultInfo = "角色未登录" };
+			r.Result = owns(s, d.CharacterId) ? "TRUE" : "FALSE";
 			if (owns(s, d.CharacterId)) foreach (JsonData id in s_mfData["payTypeIdRecordes"]) r.PayTypeIdRecordes.Add((int)id);
 			s.reply(r);
 		}
