@@ -47,6 +47,20 @@ namespace Game.Tests
 			return s.WaitFor("TipLayer/PopUpTextView", text, 60);
 		}
 
+		private const string BattleLog = "BattleWindow/battleField/log";
+
+		/// <summary>Seed() with the role at this level past the first guide (so fights play); each edit ("file|from|to") replaces text in a data file.</summary>
+		private static Action<Session> Fighter(int level, params string[] edits)
+		{
+			return Seed() + (s =>
+			{
+				string p = Path.Combine(s.dataDir, "account.json");
+				File.WriteAllText(p, Regex.Replace(Regex.Replace(File.ReadAllText(p), "\"HelpId\": \\d+", "\"HelpId\": 100"), "\"Level\": \\d+", "\"Level\": " + level));
+				foreach (string[] x in Array.ConvertAll(edits, e => e.Split('|')))
+					File.WriteAllText(p = Path.Combine(s.dataDir, x[0]), File.ReadAllText(p).Replace(x[1], x[2]));
+			});
+		}
+
 		[Fact]
 		public void MiningDigsSpeedsUpAndHarvests()
 		{
@@ -91,7 +105,7 @@ namespace Game.Tests
 		[Fact]
 		public void TeamDungeonShowsStagesMembersAndBuysAnAttempt()
 		{
-			using (Session s = Open("city/bnDragonCity", "DragonCityWindow", "龙城外围"))
+			using (Session s = Open("city/bnDragonCity", "DragonCityWindow", "龙城外围", Fighter(40)))
 			{
 				s.WaitFor("DragonCityWindow/fightCount", "总次数:1/3(00:");
 				string d = s.WaitFor("DragonCityWindow", "可挑战:2次");
@@ -104,6 +118,15 @@ namespace Game.Tests
 				s.Do("frames 70");
 				s.Do("click DragonCityWindow/bnRefresh");
 				Assert.Contains("柳如烟", s.WaitFor("DragonCityWindow/listMember/item(Clone)0", "LV 36"));
+				// Two teammates beside the role: the fight plays to its end and its coins.
+				s.Do("click listMember/item(Clone)0");
+				s.Do("click listMember/item(Clone)1");
+				s.Do("click listStage/item(Clone)1/bnAttack");
+				s.WaitFor(BattleLog, "你获得[FFFF00]12000银币[-]", 900);
+				Assert.Contains("txtName label=\"LV.36 柳如烟\"", s.Dump("BattleWindow/battleField"));
+				s.Do("click bottomBar/bnHome");
+				s.Do("click city/bnDragonCity");
+				s.WaitFor("DragonCityWindow", "可挑战:1次");
 			}
 		}
 
@@ -133,7 +156,7 @@ namespace Game.Tests
 		[Fact]
 		public void DemonLordSweepsClaimsScoreRewardAndRanks()
 		{
-			using (Session s = Open("topBar/bnMozun", "MozunWindow", "当前能量"))
+			using (Session s = Open("topBar/bnMozun", "MozunWindow", "当前能量", Fighter(40, "tables.activity.json|\"12:00:00\", \"boonEndTime1\": \"14:00:00\"|\"00:00:00\", \"boonEndTime1\": \"23:59:59\"")))
 			{
 				Assert.Contains("我的积分：60", s.Dump("laixiView/txtMyPoints"));
 				s.Do("click laixiView/bnSecKill");
@@ -150,6 +173,16 @@ namespace Game.Tests
 				Assert.Contains("420分", rank);
 				Assert.Contains("达到100积分即可进入排行榜", rank);
 				Assert.Contains("我的排名：未上榜", rank);
+				// In the bonus hours the five-star boss's all-out attack costs what is shown: 3 - 2 - 1 = 0.
+				s.Do("click laixiView/bn5Stars");
+				s.WaitFor("ExpendGoldTipWindow", "5星");
+				s.Do("click ExpendGoldTipWindow/bnOK");
+				s.WaitFor("laixiView/txtAdvCost", "消耗[ffbe57]0点[-]能量");
+				s.Do("click laixiView/bnAdvChallenge");
+				s.WaitFor(BattleLog, "你获得[FFFF00]1积分[-]", 900);
+				s.Do("click bottomBar/bnHome");
+				s.Do("click topBar/bnMozun");
+				s.WaitFor("laixiView/txtEnergyPoints", "当前能量:[ffbe57]3/20[-]");
 			}
 		}
 
@@ -169,7 +202,7 @@ namespace Game.Tests
 		[Fact]
 		public void ArenaShowsRivalsRankingAwardsAndBuysAFight()
 		{
-			using (Session s = Open("city/bnArena", "PalaistraWindow", "排名：3"))
+			using (Session s = Open("city/bnArena", "PalaistraWindow", "排名：3", Fighter(60)))
 			{
 				string d = s.Dump("PalaistraWindow/Player");
 				Assert.Contains("paiming label=\"4\"", d);
@@ -186,13 +219,21 @@ namespace Game.Tests
 				Assert.Contains("[3cc800]第4-10名:银币:20000", s.WaitFor("PalaistraAwardWindow", "第1名"));
 				s.Do("click AIList/item(Clone)0/icon");
 				Assert.Contains("LV.45", s.WaitFor("ArenaRoleWindow/infoView", "云中鹤"));
+				// The bought fight plays on the arena's map to its arena points.
+				s.Do("click PalaistraWindow/AIList/item(Clone)2/juedou");
+				s.WaitFor(BattleLog, "你获得[FFFF00]10竞技点[-]", 900);
+				Assert.Contains("txtMapTitle label=\"竞技场\"", s.Dump("BattleWindow/battleField"));
 			}
 		}
 
 		[Fact]
 		public void PromotionsClaimBuyAndDraw()
 		{
-			using (Session s = Open("topBar/bnPromotion", "PromotionMainWindow", "entry_vipgift"))
+			using (Session s = Open("topBar/bnPromotion", "PromotionMainWindow", "entry_vipgift", Seed() + (x =>
+			{
+				string p = Path.Combine(x.dataDir, "activity.json");
+				File.WriteAllText(p, File.ReadAllText(p).Replace("\"activities\": {}", "\"activities\": {\"3104\": {\"ActivityId\": 3104, \"RecorderValue\": [{\"Key\": 1, \"Value\": 30}]}}"));
+			})))
 			{
 				s.Do("click " + BagTests.Cell(s, "PromotionMainWindow/list", "entry_openserver") + "/icon");
 				s.WaitFor("PromotionOpenServerWindow", "等级达到30级");
@@ -208,22 +249,30 @@ namespace Game.Tests
 				Assert.Contains("未达成", s.Dump("PromotionOpenServerWindow/list/item(Clone)1"));
 				s.Do("click topBar/bnFlashGhost");
 				s.WaitFor("PromotionFlashPetWindow", "本次免费");
+				// The server ranks the 30 points it holds for the role.
+				s.Do("click PromotionFlashPetWindow/bnRanklist");
+				Assert.Contains("测试[-]\\n[1c8ee5]积分:30", s.WaitFor("PromotionConsumRanklistWindow", "txtMyScroe label=\"30\""));
+				s.Do("click PromotionConsumRanklistWindow/bnClose");
+				s.WaitFor("TopLayer", "PromotionConsumRanklistWindow (inactive)");
 				s.Do("click PromotionFlashPetWindow/bnGet1");
 				s.WaitFor("PromotionFlashPetWindow/txtFree", "188元宝");
-				Assert.Contains("txtVip label=\"10\"", s.Dump("PromotionFlashPetWindow"));
-				s.Do("click PromotionFlashPetWindow/bnRanklist");
-				Assert.Contains("txtMyScroe label=\"10\"", s.WaitFor("PromotionConsumRanklistWindow", "暂无玩家上榜"));
+				Assert.Contains("txtVip label=\"40\"", s.Dump("PromotionFlashPetWindow"));
+				Assert.DoesNotContain("Exception", s.Log);
 				s.Do("click topBar/bnFirstCharge");
 				string fc = s.WaitFor("PromotionFirstChargeWindow", "首次充值任意金额即可领取");
 				Assert.Contains("bnGet (inactive)", fc);
 				Assert.Contains("红宝石", fc);
+				s.Do("click bottomBar/bnPets");
+				Assert.Contains("[ffaa00]神雀[-]", s.WaitFor("GhostWindow", "元神数量：4/120"));
 			}
 		}
 
 		[Fact]
-		public void PromotionVipGiftSellsOnceGivingArenaPointsAndMonthCardNeedsACard()
+		public void PromotionVipGiftSellsOnceGivingArenaPointsAndMonthCardIsClaimed()
 		{
-			using (Session s = Open("topBar/bnPromotion", "PromotionMainWindow", "entry_vipgift"))
+			Action<Session> seed = Seed();
+			seed += s => { string p = Path.Combine(s.dataDir, "activity.json"); File.WriteAllText(p, File.ReadAllText(p).Replace("\"PayMonthCardDays\": 0", "\"PayMonthCardDays\": 30")); };
+			using (Session s = Open("topBar/bnPromotion", "PromotionMainWindow", "entry_vipgift", seed))
 			{
 				s.Do("click " + BagTests.Cell(s, "PromotionMainWindow/list", "entry_vipgift") + "/icon");
 				s.WaitFor("PromotionMultiTypeWindow", "现价50元宝");
@@ -236,9 +285,12 @@ namespace Game.Tests
 				s.WaitFor("PromotionMainWindow", "entry_monthcard");
 				s.Do("frames 10");
 				s.Do("click " + BagTests.Cell(s, "PromotionMainWindow/list", "entry_monthcard") + "/icon");
-				string d = s.WaitFor("PromotionMonthCardWindow", "￥25");
-				Assert.Contains("bnGetMonth (inactive)", d);
+				string d = s.WaitFor("PromotionMonthCardWindow", "还可领[ff7d26]30[-]天");
+				Assert.Contains("￥25", d);
 				Assert.Contains("spYearGet (inactive)", d);
+				s.Do("click PromotionMonthCardWindow/bnGetMonth");
+				s.WaitFor("TipLayer", "获得100元宝");
+				s.WaitFor("MainView/topBar/txtYuanBao", "5050");
 				s.Do("click city/bnArena");
 				s.WaitFor("PalaistraWindow/Player", "rongyuzhi label=\"20\"");
 			}

@@ -7,8 +7,8 @@ namespace Game.Tests
 {
 	public class BagTests
 	{
-		/// <summary>An account with its role, this bag (a white armour, 5 pills, 2 chests, a key, 2 lottery tickets) and this much yuan bao.</summary>
-		internal static Action<Session> Seed(int yuanBao = 100)
+		/// <summary>An account with its role, this bag (a white armour, 5 pills, 2 chests, a key, 2 lottery tickets, then more) and this much yuan bao.</summary>
+		internal static Action<Session> Seed(int yuanBao = 100, string more = "")
 		{
 			return s =>
 			{
@@ -16,7 +16,7 @@ namespace Game.Tests
 				int i = a.IndexOf("\"bag\": ["), j = a.IndexOf("\n\t]", i);
 				a = a.Substring(0, i) + "\"bag\": [\n{ \"ItemId\": 501, \"ItemTempletId\": 510002, \"ItemStack\": 1, \"ItemQulity\": 1 },"
 					+ "{ \"ItemId\": 502, \"ItemTempletId\": 520001, \"ItemStack\": 5, \"ItemQulity\": 2 },{ \"ItemId\": 503, \"ItemTempletId\": 520002, \"ItemStack\": 2, \"ItemQulity\": 3 },"
-					+ "{ \"ItemId\": 504, \"ItemTempletId\": 520003, \"ItemStack\": 1, \"ItemQulity\": 2 },{ \"ItemId\": 505, \"ItemTempletId\": 699999, \"ItemStack\": 2, \"ItemQulity\": 4 }" + a.Substring(j);
+					+ "{ \"ItemId\": 504, \"ItemTempletId\": 520003, \"ItemStack\": 1, \"ItemQulity\": 2 },{ \"ItemId\": 505, \"ItemTempletId\": 699999, \"ItemStack\": 2, \"ItemQulity\": 4 }" + more + a.Substring(j);
 				a = Regex.Replace(a.Replace("\"NickName\": \"\"", "\"NickName\": \"测试\""), "\"YuanBao\": \\d+", "\"YuanBao\": " + yuanBao);
 				File.WriteAllText(p, a);
 			};
@@ -35,17 +35,17 @@ namespace Game.Tests
 		}
 
 		/// <summary>The main view started (its start asks for the black market, whose button then shows).</summary>
-		internal static Session Enter(int yuanBao = 100)
+		internal static Session Enter(int yuanBao = 100, string more = "")
 		{
-			Session s = Session.Start(Seed(yuanBao));
+			Session s = Session.Start(Seed(yuanBao, more));
 			s.EnterGame();
 			s.WaitFor("MainView/topBar/bnBlackMarket", "bnBlackMarket\n");
 			return s;
 		}
 
-		private static Session OpenBag(int yuanBao = 100)
+		private static Session OpenBag(int yuanBao = 100, string more = "")
 		{
-			Session s = Enter(yuanBao);
+			Session s = Enter(yuanBao, more);
 			s.Do("click bottomBar/bnBag");
 			s.WaitFor("BagUI", "小还丹");
 			return s;
@@ -98,7 +98,7 @@ namespace Game.Tests
 		[Fact]
 		public void SellingFromTheTipAndFastSellPaysCoins()
 		{
-			using (Session s = OpenBag())
+			using (Session s = OpenBag(100, ",{ \"ItemId\": 7001, \"ItemTempletId\": 310001, \"ItemStack\": 1, \"ItemQulity\": 3 }"))
 			{
 				s.Do("click " + Cell(s, "BagUI/listItems", "小还丹"));
 				s.WaitFor("ItemTipWindow", "SellGetMoney label=\"150\"");
@@ -114,6 +114,9 @@ namespace Game.Tests
 				s.WaitFor("BagFastSellUI", "白色装备:0");
 				s.Do("click BagFastSellUI/bnSell2");
 				s.WaitFor("TipLayer", "无装备可出售");
+				s.Do("click BagFastSellUI/bnSell3");
+				s.WaitFor("TipLayer", "物品出售，获得银币:150");
+				s.WaitFor("BagFastSellUI", "蓝色装备:0");
 			}
 		}
 

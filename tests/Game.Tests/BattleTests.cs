@@ -169,6 +169,12 @@ namespace Game.Tests
 				s.WaitFor("MapWindow/txtBossTimes", "剩余BOSS挑战券数量：0");
 				s.Do("click MapWindow/listMaps/item(Clone)1/bnFightBoss");
 				s.WaitFor("TipLayer", "BOSS挑战券不足");
+				// The beaten boss opened campaign 2, whose map shows its stages.
+				s.Do("click MapWindow/bnWorldMap");
+				s.WaitFor("WorldMap", "campagin2");
+				s.Do("click WorldMap/container/campagin2");
+				Assert.Contains("txtTitle label=\"黄泉路\"", s.WaitFor("MapWindow", "幽冥谷"));
+				Assert.DoesNotContain("_initGuide", s.Log);
 			}
 		}
 

@@ -10,9 +10,9 @@ namespace Game.Tests
 		/// <summary>
 		/// The account with its role at level 21 (strengthen and bless open), these coins and melt value, and a bag of
 		/// a bronze sword (LV10, blue, life 40/80 and crit 5/10 added), an iron blade (purple, +3), two god swords
-		/// (god level 1), 20 strengthen stones, 3 spirit stones, 3 refine stones and 2 god jewels (500071).
+		/// (god level 1), 20 strengthen stones, 3 spirit stones, 3 refine stones and 2 god jewels (500071), then more.
 		/// </summary>
-		private static Action<Session> Seed(int coin = 5000, int energy = 500, int stones = 20)
+		private static Action<Session> Seed(int coin = 5000, int energy = 500, int stones = 20, string more = "")
 		{
 			const string b = "\"BaseAttribute\": [{\"Type\": 3, \"MinValue\": 20, \"MaxValue\": 30, \"MinTempletValue\": 20, \"MaxTempletValue\": 30}]";
 			const string god = ", \"GodProperty\": {\"Type\": 1, \"Value\": 5, \"Level\": 1, \"LevelUpExp\": 3}";
@@ -22,7 +22,7 @@ namespace Game.Tests
 				+ "{\"ItemId\": 7003, \"ItemTempletId\": 310003, \"ItemStack\": 1, \"ItemQulity\": 5, \"ItemGodFlg\": 1, \"Attribute\": {" + b + god + "}},"
 				+ "{\"ItemId\": 7004, \"ItemTempletId\": 310003, \"ItemStack\": 1, \"ItemQulity\": 5, \"ItemGodFlg\": 1, \"Attribute\": {" + b + god + "}},"
 				+ "{\"ItemId\": 7010, \"ItemTempletId\": 320001, \"ItemStack\": " + stones + "}, {\"ItemId\": 7011, \"ItemTempletId\": 320002, \"ItemStack\": 3},"
-				+ "{\"ItemId\": 7012, \"ItemTempletId\": 320003, \"ItemStack\": 3}, {\"ItemId\": 7013, \"ItemTempletId\": 500071, \"ItemStack\": 2}";
+				+ "{\"ItemId\": 7012, \"ItemTempletId\": 320003, \"ItemStack\": 3}, {\"ItemId\": 7013, \"ItemTempletId\": 500071, \"ItemStack\": 2}" + more;
 			return s =>
 			{
 				string p = Path.Combine(s.dataDir, "account.json"), a = File.ReadAllText(p);
@@ -105,6 +105,8 @@ namespace Game.Tests
 				Assert.Contains("19/2", d);
 				Assert.Contains("银币：200", d);
 				Assert.Equal(coin - 100, Coin(s));
+				s.Do("click EquipStrengthenWindow/bnClose");
+				s.WaitFor("UIRoot", "EquipStrengthenWindow (inactive)");
 			}
 		}
 
@@ -128,7 +130,9 @@ namespace Game.Tests
 		[Fact]
 		public void CastMeltsTheMaterialsIntoTheMainItemForMeltValue()
 		{
-			using (Session s = Session.Start(Seed()))
+			const string a = ", \"Attribute\": {\"BaseAttribute\": [{\"Type\": 3, \"MinValue\": 20}]}}";
+			using (Session s = Session.Start(Seed(more: ",{\"ItemId\": 7005, \"ItemTempletId\": 310001, \"ItemStack\": 1, \"ItemQulity\": 2" + a
+				+ ",{\"ItemId\": 7006, \"ItemTempletId\": 310002, \"ItemStack\": 1, \"ItemQulity\": 3" + a)))
 			{
 				s.EnterGame();
 				s.Do("click bottomBar/bnSmelt");
@@ -139,14 +143,15 @@ namespace Game.Tests
 				Select(s, "生命：40");
 				Assert.Contains("spriteIcon sprite=\"equip_jian1\"", s.WaitFor("EquipCastWindow/mainEquip", "equip_jian1"));
 				s.Do("click EquipCastWindow/Sprite_ShuaiXuan");
-				// The purple blade, two qualities above nothing but one above the blue sword: 20%.
-				Assert.Contains("成功率:20%", s.WaitFor("EquipCastWindow", "equip_dao1"));
+				// Against the blue sword: the purple blade 20%, a blue blade 14%, a green sword 8%.
+				s.WaitFor("EquipCastWindow", "成功率:42%");
+				Assert.Equal(3, Regex.Matches(s.Dump("EquipCastWindow/EquipSlotList"), "spriteIcon sprite=\"equip_").Count);
 				s.Do("click EquipCastWindow/Sprite_RongZhu");
 				Assert.Contains("玄铁刀", s.WaitFor("MsgBoxLayer", "bnYes"));
 				s.Do("click MsgBoxUI(Clone)/bnYes");
 				string d = s.WaitFor("TipLayer", "获得强化石：3");
-				Assert.Contains("获得熔铸值：40", d);
-				Assert.Contains("成功率:0%", s.WaitFor("EquipCastWindow", "CastValue label=\"540\""));
+				Assert.Contains("获得熔铸值：110", d);
+				Assert.Contains("成功率:0%", s.WaitFor("EquipCastWindow", "CastValue label=\"610\""));
 				s.Do("click bottomBar/bnBag");
 				s.WaitFor("BagUI", "listItems");
 				s.Do("toggle BagUI/tabEquip");
@@ -192,9 +197,10 @@ namespace Game.Tests
 				string life = Regex.Match(d, "生命：\\d+").Value, crit = Regex.Match(d, "暴击：\\d+").Value;
 				s.Do("click EquipXiLianWindow/bnOK");
 				s.WaitFor("EquipXiLianWindow", "bnOK (inactive)");
-				d = s.Dump("EquipXiLianWindow/prePropList");
-				Assert.Contains("[00FF00]" + life, d);
+				d = s.WaitFor("EquipXiLianWindow/prePropList", "[00FF00]" + life);
 				Assert.Contains("[00FF00]" + crit, d);
+				s.Do("click EquipXiLianWindow/bnClose");
+				s.WaitFor("UIRoot", "EquipXiLianWindow (inactive)");
 				Assert.Equal(coin - 600, Coin(s));
 			}
 		}
@@ -257,7 +263,8 @@ namespace Game.Tests
 		[Fact]
 		public void GodDevourFeedsJewelsAndGodItemsIntoTheGodLevel()
 		{
-			using (Session s = Open(Seed(), "equip_jian2", "Button_Tunshi", "EquipmentGodDevourWindow"))
+			using (Session s = Open(Seed(more: ",{\"ItemId\": 7005, \"ItemTempletId\": 190104, \"ItemStack\": 1, \"ItemQulity\": 5, \"ItemGodFlg\": 1, \"Attribute\": "
+				+ "{\"BaseAttribute\": [{\"Type\": 3, \"MinValue\": 20}], \"GodProperty\": {\"Type\": 1, \"Value\": 5, \"Level\": 1, \"LevelUpExp\": 3}}}"), "equip_jian2", "Button_Tunshi", "EquipmentGodDevourWindow"))
 			{
 				string d = s.WaitFor("EquipmentGodDevourWindow", "txtExpDesc label=\"0/3\"");
 				Assert.Contains("下级：2级", d);
@@ -265,15 +272,16 @@ namespace Game.Tests
 				s.Do("click EquipmentGodDevourWindow/bnUse");
 				Assert.Contains("神·勾玉:[-]x1", s.WaitFor("EquipmentGodDevourWindow", "txtExpDesc label=\"1/3\""));
 				s.Do("click EquipmentGodDevourWindow/ItemList/ItemCell/bnAdd");
+				s.Do("click " + Cell(s.WaitFor("ItemSelectWindow/ItemList", "屠龙刀"), "ItemSelectWindow/ItemList", "屠龙刀") + "/mWCheckBox");
 				Select(s, "龙吟剑");
-				Assert.Contains("(Exp+1)", s.WaitFor("EquipmentGodDevourWindow/ItemList", "Exp+"));
+				Assert.Equal(2, Regex.Matches(s.WaitFor("EquipmentGodDevourWindow/ItemList", "Exp+"), "\\(Exp\\+1\\)").Count);
 				s.Do("click EquipmentGodDevourWindow/bnStart");
 				s.WaitFor("TipLayer", "吞噬完成");
-				s.WaitFor("EquipmentGodDevourWindow", "txtExpDesc label=\"2/3\"");
-				s.Do("click EquipmentGodDevourWindow/bnUse");
 				d = s.WaitFor("EquipmentGodDevourWindow", "当前：2级");
 				Assert.Contains("txtCurrentDesc label=\"攻击增加:10%\"", d);
 				Assert.Contains("txtExpDesc label=\"0/5\"", d);
+				s.Do("click EquipmentGodDevourWindow/bnUse");
+				s.WaitFor("EquipmentGodDevourWindow", "txtExpDesc label=\"1/5\"");
 				s.Do("click EquipmentGodDevourWindow/bnUse");
 				Assert.Contains("数量不够使用", s.WaitFor("TipLayer", "数量不够使用"));
 			}
@@ -293,6 +301,10 @@ namespace Game.Tests
 				s.WaitFor("TipLayer", "传承完成");
 				Assert.Contains("txtStrong label=\"3\"", s.Dump("EquipQhccWindow/ItemCell_1"));
 				Assert.Contains("txtStrong label=\"3\"", s.Dump(Cell(s.WaitFor("BagUI/listItems", "equip_jian1"), "BagUI/listItems", "equip_jian1")));
+				// The blade's info again, now +0: its transfer button hides.
+				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_dao1"));
+				Assert.Contains("Button_QHCC (inactive)", s.WaitFor("EquipmentInfoWindow", "强化等级：0/"));
+				Assert.DoesNotContain("Exception", s.Log);
 			}
 		}
 

@@ -60,6 +60,8 @@ namespace Game.Tests
 				s.WaitFor("GhostRecruitResultWindow/listItems", "[ff00ff]水灵[-]");
 				s.WaitFor("GhostWindow/txtPetCount", "元神数量：5/120");
 				Assert.Contains("数量：0/5", s.Dump("GhostExchangeWindow/listItems"));
+				s.Do("click GhostExchangeWindow/listItems/item(Clone)0/bnDrops");
+				Assert.Contains("落霞林的BOSS树精", s.WaitFor("GhostDropWindow/listItems", "txtName"));
 			}
 		}
 
@@ -119,6 +121,9 @@ namespace Game.Tests
 				s.WaitFor("GodMonsterDevourWindow/Level", "LV.2  20/200");
 				Assert.Contains("吞噬完成！", s.Dump("TipLayer"));
 				Assert.Contains("NextLevelAtt label=\"魔防：60\"", s.Dump("GodMonsterDevourWindow"));
+				s.WaitFor("GodMonsterWindow/mGodMonsterList/beast1", "LV.2");
+				s.Do("click GodMonsterDevourWindow/bnClose");
+				Assert.Contains("level label=\"LV.2\"", s.Dump("GodMonsterWindow/mGodMonsterList/beast1"));
 				s.Do("click GodMonsterWindow/mGodMonsterList/beast4/icon");
 				s.WaitFor("GodMonsterDevourWindow/NextLevelAtt", "已到最大等级");
 				s.Do("click GodMonsterDevourWindow/tuishi1");

@@ -56,6 +56,8 @@ namespace Game.Tests
 				s.Do("click ChatWindow/bnActiveRole");
 				string roles = s.WaitFor("ChatRoleWindow", "txtName");
 				foreach (string n in new[] { "王五", "孙七", "张三" }) Assert.Contains("txtName label=\"" + n + "\"", roles);
+				s.Do("click ChatWindow/bnExit");
+				s.WaitFor("TopLayer", "ChatWindow (inactive)");
 			}
 		}
 
@@ -255,7 +257,7 @@ namespace Game.Tests
 		[Fact]
 		public void GuildFeastCostsGoldAndAVipLevel()
 		{
-			using (Session s = start(leader: true, yuanBao: 10))
+			using (Session s = start(leader: true, yuanBao: 10, vip: 0))
 			{
 				guildWindow(s, "龙腾天下");
 				s.Do("click SociatyWindow/inFunctions/bnPart");
@@ -289,6 +291,12 @@ namespace Game.Tests
 				s.Do("click SociatyFightWindow/fightPage/bnStrong");
 				s.WaitFor("TipLayer", "我方攻击 +500");
 				s.WaitFor("SociatyFightWindow/fightPage/txtFihgtPower1", "战力：9500");
+				// The paid boost (operation 2) costs 2 yuan bao.
+				s.Do("click SociatyFightWindow/fightPage/bnStrongVip");
+				s.WaitFor("ExpendGoldTipWindow", "2元宝");
+				s.Do("click ExpendGoldTipWindow/bnOK");
+				s.WaitFor("SociatyFightWindow/fightPage/txtFihgtPower1", "战力：10500");
+				s.WaitFor("topBar/txtYuanBao", "label=\"498\"");
 				s.Do("click bottomBar/bnHome");
 				s.Do("click MainView/topBar/bnMail");
 				s.WaitFor("MailWindow", "你的血盟在8强赛中获胜");

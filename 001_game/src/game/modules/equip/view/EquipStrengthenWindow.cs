@@ -502,6 +502,7 @@ namespace game.modules.equip.view
       
         public override void onTargetClick(DisplayObject obj)
 		{
+            base.onTargetClick(obj);
             string name = obj.name;
             switch (name)
             {

@@ -308,6 +308,7 @@ namespace game.modules.equip.view
 
         public override void onTargetClick(DisplayObject objTarget)
         {
+            base.onTargetClick(objTarget);
             string name = objTarget.name;
 
             switch (name)

@@ -192,11 +192,11 @@ namespace game.modules.ghost.model
 			m_mainModel.petExtractTimes = result.PetExtractTimes;
 			m_mainModel.lastFreeExtractGhostTime = result.PetExtractFreeTime;
 			showGhostExtractResult(result.LootInfo);
-			m_roleModel.requestGhostsList();
 		}
 
 		/// <summary>
-		/// Shows drawn spirits (type 1) and items (type 2, with counts) in the recruit-result window.
+		/// Shows drawn spirits (type 1) and items (type 2, with counts) in the recruit-result window,
+		/// then asks for the spirit list.
 		/// </summary>
 		public void showGhostExtractResult(List<StructLootInfo> loots)
 		{
@@ -240,6 +240,7 @@ namespace game.modules.ghost.model
 			{
 				sendCommand<OpenWindowCommand>(new WindowVO("GhostRecruitResultWindow", list.ToArray()));
 			}
+			m_roleModel.requestGhostsList();
 		}
 
 		public override void dispose()

@@ -245,6 +245,15 @@ namespace game.modules.godMonster.model
 			{
 				//成功,刷新列表
 				sendCommand<RefreshGodMonsterDevourWindowCommand>(result.GodBeast);
+				// The fed beast takes its slot by type, as getMonsterFood pairs them.
+				switch (result.GodBeast.GodBeastType)
+				{
+				case 1: myGodMonsterInfo.VermilionBird = result.GodBeast; break;
+				case 2: myGodMonsterInfo.WhiteTiger = result.GodBeast; break;
+				case 3: myGodMonsterInfo.AzureDragon = result.GodBeast; break;
+				case 4: myGodMonsterInfo.BlackTortoise = result.GodBeast; break;
+				}
+				sendCommand<RefreshGodMonsterWindowCommand>(null);
 			}
 			else
 			{
