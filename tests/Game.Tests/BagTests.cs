@@ -106,7 +106,7 @@ namespace Game.Tests
 				Assert.Contains("SellGetMoney label=\"120\"", s.Dump("ItemTipWindow"));
 				s.Do("click ItemTipWindow/bnSell");
 				s.WaitFor("TipLayer", "物品出售，获得银币:120");
-				Assert.Contains("x1", s.Dump(Cell(s, "BagUI/listItems", "小还丹")));
+				s.WaitFor(Cell(s, "BagUI/listItems", "小还丹"), "x1");
 				s.Do("click BagUI/bnFastSell");
 				s.WaitFor("BagFastSellUI", "白色装备:1");
 				s.Do("click BagFastSellUI/bnSell1");

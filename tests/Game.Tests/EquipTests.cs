@@ -208,16 +208,29 @@ namespace Game.Tests
 		[Fact]
 		public void GodInheritMovesTheGodAttributeForItsCoins()
 		{
-			using (Session s = Open(Seed(), "equip_jian2", "Button_ChuanCheng", "EquipGodinheritWindow"))
+			using (Session s = Open(Seed(coin: 10000), "equip_jian2", "Button_ChuanCheng", "EquipGodinheritWindow"))
 			{
 				Assert.Contains("攻击增加:5%", s.WaitFor("EquipGodinheritWindow", "Att"));
 				s.Do("click EquipGodinheritWindow/ItemCell_1");
 				Select(s, "生命：40");
 				Assert.Contains("jinbiValue label=\"5000\"", s.WaitFor("EquipGodinheritWindow", "equip_jian1"));
-				int coin = Coin(s);
 				s.Do("click EquipGodinheritWindow/Button_inherit");
 				s.WaitFor("TipLayer", "神器属性，传承完成");
-				Assert.Equal(coin - 5000, Coin(s));
+				int coin = Coin(s); // below the 10000 shown as 1万 before
+				// A plain item's info, then the new god sword's offers inherit again, onto a newly picked target.
+				s.Do("click EquipGodinheritWindow/bnClose");
+				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_dao1"), "BagUI/listItems", "equip_dao1"));
+				Assert.Contains("Button_ChuanCheng (inactive)", s.WaitFor("EquipmentInfoWindow", "玄铁刀"));
+				s.Do("click EquipmentInfoWindow/bnClose");
+				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_jian1"));
+				Assert.DoesNotContain("Button_ChuanCheng (inactive)", s.WaitFor("EquipmentInfoWindow", "神.属性等级：1"));
+				s.Do("click EquipmentInfoWindow/Button_ChuanCheng");
+				s.WaitFor("EquipGodinheritWindow", "jinbiValue label=\" 0\"");
+				s.Do("click EquipGodinheritWindow/ItemCell_1");
+				Select(s, "equip_dao1");
+				s.WaitFor("EquipGodinheritWindow", "jinbiValue label=\"5000\"");
+				s.Do("click EquipGodinheritWindow/Button_inherit");
+				s.WaitFor("topBar/txtCoin", "label=\"" + (coin - 5000) + "\"");
 			}
 		}
 
@@ -304,6 +317,10 @@ namespace Game.Tests
 				// The blade's info again, now +0: its transfer button hides.
 				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_dao1"));
 				Assert.Contains("Button_QHCC (inactive)", s.WaitFor("EquipmentInfoWindow", "强化等级：0/"));
+				// The sword's info after it, now +3: its transfer button shows again.
+				s.Do("click EquipmentInfoWindow/bnClose");
+				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_jian1"));
+				Assert.DoesNotContain("Button_QHCC (inactive)", s.WaitFor("EquipmentInfoWindow", "强化等级：3/"));
 				Assert.DoesNotContain("Exception", s.Log);
 			}
 		}

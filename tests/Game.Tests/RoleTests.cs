@@ -73,6 +73,12 @@ namespace Game.Tests
 				d = s.WaitFor("RoleInfoWindow", "LV.40");
 				Assert.Contains("txtFightPower label=\"120\"", d);
 				Assert.Contains("[aaaaaa]1品：生命+100[-]", s.Dump("RoleInfoWindow/ScrollView"));
+				// The details of the fire spirit after the role's name the spirit, without the role's skill rows.
+				s.Do("click RoleInfoWindow/bnClose");
+				s.Do("click RoleWindow/rolesList/role1");
+				s.WaitFor("RoleWindow/infoView", "火灵");
+				s.Do("click RoleWindow/bnDetails");
+				Assert.Contains("skill3 (inactive)", s.WaitFor("RoleInfoWindow", "火灵"));
 			}
 		}
 

@@ -41,8 +41,8 @@ namespace game.modules.equip.view
 
         /// <summary>
         /// The source item comes from param; if param is not a BagItemVO the previous source stays
-        /// and the cells are not refreshed. mToData is kept across shows, so a target picked
-        /// earlier is shown again.
+        /// and the cells are not refreshed. mToData is kept across shows until its inheritance
+        /// finishes, so a target picked earlier is shown again.
         /// </summary>
         public override void show(System.Object param = null)
         {
@@ -133,6 +133,9 @@ namespace game.modules.equip.view
             }
 
 
+            // The button and the target cell work again until a finished target turns them off.
+            getChildComponentByName<UISprite>("Button_inherit").gameObject.SetActive(true);
+            mItemCell_1.GetComponent<UnityEngine.BoxCollider>().enabled = true;
             if (mTo is BagItemVO)
             {
                 var itemInfodata = mTo.info;
@@ -148,11 +151,13 @@ namespace game.modules.equip.view
                 this.mItemCell_1.setBaseStandaloneDepth(21);
 
                 // A target already flagged divine counts as a finished inheritance: the button is
-                // hidden, the cell stops taking clicks and a completion message pops up. The
-                // candidate list only offers targets with ItemGodFlg 0, so this branch is reached
-                // when the refreshed target already carries the attribute.
+                // hidden, the cell stops taking clicks, the target is not kept for the next pick and
+                // a completion message pops up. The candidate list only offers targets with
+                // ItemGodFlg 0, so this branch is reached when the refreshed target already carries
+                // the attribute.
                 if (itemInfodata.ItemGodFlg == 1)
                 {
+                    mToData = null;
                     this.mItemCell_1.showGodEffect(true, itemInfodata.Attribute.GodProperty.Level);
                     getChildComponentByName<UISprite>("Button_inherit").gameObject.SetActive(false);
                     mItemCell_1.GetComponent<UnityEngine.BoxCollider>().enabled=false;

@@ -72,6 +72,12 @@ namespace game.modules.roleModule.view
             // here.
             SturctItemInfo info = vo.info;
             CEquipmentVO cdata = vo.cdata;
+            // The window is kept between shows: what the conditions below hide is offered again
+            // for each item shown.
+            foreach (string name in new string[] { "Button_Xilian", "Button_Tunshi", "Button_ChuanCheng", "Button_QHCC", "godLevelBg", "spBless" })
+            {
+                getChildByName(name).visible = true;
+            }
             switch (vo.dataType)
             {
                 case BagItemVO.EquipDataType.ROLE:

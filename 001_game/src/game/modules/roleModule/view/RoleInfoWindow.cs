@@ -65,6 +65,10 @@ namespace game.modules.roleModule.view
 
             _mainModel = mvcCharge.fetchModel<MainModel>();
             _roleModel = mvcCharge.fetchModel<RoleModel>();
+            // The window is kept between shows: each show takes the role it is shown with and
+            // offers the buttons again until the conditions below hide them.
+            info = null;
+            bnUpgrade.visible = bnBuzhen.visible = bnQingyuan.visible = true;
 
             // Nothing is drawn on this path. The panels keep their old contents until
             // refreshPetInfo receives a RoleListVO.
@@ -87,7 +91,7 @@ namespace game.modules.roleModule.view
             // then throw.
             RoleListVO rlv = resData as RoleListVO;
 
-            // Once info is set, data for any other RoleId is ignored.
+            // Until the next show, data for any other RoleId is ignored.
             if (info != null && rlv.RoleId != info.RoleId)
             {
                 return;
@@ -98,8 +102,7 @@ namespace game.modules.roleModule.view
             spQuality.spriteName = "iconQuality" + info.quality;
 
             int quality = 0;
-            // These buttons are hidden for another user's role and are not made visible again in
-            // this method.
+            // These buttons are hidden for another user's role; show makes them visible again.
             if (info.isOtherUser)
             {
                 bnUpgrade.visible = false;
@@ -293,6 +296,7 @@ namespace game.modules.roleModule.view
             if (info.type == 1)
             {
                 int skillId = info.roleSkillId; //手动释放技能
+                getChildByName("list/skill3").visible = getChildByName("list/skill4").visible = true;
 
                 czvo = skillModel.getCSkillVO(_userCyVo.normalSkill);
                 string desc = string.Empty;
