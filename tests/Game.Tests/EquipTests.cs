@@ -214,9 +214,11 @@ namespace Game.Tests
 				s.Do("click EquipGodinheritWindow/ItemCell_1");
 				Select(s, "生命：40");
 				Assert.Contains("jinbiValue label=\"5000\"", s.WaitFor("EquipGodinheritWindow", "equip_jian1"));
+				Assert.Contains("label=\"1万\"", s.Dump("topBar/txtCoin"));
 				s.Do("click EquipGodinheritWindow/Button_inherit");
 				s.WaitFor("TipLayer", "神器属性，传承完成");
-				int coin = Coin(s); // below the 10000 shown as 1万 before
+				int coin = Coin(s);
+				Assert.InRange(coin, 5000, 5999); // 5000 off the 1万 (10000 to 10999) shown before
 				// A plain item's info, then the new god sword's offers inherit again, onto a newly picked target.
 				s.Do("click EquipGodinheritWindow/bnClose");
 				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_dao1"), "BagUI/listItems", "equip_dao1"));
