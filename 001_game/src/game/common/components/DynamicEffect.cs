@@ -59,6 +59,7 @@ namespace game.common.components
             parent.addChild(effect);
             effect.flip = false;
             effect.rotation = 0;
+            effect.visible = true;
             return effect;
         }
 
