@@ -76,6 +76,8 @@ namespace game.common.components {
 				if (n > 5) {
 					showGodEffect(true, 1);
 					n = 5;
+				} else {
+					showGodEffect(false, 1);
 				}
 				t.GetComponent<UISprite>().spriteName = "quality" + n;
 			}
@@ -134,6 +136,7 @@ namespace game.common.components {
 		private void _checkGodEffectDepth(object objParam = null) {
 			// A depth already set ends the polling, so this copy runs only once.
 			if (m_mcGodEffect.standaloneDepth > 0) {
+				EnterFrame.Instance.remove(_checkGodEffectDepth);
 				return;
 			}
 			try {
