@@ -636,8 +636,8 @@ namespace game.modules.bag.model
 
 		public bool checkBagFull(int n=0)
 		{
-			// Only equipment counts toward capacity; n is the number of slots about to be filled,
-			// so checkBagFull(1) asks whether one more piece fits.
+			// Only equipment counts toward capacity; n is the number of pieces about to be added
+			// minus one, so checkBagFull(0) asks whether one more piece fits.
 			return (PackSize <= (allEquips.Count+n));
 		}
 

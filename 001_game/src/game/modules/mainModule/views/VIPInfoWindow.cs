@@ -135,7 +135,7 @@ namespace game.modules.mainModule.views{
 				
 				// Equipment rewards need free bag slots; _equipCount was counted by the last
 				// _updateReward.
-				if(_equipCount > 0 && mvcCharge.fetchModel<BagModel>().checkBagFull(_equipCount)){
+				if(_equipCount > 0 && mvcCharge.fetchModel<BagModel>().checkBagFull(_equipCount - 1)){
 					//背包装备已满提示
 					PopUpTextManager.getInstance().add(WLanguage.getText("你的背包空间不足，可先熔铸装备，再尝试领取！"));
 					return;

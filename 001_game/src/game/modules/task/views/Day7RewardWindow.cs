@@ -97,7 +97,7 @@ namespace game.modules.task.views
 				
 				
 				// Checks bag space only when today's reward has equipment in it.
-				if(m_taskModel.Day7TodayEquipCount > 0 && mvcCharge.fetchModel<BagModel>().checkBagFull(m_taskModel.Day7TodayEquipCount))
+				if(m_taskModel.Day7TodayEquipCount > 0 && mvcCharge.fetchModel<BagModel>().checkBagFull(m_taskModel.Day7TodayEquipCount - 1))
 				{
 					PopUpTextManager.getInstance().add(WLanguage.getText("你的背包空间不足，可先熔铸装备，再尝试领取！" ));
 					return;		
