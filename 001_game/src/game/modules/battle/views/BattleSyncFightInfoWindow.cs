@@ -72,14 +72,17 @@ namespace game.modules.battle.views
 			StructCharacterBase role = mm.roleInfo;
 			// Hours to level is missing experience over experience per hour. For example, 1500 /
 			// 1000 gives 1.5, shown as 1 hour 30 minutes.
-			float upNeedHour = (float)(role.MaxExp - role.Exp) / (float)res.FightDropExp;
-			// The fractional hour turned into whole minutes.
-			int min = (int)(upNeedHour % 1f * 60f);
-			content += WLanguage.getText("升级约需要[ffaa00]{0}小时{1}分钟[-]", new object[]
+			if (res.FightDropExp > 0)
 			{
-				(int)upNeedHour,
-				min
-			});
+				float upNeedHour = (float)(role.MaxExp - role.Exp) / (float)res.FightDropExp;
+				// The fractional hour turned into whole minutes.
+				int min = (int)(upNeedHour % 1f * 60f);
+				content += WLanguage.getText("升级约需要[ffaa00]{0}小时{1}分钟[-]", new object[]
+				{
+					(int)upNeedHour,
+					min
+				});
+			}
 			int lastFastFightTimes = mm.roleInfo.FastFightTimes;
 			content = content + "\n\n" + WLanguage.getText("剩余快速战斗次数：[ffaa00]{0}[-]次", new object[]
 			{
