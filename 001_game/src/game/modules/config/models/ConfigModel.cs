@@ -135,12 +135,14 @@ namespace game.modules.config.models {
             string[] vs = versionNeed.Split('.');
             string[] vCurrent = currentVersion.Split('.');
 
-            // Major and minor are joined as digits, so "1.7" gives 17 and "1.10" gives 110; a
-            // version with fewer than two parts throws here.
-            int vNeed = int.Parse(vs[0] + vs[1]);
-            int vcurrent = int.Parse(vCurrent[0] + vCurrent[1]);
+            // Major and minor are compared as numbers, major first, so "1.10" is newer than
+            // "1.7"; a version with fewer than two parts throws here.
+            int vNeed = int.Parse(vs[0]);
+            int vcurrent = int.Parse(vCurrent[0]);
+            int vNeedMinor = int.Parse(vs[1]);
+            int vcurrentMinor = int.Parse(vCurrent[1]);
 
-            if (vcurrent < vNeed)//需要重装游戏
+            if (vcurrent < vNeed || (vcurrent == vNeed && vcurrentMinor < vNeedMinor))//需要重装游戏
             {
                 string alertStr = "亲爱的玩家，您当前游戏版本号{0}过低，无法继续游戏，请重新下载安装游戏";
                 alertStr = WLanguage.getText(alertStr, "(" + currentVersion + "-" + versionNeed + ")");
