@@ -89,7 +89,7 @@ namespace Game.Tests
 			using (Session s = Open("city/bnDigMine", "DigMineWindow", "铁矿洞", Seed(100, "{ \"ItemId\": 900, \"ItemTempletId\": 500068, \"ItemStack\": 1 }")))
 			{
 				s.Do("click DigMineWindow/zhaomu");
-				s.WaitFor("ExpendGoldTipWindow", "500元宝");
+				Assert.Contains("还能招募[ff9812]2[-]次", s.WaitFor("ExpendGoldTipWindow", "500元宝")); // 1 hired of 3
 				s.Do("click ExpendGoldTipWindow/bnOK");
 				Popup(s, "元宝不足");
 				Assert.Contains("空闲矿工：1/1", s.Dump("DigMineWindow/mxiankuanggong"));

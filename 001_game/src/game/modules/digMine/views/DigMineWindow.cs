@@ -158,7 +158,7 @@ namespace game.modules.digMine.views
                     dMgr.mContentFun = () =>
                     {
                         MainModel m_MainModel = mvcCharge.fetchModel<MainModel>();
-                        string content = WLanguage.getText("你确定要消耗[ff9812]{0}元宝[-]招募吗？你当前的VIP等级是[ff9812]{1}[-]，还能招募[ff9812]{2}[-]次",mDigMineModel.mStructChaMiningInfo.Miners * 500, m_MainModel.vipInfo.Level, mDigMineModel.mStructChaMiningInfo.Miners);
+                        string content = WLanguage.getText("你确定要消耗[ff9812]{0}元宝[-]招募吗？你当前的VIP等级是[ff9812]{1}[-]，还能招募[ff9812]{2}[-]次",mDigMineModel.mStructChaMiningInfo.Miners * 500, m_MainModel.vipInfo.Level, mDigMineModel.mStructChaMiningInfo.MinersMax - mDigMineModel.mStructChaMiningInfo.Miners);
                         return content;
                     };
 					
