@@ -131,6 +131,7 @@ namespace game.modules.digMine.views.coms
 			txtDrop.text=WLanguage.getText ("[2aafe7]产出：[-]{0}",_cVOData.name);	
 			mIcon.spriteName=cdata.icon;
 			
+			mWTimer.stop();
 			if(data.isOpen){	
 				mData=data;			
 				this._TimeUpdate(null);
@@ -163,6 +164,7 @@ namespace game.modules.digMine.views.coms
 				}
 
 				mButton.gameObject.SetActive(true);
+				this.bn_Bomb.visible = true;
 				
 			}else{
 				mButton.gameObject.SetActive(false);
