@@ -21,8 +21,8 @@ namespace game.modules.dragonCity.views.comps {
 		public UILabel roleExp;
         private StructRoleSimpleInfo info;
         /// <summary>
-        /// Tracks this cell's own highlight; it is not read back from the model, so it can drift
-        /// from fightMemberIds after the model resets the list.
+        /// Tracks this cell's own highlight; after the model resets fightMemberIds a click starts
+        /// again from unselected.
         /// </summary>
         private bool selectedFight = false;
         private DragonCityModel dcModel;
@@ -33,7 +33,8 @@ namespace game.modules.dragonCity.views.comps {
         }
 
         private void _onClick(GameObject go) {
-            
+            if (dcModel.fightMemberIds == null)
+                selectedFight = false;
             if (!selectedFight)
             {
                 if (dcModel.fightMemberIds == null)
