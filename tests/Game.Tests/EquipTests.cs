@@ -176,6 +176,15 @@ namespace Game.Tests
 				Assert.Contains("bnActive1", s.Dump("EquipBlessWindow/item1"));
 				// Slot 2 also asks for a spirit stone, and slot 1 must be active first: the next slot is 1.
 				Assert.Contains("(银币2000)", d);
+				// Another item, not yet blessed: slot 0 offers activation again, not the sword's reroll.
+				s.Do("click EquipBlessWindow/bnClose");
+				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_jian2"), "BagUI/listItems", "equip_jian2"));
+				s.WaitFor("EquipmentInfoWindow", "龙吟剑");
+				s.Do("click EquipmentInfoWindow/Button_Xilian");
+				s.WaitFor("EquipBlessWindow", "txtValue0 label=\"当前值： [FF0000]未激活");
+				d = s.Dump("EquipBlessWindow/item0");
+				Assert.Contains("bnReDo0 (inactive)", d);
+				Assert.DoesNotContain("bnActive0 (inactive)", d);
 			}
 		}
 

@@ -65,6 +65,7 @@ namespace game.modules.equip.view
 		/// Slot of the last request, so _showEffect plays the effect on the row that was clicked.
 		/// </summary>
 		private int currentClickIndex;
+		private string spPerDefaultName;
 		
 		public EquipBlessWindow ()
 		{
@@ -80,6 +81,7 @@ namespace game.modules.equip.view
 			emodel = mvcCharge.fetchModel<EquipModel> ();
 			emodel.addDataBinding (_onWishBack, "wishBackData");
 			mBagModel = mvcCharge.fetchModel<BagModel> ();
+			spPerDefaultName = spPer.spriteName;
 		}
 		
 		public override void show (object param = null)
@@ -138,6 +140,9 @@ namespace game.modules.equip.view
 			if (name != null) {
 				if (name == "bnHelp") {
 					sendCommand<ShowHelpWindowCommand> (10007);
+					return;
+				}
+				if (this.wishVo == null) {
 					return;
 				}
 				// Each "bnActiveN" and "bnReDoN" pair sends the same request for slot N. Only the
@@ -258,6 +263,10 @@ namespace game.modules.equip.view
 			// A missing entry counts as 0, so an item with fewer than four values shows the extra
 			// slots as not activated.
 			int count = this.equipData.ItemWishValues.Count;
+			for (int j = 0; j < 4; j++) {
+				getChildByName ("item" + j + "/spPerfect").visible = false;
+				getChildByName ("item" + j + "/bnReDo" + j).visible = false;
+			}
 			for (int i = 0; i < 4; i++) {
 				int num3 = 0;
 				if (count > i) {
@@ -278,13 +287,15 @@ namespace game.modules.equip.view
 						} else {
 							getChildByName ("item0/bnActive0").visible = false;
 							getChildByName ("item0/bnReDo0").visible = true;
+							getChildByName ("item0/txtCost").visible = true;
 						}
 						this.txtValue0.text = WLanguage.getText ("当前值： {0}", new object[] {
 							"[47e51c]" + num3 + "%[-]"
 						});
 					} else {
-						// Slot 0 has no prerequisite. Its activate button keeps whatever
-						// visibility the prefab gave it.
+						// Slot 0 has no prerequisite, so its activate button is always shown.
+						getChildByName ("item0/bnActive0").visible = true;
+						getChildByName ("item0/txtCost").visible = true;
 						num = 0;
 						this.txtValue0.text = WLanguage.getText ("当前值： {0}", new object[] {
 							"[FF0000]未激活[-]"
@@ -407,6 +418,7 @@ namespace game.modules.equip.view
 					num2
 				});
 			} else {
+				this.spPer.spriteName = spPerDefaultName;
 				this.getChildComponentByName<UILabel> ("txtTotal").text = WLanguage.getText ("[47e51c]总祝福值：{0}%[-]", new object[] {
 					num2
 				});
