@@ -137,11 +137,23 @@ namespace Game.Tests
 				s.EnterGame();
 				s.Do("click bottomBar/bnSmelt");
 				s.WaitFor("EquipCastWindow", "CastValue label=\"500\"");
-				s.Do("click EquipCastWindow/mainEquip");
-				s.WaitFor("EquipTypeSelecteWindow", "type0");
-				s.Do("click EquipTypeSelecteWindow/type0");
-				Select(s, "生命：40");
+				Action main = () =>
+				{
+					s.Do("click EquipCastWindow/mainEquip");
+					s.WaitFor("EquipTypeSelecteWindow", "type0");
+					s.Do("click EquipTypeSelecteWindow/type0");
+					Select(s, "生命：40");
+				};
+				main();
 				Assert.Contains("spriteIcon sprite=\"equip_jian1\"", s.WaitFor("EquipCastWindow/mainEquip", "equip_jian1"));
+				// Unticked again: no main item left, so auto-fill and melt ask for one.
+				main();
+				s.Do("click EquipCastWindow/Sprite_ShuaiXuan");
+				s.Do("click EquipCastWindow/Sprite_RongZhu");
+				s.WaitFor("TipLayer", "请先选择需要熔铸的装备");
+				s.WaitFor("EquipCastWindow/mainEquip", "spriteIcon (inactive)");
+				main();
+				s.WaitFor("EquipCastWindow/mainEquip", "equip_jian1");
 				s.Do("click EquipCastWindow/Sprite_ShuaiXuan");
 				// Against the blue sword: the purple blade 20%, a blue blade 14%, a green sword 8%.
 				s.WaitFor("EquipCastWindow", "成功率:42%");

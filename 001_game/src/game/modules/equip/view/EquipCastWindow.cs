@@ -241,6 +241,10 @@ namespace game.modules.equip.view
 			{
 				this.mainEquip.data = selectedList[0];
 			}
+			else
+			{
+				this.mainEquip.data = null;
+			}
 			mShuiXuanCastEquipList = new List<BagItemVO>();
 			Castlist.setDataSource(mShuiXuanCastEquipList.ToArray());
 			_showRate();
