@@ -248,6 +248,7 @@ namespace game.modules.equip.view
                 getChildByName("expendsUi").visible = false;
                 return;
             }
+            getChildByName("expendsUi").visible = true;
             // The cost doubles for each counted stat. For example, 180 * 2^2 = 720.
             m_nCoinsCost = (int)(baseCoins * Math.Pow(2d, (double)impCount));
 
