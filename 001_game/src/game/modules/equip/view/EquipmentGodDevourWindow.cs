@@ -378,8 +378,8 @@ namespace game.modules.equip.view
 
         /// <summary>
         /// Experience one equipment yields: the sum of godExp for levels 1..level-1, plus its
-        /// current Exp, plus 1. Level 0 or 1 gives Exp + 1. Ids here use 1000 + Position + i + 1
-        /// with no *100 and no 7/9 remap, unlike _setValue. A missing entry throws on vo.godExp.
+        /// current Exp, plus 1. Level 0 or 1 gives Exp + 1. Ids here use 1000 + position*100 + i + 1
+        /// with the same 7/9 remap as _setValue. A missing entry throws on vo.godExp.
         /// </summary>
         private int _getItemGodExp(SturctItemInfo item)
         {
@@ -390,9 +390,10 @@ namespace game.modules.equip.view
                 return (1 + item.Attribute.GodProperty.Exp);
             }
             CGodPropertyDBModel model = base.mvcCharge.fetchModel<CGodPropertyDBModel>();
+            int position = (item.Position == 7) ? 6 : ((item.Position == 9) ? 8 : item.Position);
             for (int i = 0; i < (level - 1); i++)
             {
-                int id = ((1000 + item.Position) + i) + 1;
+                int id = ((1000 + (position * 100)) + i) + 1;
                 CGodPropertyVO vo = model.getCGodPropertyVO(id);
                 totalExp += vo.godExp;
             }

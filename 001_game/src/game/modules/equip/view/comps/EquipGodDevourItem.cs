@@ -71,7 +71,7 @@ namespace game.modules.equip.view.comps
             CGodPropertyDBModel mCGodPropertyDBModel = mvcCharge.fetchModel<CGodPropertyDBModel>();
             for (int i = 1; i < godLevel; i++)
             {
-                int tempId = 1000 + item.Position * 100 + i;
+                int tempId = 1000 + (item.Position == 7 || item.Position == 9 ? item.Position - 1 : item.Position) * 100 + i;
                 CGodPropertyVO vo = mCGodPropertyDBModel.getCGodPropertyVO(tempId);
                 gotExp += (int)vo.godExp;
             }
