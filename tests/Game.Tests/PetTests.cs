@@ -102,6 +102,14 @@ namespace Game.Tests
 				s.WaitFor("GhostUpgradeWindow/txtName", "水灵(+1)");
 				s.WaitFor("GhostWindow/txtPetCount", "元神数量：2/120");
 				Assert.Contains("txtCoin label=\"" + (coins - 1000) + "\"", s.Dump("MainView/topBar/txtCoin"));
+				// 水灵(+1) has no row for a next tier; the window then goes to 火灵 (tier 0, free to tier up).
+				s.WaitFor("GhostUpgradeWindow/txtNext", "到达最高阶");
+				s.Do("click GhostUpgradeWindow/bnClose");
+				list = s.Dump("GhostWindow/ghostList");
+				s.Do("click GhostWindow/ghostList/" + Regex.Match(list, "(item\\(Clone\\)\\d+)\\s+icon sprite=\"pet_1901\"").Groups[1].Value + "/bnUpgrade");
+				s.WaitFor("GhostUpgradeWindow/txtNext", "下一品阶:1");
+				s.Do("click GhostUpgradeWindow/bnUpgrade");
+				s.WaitFor("GhostUpgradeWindow/txtName", "火灵(+1)");
 			}
 		}
 

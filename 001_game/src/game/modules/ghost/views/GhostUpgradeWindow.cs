@@ -54,8 +54,7 @@ namespace game.modules.ghost.views
         /// </summary>
         int CyLevel;//阶数
         /// <summary>
-        /// Set once the top tier is reached and never cleared, so the window stays at top tier
-        /// after that.
+        /// Cleared on each refresh and set again when no row for the next tier exists.
         /// </summary>
         bool m_bFull;
         int m_prof;
@@ -142,6 +141,7 @@ namespace game.modules.ghost.views
             }
             else
             {
+                m_bHasAdvPet = false;
                 // Slot 1 of the worn equipment decides the hero portrait; with nothing there the
                 // shared profession and sex avatar is used.
                 BagItemVO body = m_roleModel.roleEquips[1];
@@ -205,6 +205,7 @@ namespace game.modules.ghost.views
                 strRoleName = m_strRoleName;
             }
             txtName.text = Utils.getRichColorTextByQuality(strRoleName, m_nQuality);
+            m_bFull = false;
             if (m_bPet)
             {
                 _showPetInfo();
