@@ -33,6 +33,7 @@ namespace game.modules.godMonster.model
 		public StructBeastFam beastFam;
 
 		private WTimer timer;
+		private bool mWaitSummon;
 		public int leftRefresh;
 		public int leftFightTime;
 
@@ -81,6 +82,7 @@ namespace game.modules.godMonster.model
 			// The timer is stopped before base disposal so that no tick runs against a disposed
 			// model.
 			timer.dispose ();
+			mWaitSummon = false;
 			mvcCharge.fetchModel<BagModel>().removeDataBinding(_onFoodRefresh,"GodMonsterFood");
 			base.dispose ();
 		}
@@ -324,6 +326,7 @@ namespace game.modules.godMonster.model
 		private void _onMijingSummon(SocketReceivedCommandCell cell)
 		{
 			MsgSummonBeastFamResult result = cell.getData<MsgSummonBeastFamResult> ();
+			mWaitSummon = false;
 			if (result.Result == "TRUE") 
 			{
 				beastFam = result.BeastFam;
@@ -368,6 +371,7 @@ namespace game.modules.godMonster.model
 			// _fight.
 			if(beastFam.BeastBossStats == 1)
 			{
+				mWaitSummon = true;
 				requestSummon();
 				WTimerManager.Instance.addTimeout(_fight, 500);
 				return;
@@ -383,7 +387,10 @@ namespace game.modules.godMonster.model
 		{
 			if(beastFam.BeastBossStats == 1)
 			{
-				WTimerManager.Instance.addTimeout(_fight, 500);
+				if(mWaitSummon)
+				{
+					WTimerManager.Instance.addTimeout(_fight, 500);
+				}
 				return;
 			}
 			StartMapBattleVO v = new StartMapBattleVO();
