@@ -122,8 +122,13 @@ namespace Game.Tests
 				s.Do("click MainView/city/bnGodMonster");
 				string list = s.WaitFor("GodMonsterWindow/mGodMonsterList", "LV.1");
 				Assert.Contains("LV.3", list);
+				// The black tortoise's window first: at its last level it hides two feed buttons.
+				s.Do("click GodMonsterWindow/mGodMonsterList/beast4/icon");
+				s.WaitFor("GodMonsterDevourWindow/NextLevelAtt", "已到最大等级");
+				s.Do("click GodMonsterDevourWindow/bnClose");
 				s.Do("click GodMonsterWindow/mGodMonsterList/beast1/icon");
 				s.WaitFor("GodMonsterDevourWindow/Level", "LV.1  0/100");
+				Assert.DoesNotContain("(inactive)", s.Dump("GodMonsterDevourWindow/tuishiall1"));
 				Assert.Contains("txtNum label=\"x2\"", s.Dump("GodMonsterDevourWindow/item1"));
 				s.Do("click GodMonsterDevourWindow/tuishiall1");
 				s.WaitFor("GodMonsterDevourWindow/Level", "LV.2  20/200");

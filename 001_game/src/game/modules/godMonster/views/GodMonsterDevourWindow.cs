@@ -104,6 +104,8 @@ namespace game.modules.godMonster.views
             }
             else
             {
+                this.getChildByName("tuishi2").visible = true;
+                this.getChildByName("tuishiall1").visible = true;
                 mNextLevelAtt.text = mGodMonsterModel.GetGodMonsterAtt(cGodBeastVO.attributeType,
                                                                      cGodBeastVO.haveTwoValue,
                                                                      cGodBeastVO.attributeMinValue,
