@@ -51,6 +51,11 @@ namespace game.modules.guide.model {
 
 		private GuideBox m_guideInstance;
 
+		///<summary>
+		///当前显示的引导
+		///</summary>
+		private GuideTriggerVO m_showingVO;
+
 		private bool m_bGuiding;
 
 		private bool m_bNeedWaittingFighting;
@@ -251,6 +256,7 @@ namespace game.modules.guide.model {
 		private void _trigger(GuideTriggerVO vo) {
 			m_bGuiding = true;
 			this.m_guideInstance.show(vo);
+			this.m_showingVO = vo;
 			vo.triggered = true;
 			// Progress advances when the step is shown, so the shown step itself does not yet
 			// count as finished.
@@ -262,9 +268,12 @@ namespace game.modules.guide.model {
 
 		public void finishGuide() {
 			m_bGuiding = false;
-			// Throws if the step's trigger was removed while it was showing. The server gets
-			// recordId here, while skipCurrent sends the skipTo id.
-			GuideTriggerVO vo = m_dicTriggers[this.triggeredId];
+			// Falls back to the shown step if its trigger was removed while it was showing. The
+			// server gets recordId here, while skipCurrent sends the skipTo id.
+			GuideTriggerVO vo = null;
+			if (!m_dicTriggers.TryGetValue(this.triggeredId, out vo)) {
+				vo = this.m_showingVO;
+			}
 
 			MsgSetHelpIdData msgdata = new MsgSetHelpIdData();
 			msgdata.CharacterId = this.mvcCharge.fetchModel<MainModel>().roleId;
