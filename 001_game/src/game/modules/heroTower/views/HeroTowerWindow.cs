@@ -150,7 +150,7 @@ namespace game.modules.heroTower.views
 				towres[1] = towerModel.getCFightTowerVO((currLayer + 1));
 				towres[2] = towerModel.getCFightTowerVO((currLayer + 2));
 				roleFlag.y = -172f;
-			} else if (currLayer > 1 && mHeroTowerModel.MaxCanFightTowerLayer < mHeroTowerModel.MaxTowerLayer)
+			} else if (currLayer > 1 && currLayer < mHeroTowerModel.MaxTowerLayer)
 			{
 				towres[0] = towerModel.getCFightTowerVO((currLayer - 1));
 				towres[1] = towerModel.getCFightTowerVO(currLayer);
