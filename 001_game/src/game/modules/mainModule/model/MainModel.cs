@@ -858,6 +858,7 @@ namespace game.modules.mainModule.model
 
         public void onPlatLogin()
         {
+            SocketService.Instance.setConnectedCallBack(_onConnect);
             SocketService.Instance.connect();
         }
 
