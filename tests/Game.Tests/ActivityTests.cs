@@ -42,6 +42,17 @@ namespace Game.Tests
 			}
 		}
 
+		/// <summary>Runs frames until the text under path changes (a countdown ticking).</summary>
+		private static void WaitChange(Session s, string path)
+		{
+			string was = s.Dump(path);
+			for (int n = 0; s.Dump(path) == was; n += 15)
+			{
+				if (n >= 600) throw new TimeoutException(path + " stays " + was);
+				s.Do("frames 15");
+			}
+		}
+
 		private static string Popup(Session s, string text)
 		{
 			return s.WaitFor("TipLayer/PopUpTextView", text, 60);
@@ -156,7 +167,7 @@ namespace Game.Tests
 		[Fact]
 		public void DemonLordSweepsClaimsScoreRewardAndRanks()
 		{
-			using (Session s = Open("topBar/bnMozun", "MozunWindow", "当前能量", Fighter(40, "tables.activity.json|\"12:00:00\", \"boonEndTime1\": \"14:00:00\"|\"00:00:00\", \"boonEndTime1\": \"23:59:59\"")))
+			using (Session s = Open("topBar/bnMozun", "MozunWindow", "当前能量", Fighter(40, "tables.activity.json|\"12:00:00\", \"boonEndTime1\": \"14:00:00\"|\"00:00:00\", \"boonEndTime1\": \"23:59:59\"", "account.json|\"YuanBao\": 5000|\"YuanBao\": 100")))
 			{
 				Assert.Contains("我的积分：60", s.Dump("laixiView/txtMyPoints"));
 				s.Do("click laixiView/bnSecKill");
@@ -183,6 +194,13 @@ namespace Game.Tests
 				s.Do("click bottomBar/bnHome");
 				s.Do("click topBar/bnMozun");
 				s.WaitFor("laixiView/txtEnergyPoints", "当前能量:[ffbe57]3/20[-]");
+				// The five-star boss took all 100 yuan bao: the server refuses the rivals' refresh, and the countdowns still run.
+				s.Do("toggle MozunWindow/toggTypes");
+				s.Do("click grabView/bnRefresh");
+				s.WaitFor("ExpendGoldTipWindow", "来刷新吗");
+				s.Do("click ExpendGoldTipWindow/bnOK");
+				Popup(s, "元宝不足");
+				WaitChange(s, "grabView/txtTimesTip");
 			}
 		}
 

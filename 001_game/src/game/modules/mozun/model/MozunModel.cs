@@ -574,6 +574,10 @@ namespace game.modules.mozun.model
             if (result.Result == "FALSE")
             {
                 PopUpTextManager.getInstance().add("[FF0000]" + WLanguage.getText(result.ResultMsg) + "[-]");
+                // A refused status request (1) leaves the timer stopped, so its own refreshes don't
+                // repeat every second; other refused operations start it again.
+                if (result.OperateCode != 1)
+                    m_timerStatus.start();
                 return;
             }
             switch (result.OperateCode)
@@ -605,6 +609,8 @@ namespace game.modules.mozun.model
             if (result.Result == "FALSE")
             {
                 PopUpTextManager.getInstance().add("[FF0000]" + WLanguage.getText(result.ResultMsg) + "[-]");
+                if (result.OperateCode != 1)
+                    m_timerStatus.start();
                 return;
             }
             // 1、获得状态 2购买 3 刷新 4魔尊进度奖励
