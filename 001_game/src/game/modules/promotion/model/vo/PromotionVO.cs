@@ -225,10 +225,12 @@ namespace game.modules.promotion.model.vo
 			if (m_serverData == null)
 				m_serverData = new MsgGetActivityInfoResult();
 			m_serverData.ActivityData = i;
-			// Each finish record must match a sub-stage added earlier; an unknown ActivityStage
-			// leaves subVO null and the next line throws.
+			// Each finish record should match a sub-stage added earlier; a record with an unknown
+			// ActivityStage is skipped.
 			foreach (StructActivityCharacterFinishInfo it in i.RecorderFinishStage) {
 				PromotionSubVO subVO = getById(it.ActivityStage);
+				if (subVO == null)
+					continue;
 				subVO.serverData = it;
 				if (dicCallBacks != null) {
 					// invoke backs
