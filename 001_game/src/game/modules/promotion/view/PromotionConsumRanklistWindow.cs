@@ -51,7 +51,8 @@ namespace game.modules.promotion.view
 				ld.ranking = i+1;
 				ld.subVO = null;
 				ld.mainId = m_mainVO.mainId;
-				// Assumes serverData was already received; a null serverData throws here.
+				// Rows stay empty if serverData has not been received yet.
+				if(m_mainVO.serverData != null)
 				foreach(StructRinkingInfo si in m_mainVO.serverData.UserKeyTenRankingInfo)
 				{
 					if(si.Ranking == ld.ranking)
@@ -64,7 +65,8 @@ namespace game.modules.promotion.view
 			}
 			list.setDataSource(lDatas);
 			// The player's own score is the first RecorderValue, or 0 when none is present.
-			if(m_mainVO.serverData.ActivityData.RecorderValue != null 
+			if(m_mainVO.serverData != null
+			   && m_mainVO.serverData.ActivityData.RecorderValue != null 
 			   && m_mainVO.serverData.ActivityData.RecorderValue.Count>0)
 			{
 				txtMyScroe.text = m_mainVO.serverData.ActivityData.RecorderValue[0].Value + "";
