@@ -165,7 +165,9 @@ namespace game.modules.promotion.view
 				break;
 			case "bnBuyYear":
 				// The same button claims when the lifetime card is owned, otherwise it buys;
-				// rechargeInfo must not be null here.
+				// until rechargeInfo has arrived ownership is unknown and the click does nothing.
+				if(m_mainModel.rechargeInfo == null)
+					break;
 				if(m_mainModel.rechargeInfo.PayLifeCardFlg == 1)
 				{
 					m_promModel.requestGetReward(mainID, 1);
