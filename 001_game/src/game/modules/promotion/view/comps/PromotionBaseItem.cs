@@ -64,8 +64,8 @@ namespace game.modules.promotion.view.comps
 		protected override void _updateUI (object objParam)
 		{
 			base._updateUI (objParam);
-			// Removing before adding keeps a recycled row from holding two callbacks or one for
-			// its previous item.
+			// Removing before adding keeps a row updated again from holding two callbacks; list
+			// rows are built anew for each item, so the ids never change.
 			m_model.removeServerDataChangeCallback(_onServerDataChange,itemVO.mainId,itemVO.subId);
 			m_model.addServerDataChangeCallback(_onServerDataChange,itemVO.mainId,itemVO.subId);
 		}
@@ -80,9 +80,9 @@ namespace game.modules.promotion.view.comps
 			if(m_model!=null)
 			{
 				m_model.removeDataBinding(_onChecking,"checking");
-				// Relies on itemVO still being set; a row disposed before any data was assigned
-				// fails here.
-				m_model.removeServerDataChangeCallback(_onServerDataChange,itemVO.mainId,itemVO.subId);
+				// A row that never got data (the list's template) has no callback to remove.
+				if(itemVO!=null)
+					m_model.removeServerDataChangeCallback(_onServerDataChange,itemVO.mainId,itemVO.subId);
 				m_model = null;
 			}
 			base.dispose ();
