@@ -384,6 +384,8 @@ namespace game.modules.roleModule.model
             // Slots 1 to 5 are the spirit battle slots, and slot 0 belongs to the hero. Every slot
             // held by a spirit with flag 1 is removed, so the list keeps only the free slots.
             m_arUnoccupiedFightIndex = new List<int>() { 1, 2, 3, 4, 5 };
+            for (int i = 1; i < allRolesInfo.Length; i++)
+                allRolesInfo[i] = null;
             List<int> need = new List<int>();
             foreach (StructPetFightFlg spf in data.PetFightFlgs)
             {
@@ -1352,6 +1354,8 @@ namespace game.modules.roleModule.model
                 if (needMoney > _mainModel.coin)
                 {
                     PopUpTextManager.getInstance().add("[ff0000]" + WLanguage.getText("银币不足") + "[-]");
+                    tempEquipForSwitchFrom = null;
+                    tempEquipForSwitchTo = null;
                     return;
                 }
                 MsgOneKeyInheritData data = new MsgOneKeyInheritData();
