@@ -31,6 +31,7 @@ namespace game.modules.roleModule.view
         public TiledProgressbar godStarsPrg;
         private WDynamicList preList;
         private MainModel mMainModel;
+        private string mBlessSpriteName;
         public WButton bnRongZhu;
         public UILabel txtStrong;
         // ================================================================================
@@ -179,6 +180,11 @@ namespace game.modules.roleModule.view
                     CurrentScoreTotal += i;
                 }
                 FilledProgressBar pg = getChildComponentByName<FilledProgressBar>("spBless/progressBar");
+                UISprite blessSprite = getChildComponentByName<UISprite>("spBless/progressBar");
+                if (mBlessSpriteName == null)
+                {
+                    mBlessSpriteName = blessSprite.spriteName;
+                }
                 int max = 200;
                 // Progress is the bless total over a cap of 200; for example 150 gives 75 percent.
                 // Integer division rounds down.
@@ -197,6 +203,11 @@ namespace game.modules.roleModule.view
                         getChildByName("spBless/txtMax").visible = true;
 
                         getChildComponentByName<UISprite>("spBless/progressBar").spriteName = "com_XiLianShuXingZhiMAX";
+                    }
+                    else
+                    {
+                        getChildByName("spBless/txtMax").visible = false;
+                        blessSprite.spriteName = mBlessSpriteName;
                     }
                 }
                 getChildComponentByName<UILabel>("spBless/txtTotal").text = desc;
