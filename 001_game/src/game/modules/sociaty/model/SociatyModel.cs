@@ -782,8 +782,11 @@ namespace game.modules.sociaty.model
 				if (data.RequestResult == 0)
 				{
 					PopUpTextManager.getInstance().add(WLanguage.getText("申请公会被拒绝", new object[0]));
-					// Needs GuildList from an earlier list reply, as it reloads that page.
-					this.requestGuildList(this.GuildList.GuildPageIndex);
+					// Reloads the page from an earlier list reply, if one has arrived.
+					if (this.GuildList != null)
+					{
+						this.requestGuildList(this.GuildList.GuildPageIndex);
+					}
 				}
 				else
 				{
