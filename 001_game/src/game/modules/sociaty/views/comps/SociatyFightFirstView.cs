@@ -93,14 +93,14 @@ namespace game.modules.sociaty.views.comps
             bool isNext = false;
             System.DateTime targetDate = System.DateTime.Parse(wordDBVO.startTime);
             // Scans from today to Sunday for the first open day. If the guild's latest screen has
-            // ended and today's start time has passed, the first open day is skipped once so the
+            // ended and today's start time has passed, today is skipped if it is an open day so the
             // next one shows; reaching Sunday that way shows the unopened text. No wrap to next
             // week happens.
             for (int i = currentDayId; i < 8; i++)
             {
                 if (scModel.arOpenDesc[i - 1] != string.Empty)
                 {
-                    if (myScreenData != null && myScreenData.FightStatus == 3 && targetDate < Utils.getChineseDateTime() && !isNext)
+                    if (myScreenData != null && myScreenData.FightStatus == 3 && targetDate < Utils.getChineseDateTime() && !isNext && i == currentDayId)
                     {
                         if (i == 7)
                         {
