@@ -138,6 +138,7 @@ namespace game.modules.store.views
 				// types 0 and 1 (-60).
 				if (data.RemainCounts != 0)
 				{
+					xiaohaoObj.SetActive(true);
 					if (data.MoneyType == 0)
 					{
 						MoneyIcon.spriteName = "com_YuanBao";
