@@ -51,6 +51,7 @@ namespace game.modules.task.views.comp
             taskModel = mvcCharge.fetchModel<TaskModel>();
 
             var data = this.data as CTaskSubVO;
+            isToday = false;
 
             // Status 2 means nothing can be claimed now: no button shows, and the day after the
             // last claimed index reads as tomorrow.
@@ -134,9 +135,10 @@ namespace game.modules.task.views.comp
                     rewardList[1] = gold;
             }
             _joinItems();
-            // The counter is reset before the three cells are set, so it holds this cell's
+            // Only today's cell resets and fills the counter, so it holds today's
             // equipment rewards (type 1) only.
-            taskModel.Day7TodayEquipCount = 0;
+            if (isToday)
+                taskModel.Day7TodayEquipCount = 0;
             _setItemData(item1, rewardList[0]);
             _setItemData(item2, rewardList[1]);
             _setItemData(item3, rewardList[2]);
@@ -168,7 +170,7 @@ namespace game.modules.task.views.comp
 
         void _setItemData(ItemCell item, Day7RewardVO rvo)
         {
-            if (rvo.cvo.type == 1)
+            if (isToday && rvo.cvo.type == 1)
             {
                 taskModel.Day7TodayEquipCount++;
             }
