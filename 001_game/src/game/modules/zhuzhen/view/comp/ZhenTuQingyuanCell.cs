@@ -21,6 +21,8 @@ namespace game.modules.zhuzhen.view.comp {
 		
 		private ZhuzhenModel zhuzhenModel;
 		
+		private bool started;
+		
 		protected override void _updateUI(object objParam = null) {
 			base._updateUI(objParam);
 			
@@ -29,10 +31,14 @@ namespace game.modules.zhuzhen.view.comp {
 			zhuzhenModel = mvcCharge.fetchModel<ZhuzhenModel>();
 			
 			roleListVO = (RoleListVO)objParam;
+			if(started) {
+				showContent();
+			}
 		}
 		
 		protected override void Start() {
 			base.Start();
+			started = true;
 			// Data may arrive before Start or after it. The content is drawn only once data is
 			// present.
 			if(roleListVO != null) {
