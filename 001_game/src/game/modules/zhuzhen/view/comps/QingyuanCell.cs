@@ -105,6 +105,8 @@ namespace game.modules.zhuzhen.view.comps
 				this.nextEffect.enabled = false;
 				this.nextCondition.enabled = false;
 			} else {
+				this.nextEffect.enabled = true;
+				this.nextCondition.enabled = true;
 				this.nextEffect.text = WLanguage.getText ("下阶效果:{0}", this.getEffectString (this.equipModel, nextVO));
 				this.nextCondition.text = "[ffbe57]" + WLanguage.getText ("情缘元神总品阶到{0}激活", nextVO.needCyLevelTotalMin ) + "[-]";
 			}
