@@ -97,6 +97,8 @@ namespace Game.Tests
 				s.Do("click MsgBoxUI/bnOK");
 				s.EnterGame();
 				Assert.Contains("李逍遥", s.Dump("MainView/topBar/txtName"));
+				s.StopServer();
+				Assert.Contains("重新登录", s.WaitFor("MsgBoxLayer", "网络连接已经断开"));
 			}
 		}
 

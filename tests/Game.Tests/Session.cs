@@ -87,6 +87,13 @@ namespace Game.Tests
 			Do("frames 10"); // MainView.Start runs on its first frame
 		}
 
+		/// <summary>Ends GameServer, which closes its sockets as a stopped server does.</summary>
+		public void StopServer()
+		{
+			m_server.Kill();
+			m_server.WaitForExit();
+		}
+
 		public void Quit()
 		{
 			m_player.StandardInput.WriteLine("quit");

@@ -152,6 +152,8 @@ namespace game.service.socket
 			}catch(Exception e)
 			{
 				NGUIDebug.Log("链接游戏服务器出错:" + e.Message);
+				m_connectionState = ConnectionState.FAILED;
+				EnterFrame.Instance.add(_checkConnection);
 			}
 		}
 
@@ -180,10 +182,9 @@ namespace game.service.socket
 			IPAddress ipAdd;
 
 			string[] strIpSlices = m_ip.Split(new char[]{'.'});
-			// Exactly three dot-separated parts is taken as a host name (e.g. "a.b.com"), four as
-			// an IPv4 literal, anything else as IPv6; a host with another number of dots falls
-			// through to Parse and throws.
-			if(strIpSlices.Length == 3)
+			// A string that does not parse as an IP literal is taken as a host name and resolved;
+			// a literal picks the socket family from its address family.
+			if(!IPAddress.TryParse(m_ip, out ipAdd))
 			{
 				//域名
 				IPHostEntry ipHostEntry = Dns.GetHostEntry(m_ip);
@@ -203,7 +204,7 @@ namespace game.service.socket
 				{
 					m_socket = new Socket( AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp );
 				}
-			}else if(strIpSlices.Length == 4)
+			}else if(ipAdd.AddressFamily == AddressFamily.InterNetwork)
 			{
 				//ip v4
 				m_socket = new Socket( AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp );
@@ -298,6 +299,8 @@ namespace game.service.socket
 				_killThread(m_threadReceived);
 				m_threadReceived = null;
 			}
+			m_cellReceived = null;
+			m_bRemoteClosed = false;
 
 			// The queue drainer is added before the thread starts so no received package waits for
 			// dispatch.
@@ -320,8 +323,8 @@ namespace game.service.socket
 				return;
 			}
 
-			// Busy-polls Available without sleeping, and exits only when aborted or when a call
-			// throws.
+			// Polls Available, waiting briefly in Poll when idle, and exits when aborted, when a
+			// call throws, or when the peer closes the connection.
 			while(true)
 			{
 				if(m_socket.Available > 0)
@@ -329,9 +332,15 @@ namespace game.service.socket
 					byte[] bytes = new byte[m_socket.Available];
 					m_socket.Receive(bytes);
 					_parsePackage(bytes);
+				}else if(m_socket.Poll(1000, SelectMode.SelectRead) && m_socket.Available == 0)
+				{
+					m_bRemoteClosed = true;
+					return;
 				}
 			}
 		}
+
+		private volatile bool m_bRemoteClosed = false;
 
 		/// <summary>
 		/// A TCP read can hold part of a package or several packages: appendBytes keeps partial
@@ -370,8 +379,15 @@ namespace game.service.socket
 		 */
 		private void _scopeCmdReceived(object objParam)
 		{
+			// Read before the queue: the receive thread raises it only after queuing its last package.
+			bool bRemoteClosed = m_bRemoteClosed;
 			if(m_listCellsReceived == null || m_listCellsReceived.Count == 0)
 			{
+				if(bRemoteClosed)
+				{
+					m_bRemoteClosed = false;
+					close();
+				}
 				return;
 			}
 
