@@ -77,8 +77,8 @@ namespace game.modules.equip.view
             m_bagmodel = mvcCharge.fetchModel<BagModel>();
 
             mDynamicList = getChildComponentByName<WDynamicList>("ItemList");
-            // MSelectCastList is reset on every setData, so any entries shown as pre-selected are
-            // not in it until the player ticks them again.
+            // MSelectCastList is reset on every setData; entries shown as pre-selected come back
+            // into it a frame later, when their cells refresh and tick them (ItemSelectCell).
             mDynamicList.setArrangeMethod(-305, true);
 
             MSelectCastList = new List<game.modules.bag.model.vo.BagItemVO>();
