@@ -146,9 +146,9 @@ namespace game.service.data
 			case 60:
 				return Read((MsgFightResult)value, source);
 			// Unlike its neighbours, this key hands value on uncast to a separate helper. Any type
-			// check for key 61 happens inside _61, not here.
+			// check for key 61 happens inside ReadBoxedFightResult, not here.
 			case 61:
-				return _61(value, source);
+				return ReadBoxedFightResult(value, source);
 			case 62:
 				return Read((MsgFinishRoleTaskData)value, source);
 			case 63:
@@ -671,7 +671,7 @@ namespace game.service.data
 			// Like key 61, keys 320, 335 and 336 go through their own helpers with the uncast
 			// value.
 			case 320:
-				return _320(value, source);
+				return ReadBoxedBattlefieldUserInfoHordeType(value, source);
 			case 321:
 				return Read((StructBeastFam)value, source);
 			case 322:
@@ -704,9 +704,9 @@ namespace game.service.data
 			case 334:
 				return Read((StructFightRoleInitInfo)value, source);
 			case 335:
-				return _335(value, source);
+				return ReadBoxedFightRoleInitInfoHordeType(value, source);
 			case 336:
-				return _336(value, source);
+				return ReadBoxedFightRoleInitInfoRoleType(value, source);
 			case 337:
 				return Read((StructGetMine)value, source);
 			case 338:

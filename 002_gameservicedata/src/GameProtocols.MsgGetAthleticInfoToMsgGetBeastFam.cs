@@ -28,17 +28,17 @@ namespace game.service.data {
         }
                         case 1: {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
+                            string text = source.ReadString();
                             // The null check means a field absent from the stream leaves an
                             // existing Result untouched. An empty string on the wire is still
                             // assigned.
-                            if (val00 != null) value.Result = val00;
+                            if (text != null) value.Result = text;
                             break;
                         }
                         case 2: {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.ResultMsg = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.ResultMsg = text;
                             break;
                         }
                         case 3: {
@@ -68,60 +68,60 @@ namespace game.service.data {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
                             // Items are added to the list already on the object, so a merge
                             // appends to earlier entries rather than replacing them.
-                            scg::List<global::game.service.data.StructRinkingInfo> orig_val = value.NormalTenRankingInfo;
-                            if (orig_val == null) orig_val = new scg::List<global::game.service.data.StructRinkingInfo>();
+                            scg::List<global::game.service.data.StructRinkingInfo> list = value.NormalTenRankingInfo;
+                            if (list == null) list = new scg::List<global::game.service.data.StructRinkingInfo>();
                             int num = source.FieldNumber;
                             // Each pass reads one length-prefixed StructRinkingInfo. The loop runs
                             // at least once because the header for this field has already been
                             // consumed.
                             do { 
-                                global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::game.service.data.StructRinkingInfo sval00 = Read((global::game.service.data.StructRinkingInfo)null, source);
-                                global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                                orig_val.Add(sval00);
+                                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                                global::game.service.data.StructRinkingInfo item = Read((global::game.service.data.StructRinkingInfo)null, source);
+                                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                                list.Add(item);
                             } while (source.TryReadFieldHeader(num));
                             break;
                         }
                         case 8: {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            scg::List<global::game.service.data.StructRinkingInfo> orig_val = value.UserKeyTenRankingInfo;
-                            if (orig_val == null) orig_val = new scg::List<global::game.service.data.StructRinkingInfo>();
+                            scg::List<global::game.service.data.StructRinkingInfo> list = value.UserKeyTenRankingInfo;
+                            if (list == null) list = new scg::List<global::game.service.data.StructRinkingInfo>();
                             int num = source.FieldNumber;
                             do { 
-                                global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::game.service.data.StructRinkingInfo sval00 = Read((global::game.service.data.StructRinkingInfo)null, source);
-                                global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                                orig_val.Add(sval00);
+                                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                                global::game.service.data.StructRinkingInfo item = Read((global::game.service.data.StructRinkingInfo)null, source);
+                                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                                list.Add(item);
                             } while (source.TryReadFieldHeader(num));
                             break;
                         }
                         case 9: {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            scg::List<global::game.service.data.StructActivityKeyValueInfo> orig_val = value.RecorderValue;
-                            if (orig_val == null) orig_val = new scg::List<global::game.service.data.StructActivityKeyValueInfo>();
+                            scg::List<global::game.service.data.StructActivityKeyValueInfo> list = value.RecorderValue;
+                            if (list == null) list = new scg::List<global::game.service.data.StructActivityKeyValueInfo>();
                             int num = source.FieldNumber;
                             do { 
-                                global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::game.service.data.StructActivityKeyValueInfo sval00 = Read((global::game.service.data.StructActivityKeyValueInfo)null, source);
-                                global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                                orig_val.Add(sval00);
+                                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                                global::game.service.data.StructActivityKeyValueInfo item = Read((global::game.service.data.StructActivityKeyValueInfo)null, source);
+                                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                                list.Add(item);
                             } while (source.TryReadFieldHeader(num));
                             break;
                         }
                         case 10: {
                             if (value == null) { value = new global::game.service.data.MsgGetActivityInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            global::game.service.data.StructActivityCharacterInfo sorig_val00 = value.ActivityData;
+                            global::game.service.data.StructActivityCharacterInfo existing = value.ActivityData;
                             // StartSubItem and EndSubItem must stay paired around the nested Read.
                             // EndSubItem closes the length-limited region, and reading resumes at
                             // the outer message's next field.
-                            global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // The current ActivityData is passed in so a repeated field 10 merges
                             // into the same object instead of discarding what was read before.
-                            global::game.service.data.StructActivityCharacterInfo sval00 = Read(sorig_val00, source);
-                            global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                            global::game.service.data.StructActivityCharacterInfo val00 = sval00;
+                            global::game.service.data.StructActivityCharacterInfo item = Read(existing, source);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            global::game.service.data.StructActivityCharacterInfo activityData = item;
                             // ActivityData is replaced only when the nested Read yields an object.
-                            if (val00 != null) value.ActivityData = val00;
+                            if (activityData != null) value.ActivityData = activityData;
                             break;
                         }
       }
@@ -185,14 +185,14 @@ namespace game.service.data {
         }
                         case 1: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.Result = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.Result = text;
                             break;
                         }
                         case 2: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.ResultMsg = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.ResultMsg = text;
                             break;
                         }
                         case 3: {
@@ -212,26 +212,26 @@ namespace game.service.data {
                         }
                         case 6: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            global::game.service.data.StructAthleticAwardItem sorig_val00 = value.AwardItem;
-                            global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            global::game.service.data.StructAthleticAwardItem existing = value.AwardItem;
+                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // The existing AwardItem is passed in, so a second field 6 merges into
                             // the first rather than replacing it.
-                            global::game.service.data.StructAthleticAwardItem sval00 = Read(sorig_val00, source);
-                            global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                            global::game.service.data.StructAthleticAwardItem val00 = sval00;
-                            if (val00 != null) value.AwardItem = val00;
+                            global::game.service.data.StructAthleticAwardItem item = Read(existing, source);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            global::game.service.data.StructAthleticAwardItem awardItem = item;
+                            if (awardItem != null) value.AwardItem = awardItem;
                             break;
                         }
                         case 7: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            scg::List<global::game.service.data.StrucRoleAthleticRankingInfo> orig_val = value.Enemys;
-                            if (orig_val == null) orig_val = new scg::List<global::game.service.data.StrucRoleAthleticRankingInfo>();
+                            scg::List<global::game.service.data.StrucRoleAthleticRankingInfo> list = value.Enemys;
+                            if (list == null) list = new scg::List<global::game.service.data.StrucRoleAthleticRankingInfo>();
                             int num = source.FieldNumber;
                             do { 
-                                global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::game.service.data.StrucRoleAthleticRankingInfo sval00 = Read((global::game.service.data.StrucRoleAthleticRankingInfo)null, source);
-                                global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                                orig_val.Add(sval00);
+                                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                                global::game.service.data.StrucRoleAthleticRankingInfo item = Read((global::game.service.data.StrucRoleAthleticRankingInfo)null, source);
+                                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                                list.Add(item);
                             } while (source.TryReadFieldHeader(num));
                             break;
                         }
@@ -388,26 +388,26 @@ namespace game.service.data {
         }
                         case 1: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticRankingInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.Result = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.Result = text;
                             break;
                         }
                         case 2: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticRankingInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.ResultMsg = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.ResultMsg = text;
                             break;
                         }
                         case 3: {
                             if (value == null) { value = new global::game.service.data.MsgGetAthleticRankingInfoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            scg::List<global::game.service.data.StrucRoleAthleticRankingInfo> orig_val = value.Enemys;
-                            if (orig_val == null) orig_val = new scg::List<global::game.service.data.StrucRoleAthleticRankingInfo>();
+                            scg::List<global::game.service.data.StrucRoleAthleticRankingInfo> list = value.Enemys;
+                            if (list == null) list = new scg::List<global::game.service.data.StrucRoleAthleticRankingInfo>();
                             int num = source.FieldNumber;
                             do { 
-                                global::ProtoBuf.SubItemToken t00 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::game.service.data.StrucRoleAthleticRankingInfo sval00 = Read((global::game.service.data.StrucRoleAthleticRankingInfo)null, source);
-                                global::ProtoBuf.ProtoReader.EndSubItem(t00, source);
-                                orig_val.Add(sval00);
+                                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                                global::game.service.data.StrucRoleAthleticRankingInfo item = Read((global::game.service.data.StrucRoleAthleticRankingInfo)null, source);
+                                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                                list.Add(item);
                             } while (source.TryReadFieldHeader(num));
                             break;
                         }
@@ -495,8 +495,8 @@ namespace game.service.data {
         }
                         case 1: {
                             if (value == null) { value = new global::game.service.data.MsgGetAutoFightIngoResult(); global::ProtoBuf.ProtoReader.NoteObject(value, source); }
-                            string val00 = source.ReadString();
-                            if (val00 != null) value.Result = val00;
+                            string text = source.ReadString();
+                            if (text != null) value.Result = text;
                             break;
                         }
                         case 2: {

@@ -53,7 +53,7 @@ namespace game.service.data
             local_3 = new System.Collections.Generic.List<StructLootInfo>();
           // The current field number is captured so TryReadFieldHeader below can tell a run of the
           // same repeated field from the next field.
-          int field_3 = reader.FieldNumber;
+          int fieldNumber = reader.FieldNumber;
           // Adjacent elements are consumed in one pass. TryReadFieldHeader advances only when the
           // next header carries the same field number, otherwise it leaves that header for the
           // outer loop. If the same field appears again later, this case runs again.
@@ -65,7 +65,7 @@ namespace game.service.data
             StructLootInfo item_3 = Read((StructLootInfo)null, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token_3, reader);
             local_3.Add(item_3);
-          } while (reader.TryReadFieldHeader(field_3));
+          } while (reader.TryReadFieldHeader(fieldNumber));
           break;
         case 4:
           if(instance == null)
@@ -231,14 +231,14 @@ namespace game.service.data
           System.Collections.Generic.List<StructPetFightFlg> local_2 = instance.PetFightFlgs;
           if(local_2 == null)
             local_2 = new System.Collections.Generic.List<StructPetFightFlg>();
-          int field_2 = reader.FieldNumber;
+          int fieldNumber = reader.FieldNumber;
           do
           {
             global::ProtoBuf.SubItemToken token_2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
             StructPetFightFlg item_2 = Read((StructPetFightFlg)null, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token_2, reader);
             local_2.Add(item_2);
-          } while (reader.TryReadFieldHeader(field_2));
+          } while (reader.TryReadFieldHeader(fieldNumber));
           break;
         default:
           if(instance == null)
@@ -545,14 +545,14 @@ namespace game.service.data
           System.Collections.Generic.List<StructRoleSimpleInfo> local_5 = instance.Teams;
           if(local_5 == null)
             local_5 = new System.Collections.Generic.List<StructRoleSimpleInfo>();
-          int field_5 = reader.FieldNumber;
+          int fieldNumber = reader.FieldNumber;
           do
           {
             global::ProtoBuf.SubItemToken token_5 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
             StructRoleSimpleInfo item_5 = Read((StructRoleSimpleInfo)null, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token_5, reader);
             local_5.Add(item_5);
-          } while (reader.TryReadFieldHeader(field_5));
+          } while (reader.TryReadFieldHeader(fieldNumber));
           break;
         default:
           if(instance == null)

@@ -10,79 +10,79 @@ namespace game.service.data
         /// Writes fields 1 to 9 in ascending order, each as an Int32 varint and only when non-zero,
         /// followed by any kept unknown fields. The reader accepts the fields in any order.
         /// </summary>
-        private static void Write(StructAttribute a, global::ProtoBuf.ProtoWriter b)
+        private static void Write(StructAttribute instance, global::ProtoBuf.ProtoWriter writer)
         {
             // Only the exact type is accepted. A subclass is refused because only the fields
             // listed here would be written, and its own members would silently drop out of the
             // message.
-            if (((object)(a)).GetType() != typeof(StructAttribute)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructAttribute), ((object)(a)).GetType());
-            int _Type = a.Type;
+            if (((object)(instance)).GetType() != typeof(StructAttribute)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructAttribute), ((object)(instance)).GetType());
+            int _Type = instance.Type;
             // Zero is the default and is not written, so a reader that sees no field 1 keeps its
             // own value. A negative Int32 is sign-extended to 64 bits as a varint and costs 10
             // bytes; for example, -1 takes 10 bytes where 1 takes 1.
             if (_Type != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Type, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Type, writer);
             }
-            int _HaveTwoValue = a.HaveTwoValue;
+            int _HaveTwoValue = instance.HaveTwoValue;
             if (_HaveTwoValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_HaveTwoValue, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_HaveTwoValue, writer);
             }
-            int _MinValue = a.MinValue;
+            int _MinValue = instance.MinValue;
             if (_MinValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MinValue, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MinValue, writer);
             }
-            int _MaxValue = a.MaxValue;
+            int _MaxValue = instance.MaxValue;
             if (_MaxValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxValue, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxValue, writer);
             }
-            int _MinTempletValue = a.MinTempletValue;
+            int _MinTempletValue = instance.MinTempletValue;
             if (_MinTempletValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue, writer);
             }
-            int _MaxTempletValue = a.MaxTempletValue;
+            int _MaxTempletValue = instance.MaxTempletValue;
             if (_MaxTempletValue != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue, writer);
             }
-            int _AttributeStar = a.AttributeStar;
+            int _AttributeStar = instance.AttributeStar;
             if (_AttributeStar != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_AttributeStar, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_AttributeStar, writer);
             }
-            int _MinTempletValue2 = a.MinTempletValue2;
+            int _MinTempletValue2 = instance.MinTempletValue2;
             if (_MinTempletValue2 != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue2, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MinTempletValue2, writer);
             }
-            int _MaxTempletValue2 = a.MaxTempletValue2;
+            int _MaxTempletValue2 = instance.MaxTempletValue2;
             if (_MaxTempletValue2 != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue2, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MaxTempletValue2, writer);
             }
             // Unknown fields kept by an earlier Read are written after all known fields. They
             // survive a read-write round trip, though their position in the message may change.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
-        private static StructAttribute Read(StructAttribute a, global::ProtoBuf.ProtoReader b)
+        private static StructAttribute Read(StructAttribute instance, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
             // loop.
-            while ((num = b.ReadFieldHeader()) > 0)
+            while ((num = reader.ReadFieldHeader()) > 0)
                 switch (num)
                 {
                     case 1:
@@ -90,160 +90,160 @@ namespace game.service.data
                         // with the reader straight away. When a caller passes an instance, fields
                         // are merged into it, and fields absent from the message keep their
                         // current values.
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.Type = b.ReadInt32();
+                        instance.Type = reader.ReadInt32();
                         break;
                     case 2:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.HaveTwoValue = b.ReadInt32();
+                        instance.HaveTwoValue = reader.ReadInt32();
                         break;
                     case 3:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MinValue = b.ReadInt32();
+                        instance.MinValue = reader.ReadInt32();
                         break;
                     case 4:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MaxValue = b.ReadInt32();
+                        instance.MaxValue = reader.ReadInt32();
                         break;
                     case 5:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MinTempletValue = b.ReadInt32();
+                        instance.MinTempletValue = reader.ReadInt32();
                         break;
                     case 6:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MaxTempletValue = b.ReadInt32();
+                        instance.MaxTempletValue = reader.ReadInt32();
                         break;
                     case 7:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.AttributeStar = b.ReadInt32();
+                        instance.AttributeStar = reader.ReadInt32();
                         break;
                     case 8:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MinTempletValue2 = b.ReadInt32();
+                        instance.MinTempletValue2 = reader.ReadInt32();
                         break;
                     case 9:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
-                        a.MaxTempletValue2 = b.ReadInt32();
+                        instance.MaxTempletValue2 = reader.ReadInt32();
                         break;
                     default:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
                         }
                         // Field numbers this reader does not know are stored on the object instead
                         // of being skipped, so Write can emit them again.
-                        b.AppendExtensionData(a);
+                        reader.AppendExtensionData(instance);
                         break;
                 }
             // A message with no fields still yields a new instance, never null. An instance passed
             // in is returned as it came if no field was read.
-            if (a == null)
+            if (instance == null)
             {
-                global::ProtoBuf.ProtoReader.NoteObject(a = new StructAttribute(), b);
+                global::ProtoBuf.ProtoReader.NoteObject(instance = new StructAttribute(), reader);
             }
-            return a;
+            return instance;
         }
         /// <summary>
         /// Writes fields 1 to 20 in ascending order. BuffList and TiggerBuff repeat their header
         /// once per item, and every scalar is skipped at its default.
         /// </summary>
-        private static void Write(StructBattlefieldUserInfo a, global::ProtoBuf.ProtoWriter b)
+        private static void Write(StructBattlefieldUserInfo instance, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(a)).GetType() != typeof(StructBattlefieldUserInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBattlefieldUserInfo), ((object)(a)).GetType());
-            int _RoleId = a.RoleId;
+            if (((object)(instance)).GetType() != typeof(StructBattlefieldUserInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBattlefieldUserInfo), ((object)(instance)).GetType());
+            int _RoleId = instance.RoleId;
             if (_RoleId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_RoleId, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_RoleId, writer);
             }
-            string _RoleName = a.RoleName;
+            string _RoleName = instance.RoleName;
             // Null and "" are both skipped, so after a round trip they cannot be told apart.
             if (_RoleName != null && _RoleName != "")
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
-                global::ProtoBuf.ProtoWriter.WriteString(_RoleName, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+                global::ProtoBuf.ProtoWriter.WriteString(_RoleName, writer);
             }
-            StructBattlefieldUserInfo.HordeType _Horde = a.Horde;
+            StructBattlefieldUserInfo.HordeType _Horde = instance.Horde;
             // ATK is the default and is not written, yet ATK goes on the wire as 1, not 0. An
             // absent field 3 leaves Horde as the object already holds it. ATK therefore
             // round-trips only when a new StructBattlefieldUserInfo starts as ATK. Any value other
             // than ATK or DEF throws inside the switch.
             if (_Horde != StructBattlefieldUserInfo.HordeType.ATTACK_HORDE)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 switch (_Horde)
                 {
                     case StructBattlefieldUserInfo.HordeType.ATTACK_HORDE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
                         break;
                     case StructBattlefieldUserInfo.HordeType.DEFEND_HORDE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
                         break;
                     default:
-                        global::ProtoBuf.ProtoWriter.ThrowEnumException(b, _Horde);
+                        global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, _Horde);
                         break;
                 }
             }
-            int _Position = a.Position;
+            int _Position = instance.Position;
             if (_Position != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Position, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Position, writer);
             }
-            ulong _RemainHp = a.RemainHp;
+            ulong _RemainHp = instance.RemainHp;
             // RemainHp is unsigned 64-bit and goes on the wire as a UInt64 varint of 1 to 10
             // bytes; for example, 300 takes 2 bytes and 100000 takes 3.
             if (_RemainHp != (ulong)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(_RemainHp, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(_RemainHp, writer);
             }
-            int _RemainMp = a.RemainMp;
+            int _RemainMp = instance.RemainMp;
             if (_RemainMp != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_RemainMp, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_RemainMp, writer);
             }
-            int _SkillId = a.SkillId;
+            int _SkillId = instance.SkillId;
             if (_SkillId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_SkillId, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_SkillId, writer);
             }
-            int _Profession = a.Profession;
+            int _Profession = instance.Profession;
             if (_Profession != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Profession, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Profession, writer);
             }
-            List<int> _BuffList = a.BuffList;
+            List<int> _BuffList = instance.BuffList;
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart. Items are written unpacked, one field-9 header per value, and zeros are
             // written too.
@@ -252,182 +252,182 @@ namespace game.service.data
                 List<int> bufflist = _BuffList;
                 foreach (int item in bufflist)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(item, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
-            int _HpChange = a.HpChange;
+            int _HpChange = instance.HpChange;
             if (_HpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_HpChange, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_HpChange, writer);
             }
-            int _MpChange = a.MpChange;
+            int _MpChange = instance.MpChange;
             if (_MpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MpChange, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MpChange, writer);
             }
-            int _Hit = a.Hit;
+            int _Hit = instance.Hit;
             if (_Hit != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Hit, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Hit, writer);
             }
-            int _HpHurt = a.HpHurt;
+            int _HpHurt = instance.HpHurt;
             if (_HpHurt != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_HpHurt, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_HpHurt, writer);
             }
-            int _ImmuneHurt = a.ImmuneHurt;
+            int _ImmuneHurt = instance.ImmuneHurt;
             if (_ImmuneHurt != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_ImmuneHurt, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_ImmuneHurt, writer);
             }
-            int _IsSkipFight = a.IsSkipFight;
+            int _IsSkipFight = instance.IsSkipFight;
             if (_IsSkipFight != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_IsSkipFight, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_IsSkipFight, writer);
             }
-            int _IsBeCri = a.IsBeCri;
+            int _IsBeCri = instance.IsBeCri;
             if (_IsBeCri != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_IsBeCri, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_IsBeCri, writer);
             }
-            List<StructTiggerBuff> _TiggerBuff = a.TiggerBuff;
+            List<StructTiggerBuff> _TiggerBuff = instance.TiggerBuff;
             if (_TiggerBuff != null)
             {
                 List<StructTiggerBuff> tiggerbuff = _TiggerBuff;
                 foreach (StructTiggerBuff item in tiggerbuff)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, writer);
                     // A nested message is length-prefixed, which is why field 17 uses
                     // WireType.String. StartSubItem opens the prefix, and EndSubItem must close it
                     // with the same token after Write has finished.
-                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, b);
-                    Write(item, b);
-                    global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                    Write(item, writer);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            int _Armor = a.Armor;
+            int _Armor = instance.Armor;
             if (_Armor != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Armor, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Armor, writer);
             }
-            int _GodHpChange = a.GodHpChange;
+            int _GodHpChange = instance.GodHpChange;
             if (_GodHpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_GodHpChange, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_GodHpChange, writer);
             }
-            int _SkillGetHpChange = a.SkillGetHpChange;
+            int _SkillGetHpChange = instance.SkillGetHpChange;
             if (_SkillGetHpChange != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_SkillGetHpChange, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_SkillGetHpChange, writer);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
         /// <summary>
         /// Fields may arrive in any order. Repeated scalar fields overwrite one another, so the
         /// last occurrence wins, while repeated list fields accumulate.
         /// </summary>
-        private static StructBattlefieldUserInfo Read(StructBattlefieldUserInfo a, global::ProtoBuf.ProtoReader b)
+        private static StructBattlefieldUserInfo Read(StructBattlefieldUserInfo instance, global::ProtoBuf.ProtoReader reader)
         {
             // Declared outside the loop so it is definitely assigned when copied to Horde. If
             // field 3 occurs more than once, the last valid value wins.
             StructBattlefieldUserInfo.HordeType _Horde = default(StructBattlefieldUserInfo.HordeType);
             int num;
-            while ((num = b.ReadFieldHeader()) > 0)
+            while ((num = reader.ReadFieldHeader()) > 0)
                 switch (num)
                 {
                     case 1:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.RoleId = b.ReadInt32();
+                        instance.RoleId = reader.ReadInt32();
                         break;
                     case 2:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
                         {
-                            string _RoleName = b.ReadString();
+                            string _RoleName = reader.ReadString();
                             // Only a non-null result is assigned. Otherwise RoleName keeps the
                             // value it had before this field was read.
                             if (_RoleName != null)
                             {
-                                a.RoleName = _RoleName;
+                                instance.RoleName = _RoleName;
                             }
                         }
                         break;
                     case 3:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
                         {
-                            int _enum = b.ReadInt32();
+                            int _enum = reader.ReadInt32();
                             switch (_enum)
                             {
                                 case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATTACK_HORDE; break;
                                 case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEFEND_HORDE; break;
-                                default: b.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
+                                default: reader.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
                             }
                         }
-                        a.Horde = _Horde;
+                        instance.Horde = _Horde;
                         break;
                     case 4:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.Position = b.ReadInt32();
+                        instance.Position = reader.ReadInt32();
                         break;
                     case 5:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.RemainHp = b.ReadUInt64();
+                        instance.RemainHp = reader.ReadUInt64();
                         break;
                     case 6:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.RemainMp = b.ReadInt32();
+                        instance.RemainMp = reader.ReadInt32();
                         break;
                     case 7:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.SkillId = b.ReadInt32();
+                        instance.SkillId = reader.ReadInt32();
                         break;
                     case 8:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.Profession = b.ReadInt32();
+                        instance.Profession = reader.ReadInt32();
                         break;
                     case 9:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
                         // Decoded values are appended to whatever BuffList already holds. Reading
                         // into a filled object merges the lists instead of replacing them, and a
                         // field that appears in several runs keeps adding.
-                        List<int> _BuffList = a.BuffList;
+                        List<int> _BuffList = instance.BuffList;
                         if (_BuffList == null)
                         {
                             _BuffList = new List<int>();
@@ -436,85 +436,85 @@ namespace game.service.data
                         // Write emits. The other is the packed form: a single length-delimited
                         // block of varints. Both append to the same list, so a message that mixes
                         // them still collects every item in wire order.
-                        if (b.WireType != global::ProtoBuf.WireType.String)
+                        if (reader.WireType != global::ProtoBuf.WireType.String)
                         {
-                            int num4 = b.FieldNumber;
+                            int num4 = reader.FieldNumber;
                             do
                             {
-                                _BuffList.Add(b.ReadInt32());
-                            } while (b.TryReadFieldHeader(num4));
+                                _BuffList.Add(reader.ReadInt32());
+                            } while (reader.TryReadFieldHeader(num4));
                         }
                         else
                         {
-                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b))
-                                _BuffList.Add(b.ReadInt32());
-                            global::ProtoBuf.ProtoReader.EndSubItem(token, b);
+                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
+                                _BuffList.Add(reader.ReadInt32());
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         }
                         break;
                     case 10:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.HpChange = b.ReadInt32();
+                        instance.HpChange = reader.ReadInt32();
                         break;
                     case 11:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.MpChange = b.ReadInt32();
+                        instance.MpChange = reader.ReadInt32();
                         break;
                     case 12:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.Hit = b.ReadInt32();
+                        instance.Hit = reader.ReadInt32();
                         break;
                     case 13:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.HpHurt = b.ReadInt32();
+                        instance.HpHurt = reader.ReadInt32();
                         break;
                     case 14:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.ImmuneHurt = b.ReadInt32();
+                        instance.ImmuneHurt = reader.ReadInt32();
                         break;
                     case 15:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.IsSkipFight = b.ReadInt32();
+                        instance.IsSkipFight = reader.ReadInt32();
                         break;
                     case 16:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.IsBeCri = b.ReadInt32();
+                        instance.IsBeCri = reader.ReadInt32();
                         break;
                     case 17:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
                         // As with BuffList, each nested StructTiggerBuff is appended after the
                         // entries already present.
-                        List<StructTiggerBuff> _TiggerBuff = a.TiggerBuff;
+                        List<StructTiggerBuff> _TiggerBuff = instance.TiggerBuff;
                         if (_TiggerBuff == null)
                         {
                             _TiggerBuff = new List<StructTiggerBuff>();
                         }
                         {
-                            int num7 = b.FieldNumber;
+                            int num7 = reader.FieldNumber;
                             do
                             {
                                 List<StructTiggerBuff> tiggerbuff = _TiggerBuff;
@@ -522,65 +522,65 @@ namespace game.service.data
                                 // EndSubItem must receive the token from this StartSubItem call.
                                 // Passing null makes Read build a fresh StructTiggerBuff for each
                                 // entry instead of reusing one.
-                                global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                                StructTiggerBuff item = Read((StructTiggerBuff)null, b);
-                                global::ProtoBuf.ProtoReader.EndSubItem(value, b);
+                                global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+                                StructTiggerBuff item = Read((StructTiggerBuff)null, reader);
+                                global::ProtoBuf.ProtoReader.EndSubItem(value, reader);
                                 tiggerbuff.Add(item);
-                            } while (b.TryReadFieldHeader(num7));
+                            } while (reader.TryReadFieldHeader(num7));
                         }
                         break;
                     case 18:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.Armor = b.ReadInt32();
+                        instance.Armor = reader.ReadInt32();
                         break;
                     case 19:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.GodHpChange = b.ReadInt32();
+                        instance.GodHpChange = reader.ReadInt32();
                         break;
                     case 20:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        a.SkillGetHpChange = b.ReadInt32();
+                        instance.SkillGetHpChange = reader.ReadInt32();
                         break;
                     default:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
                         }
-                        b.AppendExtensionData(a);
+                        reader.AppendExtensionData(instance);
                         break;
                 }
-            if (a == null)
+            if (instance == null)
             {
-                global::ProtoBuf.ProtoReader.NoteObject(a = new StructBattlefieldUserInfo(), b);
+                global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBattlefieldUserInfo(), reader);
             }
-            return a;
+            return instance;
         }
         /// <summary>
         /// Unlike the Horde member of StructBattlefieldUserInfo, this writer always emits field 1,
         /// ATK included, as wire value 1.
         /// </summary>
-        private static void Write(StructBattlefieldUserInfo.HordeType a, global::ProtoBuf.ProtoWriter b)
+        private static void Write(StructBattlefieldUserInfo.HordeType instance, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            switch (a)
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+            switch (instance)
             {
                 case StructBattlefieldUserInfo.HordeType.ATTACK_HORDE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
                     break;
                 case StructBattlefieldUserInfo.HordeType.DEFEND_HORDE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, instance);
                     break;
             }
         }
@@ -588,15 +588,15 @@ namespace game.service.data
         /// The a argument is not used, so the result depends only on the wire value. 1 maps to ATK,
         /// 2 maps to DEF, and any other number throws.
         /// </summary>
-        private static StructBattlefieldUserInfo.HordeType Read(StructBattlefieldUserInfo.HordeType a, global::ProtoBuf.ProtoReader b)
+        private static StructBattlefieldUserInfo.HordeType Read(StructBattlefieldUserInfo.HordeType instance, global::ProtoBuf.ProtoReader reader)
         {
             StructBattlefieldUserInfo.HordeType _Horde = default(StructBattlefieldUserInfo.HordeType);
-            int _enum = b.ReadInt32();
+            int _enum = reader.ReadInt32();
             switch (_enum)
             {
                 case 1: _Horde = StructBattlefieldUserInfo.HordeType.ATTACK_HORDE; break;
                 case 2: _Horde = StructBattlefieldUserInfo.HordeType.DEFEND_HORDE; break;
-                default: b.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
+                default: reader.ThrowEnumException(typeof(StructBattlefieldUserInfo.HordeType), _enum); break;
             }
             return _Horde;
         }
@@ -604,206 +604,206 @@ namespace game.service.data
         /// Writes fields 1 to 8. Every field is skipped at 0 except BeastBossStats, whose skipped
         /// value is 1.
         /// </summary>
-        private static void Write(StructBeastFam a, global::ProtoBuf.ProtoWriter b)
+        private static void Write(StructBeastFam instance, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(a)).GetType() != typeof(StructBeastFam)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBeastFam), ((object)(a)).GetType());
-            int _BeastFamTimes = a.BeastFamTimes;
+            if (((object)(instance)).GetType() != typeof(StructBeastFam)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBeastFam), ((object)(instance)).GetType());
+            int _BeastFamTimes = instance.BeastFamTimes;
             if (_BeastFamTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFamTimes, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFamTimes, writer);
             }
-            int _BeastRefreshTimes = a.BeastRefreshTimes;
+            int _BeastRefreshTimes = instance.BeastRefreshTimes;
             if (_BeastRefreshTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshTimes, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshTimes, writer);
             }
-            int _BeastFreeRefreshTime = a.BeastFreeRefreshTime;
+            int _BeastFreeRefreshTime = instance.BeastFreeRefreshTime;
             if (_BeastFreeRefreshTime != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFreeRefreshTime, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastFreeRefreshTime, writer);
             }
-            int _BeastRefreshId = a.BeastRefreshId;
+            int _BeastRefreshId = instance.BeastRefreshId;
             if (_BeastRefreshId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshId, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastRefreshId, writer);
             }
-            int _BeastSummonId = a.BeastSummonId;
+            int _BeastSummonId = instance.BeastSummonId;
             if (_BeastSummonId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastSummonId, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastSummonId, writer);
             }
-            int _BeastBossRemindHp = a.BeastBossRemindHp;
+            int _BeastBossRemindHp = instance.BeastBossRemindHp;
             if (_BeastBossRemindHp != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossRemindHp, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossRemindHp, writer);
             }
-            int _BeastBossFightTime = a.BeastBossFightTime;
+            int _BeastBossFightTime = instance.BeastBossFightTime;
             if (_BeastBossFightTime != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossFightTime, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossFightTime, writer);
             }
-            int _BeastBossStats = a.BeastBossStats;
+            int _BeastBossStats = instance.BeastBossStats;
             // Unlike every other field here, BeastBossStats is skipped when it equals 1, not 0. A
             // message without field 8 therefore means 1, and a reader only gets 1 back if a new
             // StructBeastFam already holds 1 before any field is applied. The writer's default and
             // the constructor's default must stay the same. A value of 0 is written.
             if (_BeastBossStats != (int)1)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossStats, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_BeastBossStats, writer);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
         /// <summary>
         /// Reads fields 1 to 8 into a new or given StructBeastFam. A missing field 8 leaves
         /// BeastBossStats as the object holds it, which must be 1 to match the writer.
         /// </summary>
-        private static StructBeastFam Read(StructBeastFam a, global::ProtoBuf.ProtoReader b)
+        private static StructBeastFam Read(StructBeastFam instance, global::ProtoBuf.ProtoReader reader)
         {
             int num;
-            while ((num = b.ReadFieldHeader()) > 0)
+            while ((num = reader.ReadFieldHeader()) > 0)
                 switch (num)
                 {
                     case 1:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastFamTimes = b.ReadInt32();
+                        instance.BeastFamTimes = reader.ReadInt32();
                         break;
                     case 2:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastRefreshTimes = b.ReadInt32();
+                        instance.BeastRefreshTimes = reader.ReadInt32();
                         break;
                     case 3:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastFreeRefreshTime = b.ReadInt32();
+                        instance.BeastFreeRefreshTime = reader.ReadInt32();
                         break;
                     case 4:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastRefreshId = b.ReadInt32();
+                        instance.BeastRefreshId = reader.ReadInt32();
                         break;
                     case 5:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastSummonId = b.ReadInt32();
+                        instance.BeastSummonId = reader.ReadInt32();
                         break;
                     case 6:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastBossRemindHp = b.ReadInt32();
+                        instance.BeastBossRemindHp = reader.ReadInt32();
                         break;
                     case 7:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastBossFightTime = b.ReadInt32();
+                        instance.BeastBossFightTime = reader.ReadInt32();
                         break;
                     case 8:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        a.BeastBossStats = b.ReadInt32();
+                        instance.BeastBossStats = reader.ReadInt32();
                         break;
                     default:
-                        if (a == null)
+                        if (instance == null)
                         {
-                            global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                            global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
                         }
-                        b.AppendExtensionData(a);
+                        reader.AppendExtensionData(instance);
                         break;
                 }
-            if (a == null)
+            if (instance == null)
             {
-                global::ProtoBuf.ProtoReader.NoteObject(a = new StructBeastFam(), b);
+                global::ProtoBuf.ProtoReader.NoteObject(instance = new StructBeastFam(), reader);
             }
-            return a;
+            return instance;
         }
         /// <summary>
         /// Writes fields 1 to 9, skipping zeros. StartTime and EndTime are sent as plain strings
         /// and are skipped when null or empty.
         /// </summary>
-        private static void Write(StructBlackMarketGoodsInfo a, global::ProtoBuf.ProtoWriter b)
+        private static void Write(StructBlackMarketGoodsInfo instance, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(a)).GetType() != typeof(StructBlackMarketGoodsInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBlackMarketGoodsInfo), ((object)(a)).GetType());
-            int _Id = a.Id;
+            if (((object)(instance)).GetType() != typeof(StructBlackMarketGoodsInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(StructBlackMarketGoodsInfo), ((object)(instance)).GetType());
+            int _Id = instance.Id;
             if (_Id != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Id, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Id, writer);
             }
-            int _ItemId = a.ItemId;
+            int _ItemId = instance.ItemId;
             if (_ItemId != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_ItemId, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_ItemId, writer);
             }
-            int _Counts = a.Counts;
+            int _Counts = instance.Counts;
             if (_Counts != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Counts, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Counts, writer);
             }
-            int _TotalLeftTimes = a.TotalLeftTimes;
+            int _TotalLeftTimes = instance.TotalLeftTimes;
             if (_TotalLeftTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_TotalLeftTimes, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_TotalLeftTimes, writer);
             }
-            int _MyLeftTimes = a.MyLeftTimes;
+            int _MyLeftTimes = instance.MyLeftTimes;
             if (_MyLeftTimes != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_MyLeftTimes, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_MyLeftTimes, writer);
             }
-            int _Off = a.Off;
+            int _Off = instance.Off;
             if (_Off != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Off, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Off, writer);
             }
-            int _Price = a.Price;
+            int _Price = instance.Price;
             if (_Price != (int)0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(_Price, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(_Price, writer);
             }
-            string _StartTime = a.StartTime;
+            string _StartTime = instance.StartTime;
             // Same rule as RoleName: null and "" are both left off the wire.
             if (_StartTime != null && _StartTime != "")
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, b);
-                global::ProtoBuf.ProtoWriter.WriteString(_StartTime, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
+                global::ProtoBuf.ProtoWriter.WriteString(_StartTime, writer);
             }
-            string _EndTime = a.EndTime;
+            string _EndTime = instance.EndTime;
             if (_EndTime != null && _EndTime != "")
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, b);
-                global::ProtoBuf.ProtoWriter.WriteString(_EndTime, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
+                global::ProtoBuf.ProtoWriter.WriteString(_EndTime, writer);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
     }
 

@@ -26,12 +26,12 @@ namespace game.service.data
                         // order and any one of them may be the first.
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_1 = new StructGuildFightData.StructGuildFightScreen();
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
                             // NoteObject registers the new object with the reader for reference
                             // tracking. It must run before any nested content is read, so that a
                             // reference back to this object can resolve to it.
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value = reader.ReadInt32();
                         __instance.FightRound = value;
@@ -41,9 +41,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_2 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         // An existing list is appended to rather than replaced. A merge into a
                         // populated instance therefore adds these entries after the ones already
@@ -67,9 +67,9 @@ namespace game.service.data
                             ProtoBuf.SubItemToken __token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Passing null gives every entry a fresh object, so entries never
                             // share state with each other or with existing list items.
-                            StructGuildFightData.StructGuildFightMember ____result_OF_2 = Read((StructGuildFightData.StructGuildFightMember)null, reader);
+                            StructGuildFightData.StructGuildFightMember item = Read((StructGuildFightData.StructGuildFightMember)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(__token, reader);
-                            value_OF_FightGuild.Add(____result_OF_2);
+                            value_OF_FightGuild.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                         break;
@@ -78,9 +78,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_3 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                            __instance = ____result_OF_3;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_2 = reader.ReadInt32();
                         __instance.FightScreenId = value_OF_2;
@@ -90,9 +90,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_4 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_4, reader);
-                            __instance = ____result_OF_4;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_3 = reader.ReadInt32();
                         __instance.FightGroupId = value_OF_3;
@@ -102,9 +102,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_5 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_5, reader);
-                            __instance = ____result_OF_5;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_4 = reader.ReadInt32();
                         __instance.FightStatus = value_OF_4;
@@ -114,9 +114,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_6 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_6, reader);
-                            __instance = ____result_OF_6;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_5 = reader.ReadInt32();
                         __instance.FightRoundTimes = value_OF_5;
@@ -126,9 +126,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_7 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_7, reader);
-                            __instance = ____result_OF_7;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_6 = reader.ReadInt32();
                         __instance.FightRounds = value_OF_6;
@@ -142,9 +142,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildFightData.StructGuildFightScreen ____result_OF_8 = new StructGuildFightData.StructGuildFightScreen();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_8, reader);
-                            __instance = ____result_OF_8;
+                            StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -155,9 +155,9 @@ namespace game.service.data
             // null.
             if (__instance == null)
             {
-                StructGuildFightData.StructGuildFightScreen ____result_OF_9 = new StructGuildFightData.StructGuildFightScreen();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_9, reader);
-                __instance = ____result_OF_9;
+                StructGuildFightData.StructGuildFightScreen created = new StructGuildFightData.StructGuildFightScreen();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
@@ -177,11 +177,11 @@ namespace game.service.data
             }
             bool isSet;
             int value_OF_1 = __data.GuildId;
-            int __value_OF_1_denormalized_or_default = 0;
+            int defaultValue_OF_1 = 0;
             // The value 0 is never written. For example, GuildLevel 0 adds no bytes, while
             // GuildLevel 300 adds a one-byte header (field 4, Variant: 4<<3|0 = 32) plus the
             // two-byte varint 0xAC 0x02.
-            isSet = value_OF_1 != __value_OF_1_denormalized_or_default;
+            isSet = value_OF_1 != defaultValue_OF_1;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -209,24 +209,24 @@ namespace game.service.data
                 ProtoBuf.ProtoWriter.WriteString(value_OF_3, writer);
             }
             int value_OF_4 = __data.GuildLevel;
-            int __value_OF_4_denormalized_or_default = 0;
-            isSet = value_OF_4 != __value_OF_4_denormalized_or_default;
+            int defaultValue_OF_4 = 0;
+            isSet = value_OF_4 != defaultValue_OF_4;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_4, writer);
             }
             int value_OF_5 = __data.GuildRoleCounts;
-            int __value_OF_5_denormalized_or_default = 0;
-            isSet = value_OF_5 != __value_OF_5_denormalized_or_default;
+            int defaultValue_OF_5 = 0;
+            isSet = value_OF_5 != defaultValue_OF_5;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_5, writer);
             }
             int value_OF_6 = __data.GuildRoleCountsMax;
-            int __value_OF_6_denormalized_or_default = 0;
-            isSet = value_OF_6 != __value_OF_6_denormalized_or_default;
+            int defaultValue_OF_6 = 0;
+            isSet = value_OF_6 != defaultValue_OF_6;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
@@ -240,24 +240,24 @@ namespace game.service.data
                 ProtoBuf.ProtoWriter.WriteString(value_OF_7, writer);
             }
             int value_OF_8 = __data.GuildFightPower;
-            int __value_OF_8_denormalized_or_default = 0;
-            isSet = value_OF_8 != __value_OF_8_denormalized_or_default;
+            int defaultValue_OF_8 = 0;
+            isSet = value_OF_8 != defaultValue_OF_8;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_8, writer);
             }
             int value_OF_9 = __data.GuildRanking;
-            int __value_OF_9_denormalized_or_default = 0;
-            isSet = value_OF_9 != __value_OF_9_denormalized_or_default;
+            int defaultValue_OF_9 = 0;
+            isSet = value_OF_9 != defaultValue_OF_9;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_9, writer);
             }
             int value_OF_10 = __data.GuildRequestNum;
-            int __value_OF_10_denormalized_or_default = 0;
-            isSet = value_OF_10 != __value_OF_10_denormalized_or_default;
+            int defaultValue_OF_10 = 0;
+            isSet = value_OF_10 != defaultValue_OF_10;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
@@ -284,9 +284,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_1 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value = reader.ReadInt32();
                         __instance.GuildId = value;
@@ -296,9 +296,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_2 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         string value_OF_2 = reader.ReadString();
                         // A null string leaves the current property untouched, so a merge keeps
@@ -313,9 +313,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_3 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                            __instance = ____result_OF_3;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         string value_OF_3 = reader.ReadString();
                         if (value_OF_3 != null)
@@ -328,9 +328,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_4 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_4, reader);
-                            __instance = ____result_OF_4;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_4 = reader.ReadInt32();
                         __instance.GuildLevel = value_OF_4;
@@ -340,9 +340,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_5 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_5, reader);
-                            __instance = ____result_OF_5;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_5 = reader.ReadInt32();
                         __instance.GuildRoleCounts = value_OF_5;
@@ -352,9 +352,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_6 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_6, reader);
-                            __instance = ____result_OF_6;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_6 = reader.ReadInt32();
                         __instance.GuildRoleCountsMax = value_OF_6;
@@ -364,9 +364,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_7 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_7, reader);
-                            __instance = ____result_OF_7;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         string value_OF_7 = reader.ReadString();
                         if (value_OF_7 != null)
@@ -379,9 +379,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_8 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_8, reader);
-                            __instance = ____result_OF_8;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_8 = reader.ReadInt32();
                         __instance.GuildFightPower = value_OF_8;
@@ -391,9 +391,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_9 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_9, reader);
-                            __instance = ____result_OF_9;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_9 = reader.ReadInt32();
                         __instance.GuildRanking = value_OF_9;
@@ -403,9 +403,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_10 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_10, reader);
-                            __instance = ____result_OF_10;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_10 = reader.ReadInt32();
                         __instance.GuildRequestNum = value_OF_10;
@@ -418,9 +418,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildInfo ____result_OF_11 = new StructGuildInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_11, reader);
-                            __instance = ____result_OF_11;
+                            StructGuildInfo created = new StructGuildInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -430,9 +430,9 @@ namespace game.service.data
             // If no field was present, the result is still a non-null default instance.
             if (__instance == null)
             {
-                StructGuildInfo ____result_OF_12 = new StructGuildInfo();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_12, reader);
-                __instance = ____result_OF_12;
+                StructGuildInfo created = new StructGuildInfo();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
@@ -450,8 +450,8 @@ namespace game.service.data
             }
             bool isSet;
             int value_OF_1 = __data.CharacterId;
-            int __value_OF_1_denormalized_or_default = 0;
-            isSet = value_OF_1 != __value_OF_1_denormalized_or_default;
+            int defaultValue_OF_1 = 0;
+            isSet = value_OF_1 != defaultValue_OF_1;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -466,72 +466,72 @@ namespace game.service.data
                 ProtoBuf.ProtoWriter.WriteString(value_OF_2, writer);
             }
             int value_OF_3 = __data.RoleLevel;
-            int __value_OF_3_denormalized_or_default = 0;
-            isSet = value_OF_3 != __value_OF_3_denormalized_or_default;
+            int defaultValue_OF_3 = 0;
+            isSet = value_OF_3 != defaultValue_OF_3;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_3, writer);
             }
             int value_OF_4 = __data.Profession;
-            int __value_OF_4_denormalized_or_default = 0;
-            isSet = value_OF_4 != __value_OF_4_denormalized_or_default;
+            int defaultValue_OF_4 = 0;
+            isSet = value_OF_4 != defaultValue_OF_4;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_4, writer);
             }
             int value_OF_5 = __data.Sex;
-            int __value_OF_5_denormalized_or_default = 0;
-            isSet = value_OF_5 != __value_OF_5_denormalized_or_default;
+            int defaultValue_OF_5 = 0;
+            isSet = value_OF_5 != defaultValue_OF_5;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_5, writer);
             }
             int value_OF_6 = __data.GuildJob;
-            int __value_OF_6_denormalized_or_default = 0;
-            isSet = value_OF_6 != __value_OF_6_denormalized_or_default;
+            int defaultValue_OF_6 = 0;
+            isSet = value_OF_6 != defaultValue_OF_6;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_6, writer);
             }
             int value_OF_7 = __data.GuildContribute;
-            int __value_OF_7_denormalized_or_default = 0;
-            isSet = value_OF_7 != __value_OF_7_denormalized_or_default;
+            int defaultValue_OF_7 = 0;
+            isSet = value_OF_7 != defaultValue_OF_7;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_7, writer);
             }
             int value_OF_8 = __data.FightPower;
-            int __value_OF_8_denormalized_or_default = 0;
-            isSet = value_OF_8 != __value_OF_8_denormalized_or_default;
+            int defaultValue_OF_8 = 0;
+            isSet = value_OF_8 != defaultValue_OF_8;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_8, writer);
             }
             int value_OF_9 = __data.OnlineFlg;
-            int __value_OF_9_denormalized_or_default = 0;
-            isSet = value_OF_9 != __value_OF_9_denormalized_or_default;
+            int defaultValue_OF_9 = 0;
+            isSet = value_OF_9 != defaultValue_OF_9;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_9, writer);
             }
             int value_OF_10 = __data.OfflineTime;
-            int __value_OF_10_denormalized_or_default = 0;
-            isSet = value_OF_10 != __value_OF_10_denormalized_or_default;
+            int defaultValue_OF_10 = 0;
+            isSet = value_OF_10 != defaultValue_OF_10;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_10, writer);
             }
             int value_OF_11 = __data.VipLevel;
-            int __value_OF_11_denormalized_or_default = 0;
-            isSet = value_OF_11 != __value_OF_11_denormalized_or_default;
+            int defaultValue_OF_11 = 0;
+            isSet = value_OF_11 != defaultValue_OF_11;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
@@ -555,9 +555,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_1 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value = reader.ReadInt32();
                         __instance.CharacterId = value;
@@ -567,9 +567,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_2 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         string value_OF_2 = reader.ReadString();
                         if (value_OF_2 != null)
@@ -582,9 +582,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_3 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                            __instance = ____result_OF_3;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_3 = reader.ReadInt32();
                         __instance.RoleLevel = value_OF_3;
@@ -594,9 +594,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_4 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_4, reader);
-                            __instance = ____result_OF_4;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_4 = reader.ReadInt32();
                         __instance.Profession = value_OF_4;
@@ -606,9 +606,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_5 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_5, reader);
-                            __instance = ____result_OF_5;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_5 = reader.ReadInt32();
                         __instance.Sex = value_OF_5;
@@ -618,9 +618,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_6 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_6, reader);
-                            __instance = ____result_OF_6;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_6 = reader.ReadInt32();
                         __instance.GuildJob = value_OF_6;
@@ -630,9 +630,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_7 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_7, reader);
-                            __instance = ____result_OF_7;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_7 = reader.ReadInt32();
                         __instance.GuildContribute = value_OF_7;
@@ -642,9 +642,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_8 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_8, reader);
-                            __instance = ____result_OF_8;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_8 = reader.ReadInt32();
                         __instance.FightPower = value_OF_8;
@@ -654,9 +654,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_9 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_9, reader);
-                            __instance = ____result_OF_9;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_9 = reader.ReadInt32();
                         __instance.OnlineFlg = value_OF_9;
@@ -666,9 +666,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_10 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_10, reader);
-                            __instance = ____result_OF_10;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_10 = reader.ReadInt32();
                         __instance.OfflineTime = value_OF_10;
@@ -678,9 +678,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_11 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_11, reader);
-                            __instance = ____result_OF_11;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_11 = reader.ReadInt32();
                         __instance.VipLevel = value_OF_11;
@@ -692,9 +692,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildMemberInfo ____result_OF_12 = new StructGuildMemberInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_12, reader);
-                            __instance = ____result_OF_12;
+                            StructGuildMemberInfo created = new StructGuildMemberInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -704,9 +704,9 @@ namespace game.service.data
             // An empty body still gives a default object and not null.
             if (__instance == null)
             {
-                StructGuildMemberInfo ____result_OF_13 = new StructGuildMemberInfo();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_13, reader);
-                __instance = ____result_OF_13;
+                StructGuildMemberInfo created = new StructGuildMemberInfo();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
@@ -757,9 +757,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData ____result_OF_1 = new StructGuildOperationData();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            StructGuildOperationData created = new StructGuildOperationData();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         // New entries are appended to any existing list, so merging adds entries
                         // and does not replace them.
@@ -776,9 +776,9 @@ namespace game.service.data
                             ProtoBuf.SubItemToken __token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Every entry starts from null, which gives one new StructOperation
                             // per wire entry.
-                            StructGuildOperationData.StructOperation ____result_OF_1 = Read((StructGuildOperationData.StructOperation)null, reader);
+                            StructGuildOperationData.StructOperation item = Read((StructGuildOperationData.StructOperation)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(__token, reader);
-                            value.Add(____result_OF_1);
+                            value.Add(item);
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                         break;
@@ -789,9 +789,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData ____result_OF_2 = new StructGuildOperationData();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildOperationData created = new StructGuildOperationData();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -801,9 +801,9 @@ namespace game.service.data
             // With no fields at all, the method still returns a new default instance.
             if (__instance == null)
             {
-                StructGuildOperationData ____result_OF_3 = new StructGuildOperationData();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                __instance = ____result_OF_3;
+                StructGuildOperationData created = new StructGuildOperationData();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
@@ -820,24 +820,24 @@ namespace game.service.data
             }
             bool isSet;
             int value_OF_1 = __data.OperationId;
-            int __value_OF_1_denormalized_or_default = 0;
-            isSet = value_OF_1 != __value_OF_1_denormalized_or_default;
+            int defaultValue_OF_1 = 0;
+            isSet = value_OF_1 != defaultValue_OF_1;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_1, writer);
             }
             int value_OF_2 = __data.OperatCounts;
-            int __value_OF_2_denormalized_or_default = 0;
-            isSet = value_OF_2 != __value_OF_2_denormalized_or_default;
+            int defaultValue_OF_2 = 0;
+            isSet = value_OF_2 != defaultValue_OF_2;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_2, writer);
             }
             int value_OF_3 = __data.OperatTimes;
-            int __value_OF_3_denormalized_or_default = 0;
-            isSet = value_OF_3 != __value_OF_3_denormalized_or_default;
+            int defaultValue_OF_3 = 0;
+            isSet = value_OF_3 != defaultValue_OF_3;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
@@ -861,9 +861,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData.StructOperation ____result_OF_1 = new StructGuildOperationData.StructOperation();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            StructGuildOperationData.StructOperation created = new StructGuildOperationData.StructOperation();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value = reader.ReadInt32();
                         __instance.OperationId = value;
@@ -873,9 +873,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData.StructOperation ____result_OF_2 = new StructGuildOperationData.StructOperation();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildOperationData.StructOperation created = new StructGuildOperationData.StructOperation();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_2 = reader.ReadInt32();
                         __instance.OperatCounts = value_OF_2;
@@ -885,9 +885,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData.StructOperation ____result_OF_3 = new StructGuildOperationData.StructOperation();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                            __instance = ____result_OF_3;
+                            StructGuildOperationData.StructOperation created = new StructGuildOperationData.StructOperation();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_3 = reader.ReadInt32();
                         __instance.OperatTimes = value_OF_3;
@@ -899,9 +899,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildOperationData.StructOperation ____result_OF_4 = new StructGuildOperationData.StructOperation();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_4, reader);
-                            __instance = ____result_OF_4;
+                            StructGuildOperationData.StructOperation created = new StructGuildOperationData.StructOperation();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -912,9 +912,9 @@ namespace game.service.data
             // still yields a non-null instance.
             if (__instance == null)
             {
-                StructGuildOperationData.StructOperation ____result_OF_5 = new StructGuildOperationData.StructOperation();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_5, reader);
-                __instance = ____result_OF_5;
+                StructGuildOperationData.StructOperation created = new StructGuildOperationData.StructOperation();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
@@ -931,48 +931,48 @@ namespace game.service.data
             }
             bool isSet;
             int value_OF_1 = __data.ChaId;
-            int __value_OF_1_denormalized_or_default = 0;
-            isSet = value_OF_1 != __value_OF_1_denormalized_or_default;
+            int defaultValue_OF_1 = 0;
+            isSet = value_OF_1 != defaultValue_OF_1;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_1, writer);
             }
             int value_OF_2 = __data.ReTime;
-            int __value_OF_2_denormalized_or_default = 0;
-            isSet = value_OF_2 != __value_OF_2_denormalized_or_default;
+            int defaultValue_OF_2 = 0;
+            isSet = value_OF_2 != defaultValue_OF_2;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_2, writer);
             }
             int value_OF_3 = __data.ChaProfession;
-            int __value_OF_3_denormalized_or_default = 0;
-            isSet = value_OF_3 != __value_OF_3_denormalized_or_default;
+            int defaultValue_OF_3 = 0;
+            isSet = value_OF_3 != defaultValue_OF_3;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_3, writer);
             }
             int value_OF_4 = __data.ChaSex;
-            int __value_OF_4_denormalized_or_default = 0;
-            isSet = value_OF_4 != __value_OF_4_denormalized_or_default;
+            int defaultValue_OF_4 = 0;
+            isSet = value_OF_4 != defaultValue_OF_4;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_4, writer);
             }
             int value_OF_5 = __data.ChaFightPower;
-            int __value_OF_5_denormalized_or_default = 0;
-            isSet = value_OF_5 != __value_OF_5_denormalized_or_default;
+            int defaultValue_OF_5 = 0;
+            isSet = value_OF_5 != defaultValue_OF_5;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value_OF_5, writer);
             }
             int value_OF_6 = __data.ChaLevel;
-            int __value_OF_6_denormalized_or_default = 0;
-            isSet = value_OF_6 != __value_OF_6_denormalized_or_default;
+            int defaultValue_OF_6 = 0;
+            isSet = value_OF_6 != defaultValue_OF_6;
             if (isSet)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
@@ -1005,9 +1005,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_1 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_1, reader);
-                            __instance = ____result_OF_1;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value = reader.ReadInt32();
                         __instance.ChaId = value;
@@ -1017,9 +1017,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_2 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_2, reader);
-                            __instance = ____result_OF_2;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_2 = reader.ReadInt32();
                         __instance.ReTime = value_OF_2;
@@ -1029,9 +1029,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_3 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_3, reader);
-                            __instance = ____result_OF_3;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_3 = reader.ReadInt32();
                         __instance.ChaProfession = value_OF_3;
@@ -1041,9 +1041,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_4 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_4, reader);
-                            __instance = ____result_OF_4;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_4 = reader.ReadInt32();
                         __instance.ChaSex = value_OF_4;
@@ -1053,9 +1053,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_5 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_5, reader);
-                            __instance = ____result_OF_5;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_5 = reader.ReadInt32();
                         __instance.ChaFightPower = value_OF_5;
@@ -1065,9 +1065,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_6 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_6, reader);
-                            __instance = ____result_OF_6;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         global::System.Int32 value_OF_6 = reader.ReadInt32();
                         __instance.ChaLevel = value_OF_6;
@@ -1077,9 +1077,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_7 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_7, reader);
-                            __instance = ____result_OF_7;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         string value_OF_7 = reader.ReadString();
                         if (value_OF_7 != null)
@@ -1094,9 +1094,9 @@ namespace game.service.data
                     {
                         if (__instance == null)
                         {
-                            StructGuildRequestInfo ____result_OF_8 = new StructGuildRequestInfo();
-                            ProtoBuf.ProtoReader.NoteObject(____result_OF_8, reader);
-                            __instance = ____result_OF_8;
+                            StructGuildRequestInfo created = new StructGuildRequestInfo();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            __instance = created;
                         }
                         reader.AppendExtensionData(__instance);
                         break;
@@ -1106,9 +1106,9 @@ namespace game.service.data
             // Guarantees a non-null result even for an empty body.
             if (__instance == null)
             {
-                StructGuildRequestInfo ____result_OF_9 = new StructGuildRequestInfo();
-                ProtoBuf.ProtoReader.NoteObject(____result_OF_9, reader);
-                __instance = ____result_OF_9;
+                StructGuildRequestInfo created = new StructGuildRequestInfo();
+                ProtoBuf.ProtoReader.NoteObject(created, reader);
+                __instance = created;
             }
             return __instance;
         }
