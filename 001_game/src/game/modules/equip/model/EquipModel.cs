@@ -68,13 +68,13 @@ namespace game.modules.equip.model
             {
                 return 0;
             }
-            float num = (float)mFormData.info.ItemStreng;
-            float num2 = mFormData.cdata.levelRequire;
-            float num3 = mTo.cdata.levelRequire;
+            float fromStreng = (float)mFormData.info.ItemStreng;
+            float fromLevelRequire = mFormData.cdata.levelRequire;
+            float toLevelRequire = mTo.cdata.levelRequire;
             // Cost scales with the square of strengthen level over ten and linearly with the level
             // gap: strengthen 10, gap 20 gives 3000 * 1 * 20 = 60000, then the 0.1 factor makes
             // 6000.
-            float f = (3000f * Mathf.Pow(num / 10f, 2f)) * (num3 - num2);
+            float f = (3000f * Mathf.Pow(fromStreng / 10f, 2f)) * (toLevelRequire - fromLevelRequire);
             f *= 0.1f;
             // The cast truncates toward zero, so fractional costs are dropped.
             return (int)f;
@@ -86,36 +86,36 @@ namespace game.modules.equip.model
         public int calcQhccTargetLv(BagItemVO mFormData, BagItemVO mTo)
         {
             int levelRequire = mTo.cdata.levelRequire;
-            int num2 = mFormData.cdata.levelRequire;
-            if (levelRequire == num2)
+            int fromLevelRequire = mFormData.cdata.levelRequire;
+            if (levelRequire == fromLevelRequire)
             {
                 return mFormData.info.ItemStreng;
             }
-            int num3 = mFormData.info.ItemStreng;
-            float num4 = 0f;
-            int num5 = 0;
-            if (levelRequire > num2)
+            int fromStreng = mFormData.info.ItemStreng;
+            float keepRatio = 0f;
+            int targetLv = 0;
+            if (levelRequire > fromLevelRequire)
             {
                 // Each level of gap upward removes one percent: a gap of 20 keeps 80%, so
                 // strengthen 7 becomes ceil(5.6) = 6.
-                num4 = 1f - ((levelRequire - num2) * 0.01f);
-                float num6 = num3 * num4;
+                keepRatio = 1f - ((levelRequire - fromLevelRequire) * 0.01f);
+                float keptStreng = fromStreng * keepRatio;
                 // Rounding up means a small positive level is never lost to rounding; a gap of 100
                 // or more makes the factor zero or negative, which the clamp below turns into 0.
-                num5 = (int)Math.Ceiling((double)num6);
+                targetLv = (int)Math.Ceiling((double)keptStreng);
             }
             else
             {
                 // Moving to a lower-level item keeps the full strengthen level but caps it at the
                 // target's table maximum.
                 CEquipmentVO cequipmentVO = base.mvcCharge.fetchModel<CEquipmentDBModel>().getCEquipmentVO(mTo.info.ItemTempletId);
-                num5 = Mathf.Min(num3, cequipmentVO.strengthenlevelmax);
+                targetLv = Mathf.Min(fromStreng, cequipmentVO.strengthenlevelmax);
             }
-            if (num5 < 0)
+            if (targetLv < 0)
             {
-                num5 = 0;
+                targetLv = 0;
             }
-            return num5;
+            return targetLv;
         }
 
         /// <summary>
@@ -124,28 +124,28 @@ namespace game.modules.equip.model
         /// </summary>
         public int CalcScore(int type, int value)
         {
-            int num = 0;
+            int score = 0;
             switch (type)
             {
                 case 1:
-                    num = value;
+                    score = value;
                     break;
 
                 case 2:
                     // The cast truncates, so odd values lose half a point: 5 gives 2.
-                    num = (int)(value * 0.5f);
+                    score = (int)(value * 0.5f);
                     break;
 
                 case 3:
-                    num = (int)(value * 8f);
+                    score = (int)(value * 8f);
                     break;
 
                 case 4:
-                    num = (int)(value * 4f);
+                    score = (int)(value * 4f);
                     break;
 
                 case 5:
-                    num = (int)(value * 4f);
+                    score = (int)(value * 4f);
                     break;
 
                 case 6:
@@ -154,18 +154,18 @@ namespace game.modules.equip.model
                     break;
 
                 case 7:
-                    num = (int)(value * 3.2f);
+                    score = (int)(value * 3.2f);
                     break;
 
                 case 8:
-                    num = (int)(value * 2.7f);
+                    score = (int)(value * 2.7f);
                     break;
 
                 case 10:
-                    num = (int)(value * 1.7f);
+                    score = (int)(value * 1.7f);
                     break;
             }
-            return num;
+            return score;
         }
 
         /// <summary>
@@ -173,12 +173,12 @@ namespace game.modules.equip.model
         /// </summary>
         public int CalcScoreTotal(StructAttribute[] tmpAtt)
         {
-            int num = 0;
+            int total = 0;
             foreach (StructAttribute attribute in tmpAtt)
             {
-                num += this.CalcScore(attribute.Type, attribute.MinValue);
+                total += this.CalcScore(attribute.Type, attribute.MinValue);
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -224,12 +224,12 @@ namespace game.modules.equip.model
             rvo.dataType = BagItemVO.EquipDataType.ROLE;
             rvo.position = it.Position;
             rvo.cdata = base.mvcCharge.fetchModel<CEquipmentDBModel>().getCEquipmentVO(it.ItemTempletId);
-            int num = 0;
-            foreach (int num2 in it.ItemWishValues)
+            int blessValue = 0;
+            foreach (int wishValue in it.ItemWishValues)
             {
-                num += num2;
+                blessValue += wishValue;
             }
-            rvo.BlessValue = num;
+            rvo.BlessValue = blessValue;
             return rvo;
         }
 
@@ -600,35 +600,35 @@ namespace game.modules.equip.model
             CItemStrengthenDBModel model = base.mvcCharge.fetchModel<CItemStrengthenDBModel>();
             // Table key is 10000000 + level * 1000 + next strengthen level: level 40 at strengthen
             // 5 gives 10040006. It assumes strengthen levels stay below 1000.
-            int num = 10000000;
-            num += strengthLv + 1;
-            num += lv * 0x3e8;
-            CItemStrengthenVO cItemStrengthenVO = model.getCItemStrengthenVO(num);
+            int strengthenId = 10000000;
+            strengthenId += strengthLv + 1;
+            strengthenId += lv * 0x3e8;
+            CItemStrengthenVO cItemStrengthenVO = model.getCItemStrengthenVO(strengthenId);
             if (cItemStrengthenVO == null)
             {
                 return WLanguage.getText("已经最高", new object[0]);
             }
-            int num2 = att.MinTempletValue;
-            int num3 = att.MaxTempletValue;
+            int minTempletValue = att.MinTempletValue;
+            int maxTempletValue = att.MaxTempletValue;
             int minValue = att.MinValue;
             int maxValue = att.MaxValue;
             // The table percent is in hundredths of a percent: 1500 means 15%.
-            float num6 = ((float)cItemStrengthenVO.percent) / 10000f;
-            int num7 = (int)(num2 * num6);
+            float ratio = ((float)cItemStrengthenVO.percent) / 10000f;
+            int minRise = (int)(minTempletValue * ratio);
             // Each bound rises by at least 1 even when the template value times the percent
             // truncates to zero.
-            if (num7 < 1)
+            if (minRise < 1)
             {
-                num7 = 1;
+                minRise = 1;
             }
-            int num8 = minValue + num7;
-            int num9 = (int)(num3 * num6);
-            if (num9 < 1)
+            int nextMinValue = minValue + minRise;
+            int maxRise = (int)(maxTempletValue * ratio);
+            if (maxRise < 1)
             {
-                num9 = 1;
+                maxRise = 1;
             }
-            int num10 = maxValue + num9;
-            return this._getEquipMainProp(att.Type, num8, num10);
+            int nextMaxValue = maxValue + maxRise;
+            return this._getEquipMainProp(att.Type, nextMinValue, nextMaxValue);
         }
 
         /// <summary>
@@ -687,21 +687,21 @@ namespace game.modules.equip.model
         /// </summary>
         public string GetGodAttByTabel(int EquipPosition, int GodAttLevel)
         {
-            int num = -1;
+            int godPropertyId = -1;
             // Levels 100 and up and negative levels (below -9) match no branch, so the key stays
             // -1.
             if (((GodAttLevel / 10) > 0) && ((GodAttLevel / 10) < 10))
             {
                 string str = "1" + EquipPosition + GodAttLevel;
-                int.TryParse(str, out num);
+                int.TryParse(str, out godPropertyId);
             }
             else if ((GodAttLevel / 10) == 0)
             {
                 string str2 = "1" + EquipPosition + "0" + GodAttLevel;
-                int.TryParse(str2, out num);
+                int.TryParse(str2, out godPropertyId);
             }
             CGodPropertyDBModel model = base.mvcCharge.fetchModel<CGodPropertyDBModel>();
-            CGodPropertyVO cgodPropertyVO = model.getCGodPropertyVO(num);
+            CGodPropertyVO cgodPropertyVO = model.getCGodPropertyVO(godPropertyId);
             // Dereferences the lookup without a null check, so a key with no table row throws
             // here.
             return this.getEquipGodProp(cgodPropertyVO.godType, cgodPropertyVO.godValue);

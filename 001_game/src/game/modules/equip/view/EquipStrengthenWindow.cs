@@ -174,15 +174,15 @@ namespace game.modules.equip.view
             // The needed count is the row multiple times the item's base, in units of 1/10000,
             // truncated. For example, 15000 * 3 / 10000 = 4. The product is int, so very large
             // values overflow.
-            int num0noyet = expendVO.levelItemNumMultiple * CurrentLevelInfo.cdata.strengthenbase / 10000;
-            int num0 = bagModel.getItemCounts(expendVO.expendItemId);
-            if (num0 >= num0noyet)
+            int need0 = expendVO.levelItemNumMultiple * CurrentLevelInfo.cdata.strengthenbase / 10000;
+            int owned0 = bagModel.getItemCounts(expendVO.expendItemId);
+            if (owned0 >= need0)
             {
-                this.getChildComponentByName<UILabel>("list/item0/txtNum").text = "[00FF00]" + num0 + "/" + num0noyet;
+                this.getChildComponentByName<UILabel>("list/item0/txtNum").text = "[00FF00]" + owned0 + "/" + need0;
             }
             else
             {
-                this.getChildComponentByName<UILabel>("list/item0/txtNum").text = "[FF0000]" + num0 + "/" + num0noyet;
+                this.getChildComponentByName<UILabel>("list/item0/txtNum").text = "[FF0000]" + owned0 + "/" + need0;
                 m_bCostsFull = false;
             }
             getChildByName("list/item0").visible = true;
@@ -197,15 +197,15 @@ namespace game.modules.equip.view
             vo = equipDBM.getCEquipmentVO(expendVO.expendItemId1);
             this.getChildComponentByName<UISprite>("list/item1").spriteName = vo.icon;
 			item1VO=vo;
-            int num1noyet =expendVO.levelItemNumMultiple1 * CurrentLevelInfo.cdata.strengthenbase1 / 10000;
-            int num1 = bagModel.getItemCounts(expendVO.expendItemId1);
-            if (num1 >= num1noyet)
+            int need1 =expendVO.levelItemNumMultiple1 * CurrentLevelInfo.cdata.strengthenbase1 / 10000;
+            int owned1 = bagModel.getItemCounts(expendVO.expendItemId1);
+            if (owned1 >= need1)
             {
-                this.getChildComponentByName<UILabel>("list/item1/txtNum").text = "[00FF00]" + num1 + "/" + num1noyet;
+                this.getChildComponentByName<UILabel>("list/item1/txtNum").text = "[00FF00]" + owned1 + "/" + need1;
             }
             else
             {
-                this.getChildComponentByName<UILabel>("list/item1/txtNum").text = "[FF0000]" + num1 + "/" + num1noyet;
+                this.getChildComponentByName<UILabel>("list/item1/txtNum").text = "[FF0000]" + owned1 + "/" + need1;
                 m_bCostsFull = false;
             }
             getChildByName("list/item1").visible = true;
@@ -221,15 +221,15 @@ namespace game.modules.equip.view
             vo = equipDBM.getCEquipmentVO(expendVO.expendItemId2);
             this.getChildComponentByName<UISprite>("list/item2").spriteName = vo.icon;
 			item2VO=vo;
-            int num2noyet =expendVO.levelItemNumMultiple2 * CurrentLevelInfo.cdata.strengthenbase2 / 10000;
-            int num2 = bagModel.getItemCounts(expendVO.expendItemId2);
-            if (num2 >= num2noyet)
+            int need2 =expendVO.levelItemNumMultiple2 * CurrentLevelInfo.cdata.strengthenbase2 / 10000;
+            int owned2 = bagModel.getItemCounts(expendVO.expendItemId2);
+            if (owned2 >= need2)
             {
-                this.getChildComponentByName<UILabel>("list/item2/txtNum").text = "[00FF00]" + num2 + "/" + num2noyet;
+                this.getChildComponentByName<UILabel>("list/item2/txtNum").text = "[00FF00]" + owned2 + "/" + need2;
             }
             else
             {
-                this.getChildComponentByName<UILabel>("list/item2/txtNum").text = "[FF0000]" + num2 + "/" + num2noyet;
+                this.getChildComponentByName<UILabel>("list/item2/txtNum").text = "[FF0000]" + owned2 + "/" + need2;
                 m_bCostsFull = false;
             }
             getChildByName("list/item2").visible = true;
@@ -380,7 +380,7 @@ namespace game.modules.equip.view
 			int epo = 0;
 			int epy = -61;
 			// Position within the tier. A value of 0 means the tenth slot is full.
-			int num = strengLevel % 10;
+			int tierSlot = strengLevel % 10;
 			switch(strengLevel/10)
 			{
 			case 0://星星
@@ -389,7 +389,7 @@ namespace game.modules.equip.view
 				frameLabel="star";
 				break;
 			case 1://月亮
-				if(num==0)
+				if(tierSlot==0)
 				{
                     this.getChildComponentByName<UISprite>("strongLevelBg").spriteName = "com_XingXingDiKuang";
                     this.getChildComponentByName<UISprite>("strongLevelStar").spriteName = "com_XingXing";
@@ -405,7 +405,7 @@ namespace game.modules.equip.view
 				}
 				break;
 			case 2://太阳
-				if(num==0)
+				if(tierSlot==0)
 				{
                     this.getChildComponentByName<UISprite>("strongLevelBg").spriteName = "com_YueLiangDiKuang";
                     this.getChildComponentByName<UISprite>("strongLevelStar").spriteName = "com_YueLiang";
@@ -440,9 +440,9 @@ namespace game.modules.equip.view
 				if(strengLevel -lastStrenLevel == 1)
 				{
                     starEff.visible = true;
-                    // Slot pitch is 31 px starting at -139. num 0 maps to slot 9, so level 10
+                    // Slot pitch is 31 px starting at -139. tierSlot 0 maps to slot 9, so level 10
                     // gives 31*9-139 = 140 plus the tier offset.
-                    starEff.x = epo + 31 * (num == 0 ? 9 : num - 1) - 139;
+                    starEff.x = epo + 31 * (tierSlot == 0 ? 9 : tierSlot - 1) - 139;
                     starEff.y = epy;
                     starEff.playClip(frameLabel);
 				}
@@ -477,8 +477,8 @@ namespace game.modules.equip.view
 
             CEquipmentVO vo = equipDBM.getCEquipmentVO(expendVO.expendItemId);
             
-            int num0noyet =expendVO.levelItemNumMultiple * this.CurrentLevelInfo.cdata.strengthenbase / 10000;
-            int num0 = bagModel.getItemCounts(expendVO.expendItemId);
+            int need0 =expendVO.levelItemNumMultiple * this.CurrentLevelInfo.cdata.strengthenbase / 10000;
+            int owned0 = bagModel.getItemCounts(expendVO.expendItemId);
 
 
             if (expendVO.expendItemId1 == 0)
@@ -486,16 +486,16 @@ namespace game.modules.equip.view
                 return;
             }
       
-            int num1noyet = expendVO.levelItemNumMultiple1 * this.CurrentLevelInfo.cdata.strengthenbase1 / 10000;
-            int num1 = bagModel.getItemCounts(expendVO.expendItemId1);
+            int need1 = expendVO.levelItemNumMultiple1 * this.CurrentLevelInfo.cdata.strengthenbase1 / 10000;
+            int owned1 = bagModel.getItemCounts(expendVO.expendItemId1);
 
             if (expendVO.expendItemId2 == 0)
             {
                 return;
             }
          
-            int num2noyet = expendVO.levelItemNumMultiple2 * this.CurrentLevelInfo.cdata.strengthenbase2 / 10000;
-            int num2 = bagModel.getItemCounts(expendVO.expendItemId2);
+            int need2 = expendVO.levelItemNumMultiple2 * this.CurrentLevelInfo.cdata.strengthenbase2 / 10000;
+            int owned2 = bagModel.getItemCounts(expendVO.expendItemId2);
     
         }
 
