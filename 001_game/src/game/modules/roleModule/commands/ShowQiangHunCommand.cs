@@ -9,9 +9,9 @@ namespace game.modules.roleModule.commands{
 		public ShowQiangHunCommand (){}
 		public override void execute (object param)
 		{
-			MainModel MM = mvcCharge.fetchModel<MainModel>();
+			MainModel mainModel = mvcCharge.fetchModel<MainModel>();
 			// A positive result is the level needed to open feature 26; zero or less means open.
-			int level = MM.checkFunctionIsOpen(26);
+			int level = mainModel.checkFunctionIsOpen(26);
 			if (level > 0) {
 				teltabex.assistants.ui.PopUpTextManager.getInstance().add("[FF2F2F]" + WLanguage.getText("开放等级：{0}级", level) + "[-]");
 			}

@@ -11,10 +11,10 @@ namespace game.modules.roleModule.commands{
 		public ShowShenHunCommand (){}
 		public override void execute (object param)
 		{
-			MainModel MM = mvcCharge.fetchModel<MainModel>();
+			MainModel mainModel = mvcCharge.fetchModel<MainModel>();
 			// A positive result is the level needed to open feature 27; zero or less means open,
 			// and only then does the soul view open on its SHEN_HUN page.
-			int level = MM.checkFunctionIsOpen(27);
+			int level = mainModel.checkFunctionIsOpen(27);
 			if (level > 0) {
 				teltabex.assistants.ui.PopUpTextManager.getInstance().add("[FF2F2F]" + WLanguage.getText("开放等级：{0}级", level) + "[-]");
 			}
