@@ -167,7 +167,7 @@ namespace UnityEngine
 
 		internal static void keepOnLoad(Object o)
 		{
-			GameObject go = o is Component ? ((Component)o).gameObject : o as GameObject;
+			GameObject go = o is Component c ? c.gameObject : o as GameObject;
 			if (go != null) s_keep.Add(go.transform.root.gameObject);
 		}
 

@@ -30,7 +30,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object o = Instantiate(original);
-			Transform t = o is GameObject ? ((GameObject)o).transform : o is Component ? ((Component)o).transform : null;
+			Transform t = o is GameObject g ? g.transform : o is Component c ? c.transform : null;
 			if (t != null) { t.position = position; t.rotation = rotation; }
 			return o;
 		}

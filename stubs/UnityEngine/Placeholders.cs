@@ -214,7 +214,7 @@ namespace UnityEngine
 		internal static Object instantiate(Object original)
 		{
 			if (ReferenceEquals(original, null) || original.m_destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
-			GameObject src = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
+			GameObject src = original as GameObject ?? (original is Component c ? c.gameObject : null);
 			if (src == null)
 			{
 				Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
@@ -230,7 +230,7 @@ namespace UnityEngine
 				clone.name = src.name + "(Clone)";
 				foreach (KeyValuePair<Object, Object> e in map) if (e.Key is Component) copyFields(e.Key, e.Value, map);
 				foreach (KeyValuePair<Object, Object> e in map)
-					if (e.Value is MonoBehaviour && ((Component)e.Value).m_go.m_prefabPath != null) fillFields((Component)e.Value);
+					if (e.Value is MonoBehaviour b && b.m_go.m_prefabPath != null) fillFields(b);
 			}
 			finally
 			{

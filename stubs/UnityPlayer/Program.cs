@@ -266,10 +266,10 @@ namespace UnityPlayer
 			if (!go.activeSelf) { sb.Append(" (inactive)\n"); return; }
 			foreach (Component c in go.GetComponents<Component>())
 			{
-				if (c is UILabel) sb.Append(" label=").Append(quote(((UILabel)c).text));
-				else if (c is UISprite) sb.Append(" sprite=").Append(quote(((UISprite)c).spriteName));
-				else if (c is UIInput) sb.Append(" input=").Append(quote(((UIInput)c).value));
-				else if (c is UIToggle) sb.Append(" toggle=").Append(((UIToggle)c).value ? "on" : "off");
+				if (c is UILabel label) sb.Append(" label=").Append(quote(label.text));
+				else if (c is UISprite sprite) sb.Append(" sprite=").Append(quote(sprite.spriteName));
+				else if (c is UIInput input) sb.Append(" input=").Append(quote(input.value));
+				else if (c is UIToggle toggle) sb.Append(" toggle=").Append(toggle.value ? "on" : "off");
 			}
 			sb.Append('\n');
 			foreach (Transform c in t) dump(c, depth + 1, sb);
