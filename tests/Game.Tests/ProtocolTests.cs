@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using game.service.data;
+using game.service.protocols;
 using game.service.socket;
 using Xunit;
 
@@ -32,27 +33,27 @@ namespace Game.Tests
 		[Fact]
 		public void PackageCutInTwoReadsComesBackWhole()
 		{
-			byte[] bytes = _package(101, "player-one", 7);
+			byte[] bytes = _package(SocketCommands.LOGIN, "player-one", 7);
 			var cell = new SocketReceivedCommandCell();
 			byte[] rest;
 			Assert.False(cell.appendBytes(bytes.Take(5).ToArray(), out rest));
 			Assert.True(cell.appendBytes(bytes.Skip(5).ToArray(), out rest));
 			Assert.Empty(rest);
-			Assert.Equal(101, cell.command);
+			Assert.Equal(SocketCommands.LOGIN, cell.command);
 			Assert.Equal("player-one", cell.getData<MsgLoginData>().UserAccount);
 		}
 
 		[Fact]
 		public void TwoPackagesInOneReadBothComeOut()
 		{
-			byte[] bytes = _package(101, "a", 1).Concat(_package(103, "b", 2)).ToArray();
+			byte[] bytes = _package(SocketCommands.LOGIN, "a", 1).Concat(_package(SocketCommands.ROLE_LOGIN, "b", 2)).ToArray();
 			var first = new SocketReceivedCommandCell();
 			byte[] rest;
 			Assert.True(first.appendBytes(bytes, out rest));
 			var second = new SocketReceivedCommandCell();
 			Assert.True(second.appendBytes(rest, out rest));
 			Assert.Equal(new[] { "a", "b" }, new[] { first.getData<MsgLoginData>().UserAccount, second.getData<MsgLoginData>().UserAccount });
-			Assert.Equal(103, second.command);
+			Assert.Equal(SocketCommands.ROLE_LOGIN, second.command);
 		}
 	}
 }
