@@ -255,11 +255,11 @@ namespace game.modules.equip.view
 		
 		private void _refreshBlessUI ()
 		{
-			// num tracks how many leading slots are active, and it gates which unlock button is
+			// activeSlots tracks how many leading slots are active, and it gates which unlock button is
 			// shown. Slot N can be activated only when slot N-1 has a value. For values {5, 0, 0,
 			// 0}, slot 1 shows its activate button and slots 2 and 3 stay hidden.
-			int num = 0;
-			int num2 = 0;
+			int activeSlots = 0;
+			int wishTotal = 0;
 			// A missing entry counts as 0, so an item with fewer than four values shows the extra
 			// slots as not activated.
 			int count = this.equipData.ItemWishValues.Count;
@@ -268,18 +268,18 @@ namespace game.modules.equip.view
 				getChildByName ("item" + j + "/bnReDo" + j).visible = false;
 			}
 			for (int i = 0; i < 4; i++) {
-				int num3 = 0;
+				int slotValue = 0;
 				if (count > i) {
-					num3 = this.equipData.ItemWishValues [i];
+					slotValue = this.equipData.ItemWishValues [i];
 				}
-				num2 += num3;
+				wishTotal += slotValue;
 				switch (i) {
 				case 0:
-					if (num3 > 0) {
-						num = 1;
+					if (slotValue > 0) {
+						activeSlots = 1;
 						// A value equal to the config maximum counts as perfect. All buttons and
 						// costs are hidden, so that slot can no longer be rerolled.
-						if (num3 == this.wishVo.wishMaxValue1) {
+						if (slotValue == this.wishVo.wishMaxValue1) {
 							getChildByName ("item0/spPerfect").visible = true;
 							getChildByName ("item0/bnActive0").visible = false;
 							getChildByName ("item0/bnReDo0").visible = false;
@@ -290,22 +290,22 @@ namespace game.modules.equip.view
 							getChildByName ("item0/txtCost").visible = true;
 						}
 						this.txtValue0.text = WLanguage.getText ("当前值： {0}", new object[] {
-							"[47e51c]" + num3 + "%[-]"
+							"[47e51c]" + slotValue + "%[-]"
 						});
 					} else {
 						// Slot 0 has no prerequisite, so its activate button is always shown.
 						getChildByName ("item0/bnActive0").visible = true;
 						getChildByName ("item0/txtCost").visible = true;
-						num = 0;
+						activeSlots = 0;
 						this.txtValue0.text = WLanguage.getText ("当前值： {0}", new object[] {
 							"[FF0000]未激活[-]"
 						});
 					}
 					break;
 				case 1:
-					if (num3 > 0) {
-						num = 2;
-						if (num3 == this.wishVo.wishMaxValue2) {
+					if (slotValue > 0) {
+						activeSlots = 2;
+						if (slotValue == this.wishVo.wishMaxValue2) {
 							getChildByName ("item1/spPerfect").visible = true;
 							getChildByName ("item1/bnActive1").visible = false;
 							getChildByName ("item1/bnReDo1").visible = false;
@@ -316,18 +316,18 @@ namespace game.modules.equip.view
 							getChildByName ("item1/txtCost").visible = true;
 						}
 						this.txtValue1.text = WLanguage.getText ("当前值： {0}", new object[] {
-							"[47e51c]" + num3 + "%[-]"
+							"[47e51c]" + slotValue + "%[-]"
 						});
 					} else {
 						this.txtValue1.text = WLanguage.getText ("当前值： {0}", new object[] {
 							"[FF0000]未激活[-]"
 						});
-						if (num >= 1) {
+						if (activeSlots >= 1) {
 							getChildByName ("item1/bnActive1").visible = true;
 							getChildByName ("item1/txtCost").visible = true;
-							// Lowering num to 1 here means slots further down still see "only slot
+							// Lowering activeSlots to 1 here means slots further down still see "only slot
 							// 0 active" and keep their activate buttons hidden.
-							num = 1;
+							activeSlots = 1;
 						} else {
 							getChildByName ("item1/bnActive1").visible = false;
 							getChildByName ("item1/txtCost").visible = false;
@@ -335,9 +335,9 @@ namespace game.modules.equip.view
 					}
 					break;
 				case 2:
-					if (num3 > 0) {
-						num = 3;
-						if (num3 == this.wishVo.wishMaxValue3) {
+					if (slotValue > 0) {
+						activeSlots = 3;
+						if (slotValue == this.wishVo.wishMaxValue3) {
 							getChildByName ("item2/spPerfect").visible = true;
 							getChildByName ("item2/bnActive2").visible = false;
 							getChildByName ("item2/bnReDo2").visible = false;
@@ -352,16 +352,16 @@ namespace game.modules.equip.view
 							getChildByName ("item2/txtCost2").visible = true;
 						}
 						this.txtValue2.text = WLanguage.getText ("当前值： {0}", new object[] {
-							"[47e51c]" + num3 + "%[-]"
+							"[47e51c]" + slotValue + "%[-]"
 						});
 					} else {
 						this.txtValue2.text = "当前值： [FF0000]未激活[-]";
-						if (num >= 2) {
+						if (activeSlots >= 2) {
 							getChildByName ("item2/bnActive2").visible = true;
 							getChildByName ("item2/txtCost").visible = true;
 							getChildByName ("item2/spCost2").visible = true;
 							getChildByName ("item2/txtCost2").visible = true;
-							num = 2;
+							activeSlots = 2;
 						} else {
 							getChildByName ("item2/bnActive2").visible = false;
 							getChildByName ("item2/txtCost").visible = false;
@@ -371,9 +371,9 @@ namespace game.modules.equip.view
 					}
 					break;
 				case 3:
-					if (num3 > 0) {
-						num = 4;
-						if (num3 == this.wishVo.wishMaxValue4) {
+					if (slotValue > 0) {
+						activeSlots = 4;
+						if (slotValue == this.wishVo.wishMaxValue4) {
 							getChildByName ("item3/spPerfect").visible = true;
 							getChildByName ("item3/bnActive3").visible = false;
 							getChildByName ("item3/bnReDo3").visible = false;
@@ -387,17 +387,17 @@ namespace game.modules.equip.view
 							getChildByName ("item3/txtCost2").visible = true;
 							getChildByName ("item3/spCost2").visible = true;
 						}
-						this.txtValue3.text = string.Format ("当前值： [47e51c]{0}%[-]", num3);
+						this.txtValue3.text = string.Format ("当前值： [47e51c]{0}%[-]", slotValue);
 					} else {
 						this.txtValue3.text = WLanguage.getText ("当前值： {0}", new object[] {
 							"[FF0000]未激活[-]"
 						});
-						if (num >= 3) {
+						if (activeSlots >= 3) {
 							getChildByName ("item3/bnActive3").visible = true;
 							getChildByName ("item3/txtCost").visible = true;
 							getChildByName ("item3/txtCost2").visible = true;
 							getChildByName ("item3/spCost2").visible = true;
-							num = 3;
+							activeSlots = 3;
 						} else {
 							getChildByName ("item3/bnActive3").visible = false;
 							getChildByName ("item3/txtCost").visible = false;
@@ -410,17 +410,17 @@ namespace game.modules.equip.view
 			}
 			// The gauge is measured against a total of 200. Integer division means a total of 150
 			// gives 75, and a total of 201 gives 100.
-			this.prgPer.percent = 100 * num2 / 200;
+			this.prgPer.percent = 100 * wishTotal / 200;
 			int totalMaxValue = 200;
-			if (num2 >= totalMaxValue) {
+			if (wishTotal >= totalMaxValue) {
 				this.spPer.spriteName = "com_XiLianShuXingZhiMAX";
 				this.getChildComponentByName<UILabel> ("txtTotal").text = WLanguage.getText ("[47e51c]总祝福值：{0}%[-][FFD900](Max)[-]", new object[] {
-					num2
+					wishTotal
 				});
 			} else {
 				this.spPer.spriteName = spPerDefaultName;
 				this.getChildComponentByName<UILabel> ("txtTotal").text = WLanguage.getText ("[47e51c]总祝福值：{0}%[-]", new object[] {
-					num2
+					wishTotal
 				});
 			}
 		}
