@@ -101,9 +101,9 @@ namespace game.modules.digMine.views.coms
 				// Speed-up cost charges at least one minute: minutes / buyTimeBase *
 				// buyTimeBaseGold, rounded up. For 90 s left, base 10 and gold 5: 1.5/10*5 = 0.75,
 				// so 1.
-				float num2 = System.Math.Max((float)m_leftTime / 60f, 1f);
+				float leftMinutes = System.Math.Max(m_leftTime / 60f, 1f);
 				txtCD.text = WLanguage.getText ("[00baff]开采时间:[-]{0}", Utils.getTimeFormat(this.m_leftTime));
-				txtSpeedUpCost.text = WLanguage.getText ("消耗{0}元宝", System.Math.Ceiling((double)(num2 / (float)this.mData.cdata.buyTimeBase * (float)this.mData.cdata.buyTimeBaseGold)));
+				txtSpeedUpCost.text = WLanguage.getText ("消耗{0}元宝", System.Math.Ceiling(leftMinutes / this.mData.cdata.buyTimeBase * this.mData.cdata.buyTimeBaseGold));
 			}
 
 			if(!txtCD.gameObject.activeSelf){
@@ -225,15 +225,15 @@ namespace game.modules.digMine.views.coms
 		private void _tryExpMine()
 		{
 			MainModel m_MainModel=mvcCharge.fetchModel<MainModel>();
-            int num = m_MainModel.checkFunctionIsOpen(30);
-            if (num == 0)
+            int openLevel = m_MainModel.checkFunctionIsOpen(30);
+            if (openLevel == 0)
             {
                 (this.data as MineInfoVO).type = 2;
                 this.sendCommand<OpenWindowCommand>(new WindowVO("DigMineTimeWindow", this.data));
             }
             else
             {
-                PopUpTextManager.getInstance().add("[ff0000]" + WLanguage.getText("等级到达{0}级后开放！", num) + "[-]");
+                PopUpTextManager.getInstance().add("[ff0000]" + WLanguage.getText("等级到达{0}级后开放！", openLevel) + "[-]");
             }
 		}
 		
@@ -252,8 +252,8 @@ namespace game.modules.digMine.views.coms
 			}else{
 				
 				// Uses the same formula as the label, from m_leftTime as of the last tick.
-				float num2 = System.Math.Max((float)m_leftTime / 60f, 1f);
-				double nGold=System.Math.Ceiling((double)(num2 / (float)mData.cdata.buyTimeBase * (float)mData.cdata.buyTimeBaseGold));
+				float leftMinutes = System.Math.Max(m_leftTime / 60f, 1f);
+				double nGold=System.Math.Ceiling(leftMinutes / mData.cdata.buyTimeBase * mData.cdata.buyTimeBaseGold);
 		
 				// A nonzero cost asks for confirmation only after the local balance check; zero
 				// cost clears at once.
