@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 2-5: platform login and server list, create role, enter the game, leave and come back.</summary>
+	/// <summary>Platform login and server list, create role, enter the game, leave and come back.</summary>
 	public class LoginTests
 	{
 		private static void edit(Session s, string file, string from, string to)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 6-12: the main view's functions, for the role "测试者" (GameServer's data/mainfn.json, tables.mainfn.json).</summary>
+	/// <summary>The main view's functions, for the role "测试者" (GameServer's data/mainfn.json, tables.mainfn.json).</summary>
 	public class MainFunctionTests
 	{
 		private static void edit(Session s, string file, string pattern, string to)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 56-58: pets, the god beasts and the secret realm boss, against GameServer's data/pet.json.</summary>
+	/// <summary>Pets, the god beasts and the secret realm boss, against GameServer's data/pet.json.</summary>
 	public class PetTests
 	{
 		private static void edit(Session s, string file, string pattern, string to)

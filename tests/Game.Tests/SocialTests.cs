@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 42-49: chat, mail and the guild, against the members GameServer's data/social.json holds.</summary>
+	/// <summary>Chat, mail and the guild, against the members GameServer's data/social.json holds.</summary>
 	public class SocialTests
 	{
 		private static void edit(Session s, string file, string pattern, string to)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Jobs 53-55: tasks, the seven-day rewards and sign-in, against GameServer's data/task.json.</summary>
+	/// <summary>Tasks, the seven-day rewards and sign-in, against GameServer's data/task.json.</summary>
 	public class TaskTests
 	{
 		private static void edit(Session s, string file, string pattern, string to)
