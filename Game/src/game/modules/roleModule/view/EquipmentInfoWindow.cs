@@ -202,7 +202,7 @@ namespace game.modules.roleModule.view
                     {
                         getChildByName("spBless/txtMax").visible = true;
 
-                        getChildComponentByName<UISprite>("spBless/progressBar").spriteName = "com_XiLianShuXingZhiMAX";
+                        blessSprite.spriteName = "com_XiLianShuXingZhiMAX";
                     }
                     else
                     {
