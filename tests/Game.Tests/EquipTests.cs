@@ -293,6 +293,13 @@ namespace Game.Tests
 				s.Do("click EquipGodinheritWindow/Button_inherit");
 				Assert.Contains("txtContent label=\"银币不足\"", s.WaitFor("MsgBoxLayer", "银币不足"));
 				Assert.Equal(coin, Coin(s));
+				// The other god sword's inherit starts with no target, not the one picked for the first.
+				s.Do("click EquipGodinheritWindow/bnClose");
+				string d = s.Dump("BagUI/listItems");
+				s.Do("click " + Cell(d.Substring(d.IndexOf("equip_jian2") + 1), "BagUI/listItems", "equip_jian2"));
+				s.WaitFor("EquipmentInfoWindow", "txtName");
+				s.Do("click EquipmentInfoWindow/Button_ChuanCheng");
+				s.WaitFor("EquipGodinheritWindow", "jinbiValue label=\" 0\"");
 			}
 		}
 

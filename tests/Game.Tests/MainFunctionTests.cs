@@ -98,6 +98,15 @@ namespace Game.Tests
 				s.WaitFor("TipLayer", "银币增加：6000");
 				Assert.Contains("消耗 [ff9812]20 元宝[-]", s.WaitFor("YaoQianShuWindow", "今日还可兑换 2 次"));
 				s.WaitFor("MainView/topBar/txtYuanBao", "\"90\"");
+				s.Do("click YaoQianShuWindow/bnClose");
+				s.Do("click MainView/topBar/bnAddCoins");
+				s.WaitFor("YaoQianShuWindow", "txtCost");
+				s.Do("click YaoQianShuWindow/bnBuy");
+				s.WaitFor("YaoQianShuWindow", "今日还可兑换 1 次");
+				s.WaitFor("MainView/topBar/txtYuanBao", "\"70\"");
+				// Closing buys nothing: one command 505 for each of the two buys.
+				for (int i = 0; i < 40 && Regex.Matches(s.Log, "成功发送命令:505,").Count < 2; i++) s.Do("frames 15");
+				Assert.Equal(2, Regex.Matches(s.Log, "成功发送命令:505,").Count);
 			}
 		}
 

@@ -41,8 +41,8 @@ namespace game.modules.equip.view
 
         /// <summary>
         /// The source item comes from param; if param is not a BagItemVO the previous source stays
-        /// and the cells are not refreshed. mToData is kept across shows until its inheritance
-        /// finishes, so a target picked earlier is shown again.
+        /// and the cells are not refreshed. mToData is kept across shows of the same source until its
+        /// inheritance finishes; another source starts with no target.
         /// </summary>
         public override void show(System.Object param = null)
         {
@@ -55,6 +55,7 @@ namespace game.modules.equip.view
             if (param is BagItemVO)
             {
                 var entity = param as BagItemVO;
+                if (mFormData == null || mFormData.info.ItemId != entity.info.ItemId) mToData = null;
                 mFormData = entity;
 
                 RefreshEquipCell(mFormData, mToData);

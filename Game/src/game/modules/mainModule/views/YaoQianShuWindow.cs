@@ -71,8 +71,9 @@ namespace game.modules.mainModule.views{
 		public override void	onTargetClick( DisplayObject objTarget ){
 		
 		base.onTargetClick( objTarget );
+		if (objTarget.name != "bnBuy") return;
 		
-		// Any click on the window tries an exchange; BuyCoinTimes holds the number left today.
+		// The buy button tries an exchange; BuyCoinTimes holds the number left today.
 		if (mm.BuyCoinTimes > 0) {
 			if(crtCost>mm.yuanBao){
 				PopUpTextManager.getInstance().add("[FF0000]" + WLanguage.getText("元宝不足") + "[-]");

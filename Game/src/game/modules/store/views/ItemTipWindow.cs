@@ -84,7 +84,7 @@ namespace game.modules.store.views
 				xiaohaoObj.SetActive(false);
 				return;
 			}
-			// Anything else is expected to be an ItemVO; only the STORE and BAGITEM data types
+			// Anything else is expected to be an ItemVO; only the STORE and BAG data types
 			// fill the window.
 			ItemVO ivo = param as ItemVO;
 			if(ivo.dataType == ItemVO.ItemDataType.STORE)

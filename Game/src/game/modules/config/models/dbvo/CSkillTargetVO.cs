@@ -38,13 +38,12 @@ namespace game.modules.config.models.dbvo
         /// role 为角色，默认为寿命值排序。pet为宠物。role_pet为宠物本身也会加入排序值
         /// </summary>
         /// <value>The type of the main.</value>
-        public int mainType
+        public string mainType
         {
             get
             {
-                // The column is parsed with int.Parse, so it must hold a numeric code. A text cell
-                // such as role throws FormatException.
-                return int.Parse( m_objData["mainType"].ToString());
+                // The column holds a text keyword such as role, pet or role_pet.
+                return m_objData["mainType"].ToString();
             }
         }
 
@@ -53,12 +52,12 @@ namespace game.modules.config.models.dbvo
         /// men为男性优先 ， women为女性优先 ,  成为取反触发 如 !men  为优先女性 physics_atk 按物攻排序。。。。不填为不排序
         /// </summary>
         /// <value>The type of the sub.</value>
-        public int subType
+        public string subType
         {
             get
             {
-                // The column is also parsed as an integer, so a text cell such as men throws.
-                return int.Parse( m_objData["subType"].ToString());
+                // The column holds a text filter such as men or !men; empty means no sorting.
+                return m_objData["subType"].ToString();
             }
         }
 

@@ -92,13 +92,12 @@ namespace game.modules.config.models.dbvo
         /// 完成条件：goats(杀死目标，key), collection(收集道具，key), step(完成步骤，not null), requestlvl(角色等级，value), auto(自动完成，value), invlationlvl(vip等级，value),worldlevelNpcList(世界等级不需要），dialog(对话目标，key)，phase（关卡xx末通关），goatsAny(任意目标)
         /// </summary>
         /// <value>The task complete key.</value>
-        public int taskCompleteKey
+        public string taskCompleteKey
         {
             get
             {
-                // Parsed with int.Parse, so the cell must hold a numeric code. Text keys such as
-                // goats throw FormatException.
-                return int.Parse( m_objData["taskCompleteKey"].ToString());
+                // The cell holds a text key such as goats or dialog.
+                return m_objData["taskCompleteKey"].ToString();
             }
         }
 
