@@ -79,7 +79,7 @@ namespace Game.Tests
 			{
 				Assert.Contains("LV.1  0/100", s.Dump("DigMineWindow/mLevel"));
 				s.Do("click mputongList/item(Clone)1/bn_start");
-				Assert.Contains("2小时0分钟", s.WaitFor("DigMineTimeWindow", "采矿时间"));
+				Assert.Contains("采矿时间", s.WaitFor("DigMineTimeWindow", "2小时0分钟"));
 				s.Do("click DigMineTimeWindow/listTimes/time2/txtDesc");
 				string cell = s.WaitFor("mputongList/item(Clone)1", "bn_jiasu");
 				Assert.Matches("消耗6[01]元宝", cell);
@@ -89,7 +89,7 @@ namespace Game.Tests
 				s.Do("click ExpendGoldTipWindow/bnOK");
 				s.WaitFor("mputongList/item(Clone)1", "收矿");
 				s.Do("click mputongList/item(Clone)1/bn_shouhuo");
-				Assert.Contains("玄铁矿x20", s.WaitFor("ExplodeMineAwardWindow", "采矿收获"));
+				Assert.Contains("采矿收获", s.WaitFor("ExplodeMineAwardWindow", "玄铁矿x20"));
 				Assert.Contains("剩余加速次数[ff9812]2", s.WaitFor("DigMineWindow", "LV.1  60/100"));
 			}
 		}
@@ -105,11 +105,11 @@ namespace Game.Tests
 				Popup(s, "元宝不足");
 				Assert.Contains("空闲矿工：1/1", s.Dump("DigMineWindow/mxiankuanggong"));
 				s.Do("click mputongList/item(Clone)1/bn_Bomb");
-				Assert.Contains("小型炸弹[fece6e]x1", s.WaitFor("DigMineTimeWindow", "炸弹类型"));
+				Assert.Contains("炸弹类型", s.WaitFor("DigMineTimeWindow", "小型炸弹[fece6e]x1"));
 				s.Do("click DigMineTimeWindow/listTimes/time2/txtDesc");
 				Popup(s, "炸弹数量不够！");
 				s.Do("click DigMineTimeWindow/listTimes/time1/txtDesc");
-				Assert.Contains("玄铁矿x10", s.WaitFor("ExplodeMineAwardWindow", "炸矿收获"));
+				Assert.Contains("炸矿收获", s.WaitFor("ExplodeMineAwardWindow", "玄铁矿x10"));
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace Game.Tests
 				s.WaitFor("DragonCityWindow/fightCount", "总次数:1/3(00:");
 				string d = s.WaitFor("DragonCityWindow", "可挑战:2次");
 				Assert.Contains("45级开放", d);
-				Assert.Contains("云中鹤", d);
+				s.WaitFor("DragonCityWindow/listMember", "云中鹤");
 				s.Do("click DragonCityWindow/bnAddTimes");
 				s.WaitFor("ExpendGoldTipWindow", "20元宝");
 				s.Do("click ExpendGoldTipWindow/bnOK");
@@ -261,7 +261,7 @@ namespace Game.Tests
 				s.Do("click PromotionOpenServerWindow/bnBuy");
 				s.WaitFor("ExpendGoldTipWindow", "300元宝");
 				s.Do("click ExpendGoldTipWindow/bnOK");
-				s.Do("frames 30");
+				s.WaitFor("PromotionOpenServerWindow/bnBuy", "bnBuy (inactive)");
 				s.Do("click PromotionOpenServerWindow/list/item(Clone)0/spGet/bnGet");
 				s.WaitFor("PromotionOpenServerWindow/list/item(Clone)0", "已领取");
 				Assert.Contains("未达成", s.Dump("PromotionOpenServerWindow/list/item(Clone)1"));
@@ -269,7 +269,7 @@ namespace Game.Tests
 				s.WaitFor("PromotionFlashPetWindow", "本次免费");
 				// The server ranks the 30 points it holds for the role.
 				s.Do("click PromotionFlashPetWindow/bnRanklist");
-				Assert.Contains("测试[-]\\n[1c8ee5]积分:30", s.WaitFor("PromotionConsumRanklistWindow", "txtMyScroe label=\"30\""));
+				Assert.Contains("txtMyScroe label=\"30\"", s.WaitFor("PromotionConsumRanklistWindow", "测试[-]\\n[1c8ee5]积分:30"));
 				s.Do("click PromotionConsumRanklistWindow/bnClose");
 				s.WaitFor("TopLayer", "PromotionConsumRanklistWindow (inactive)");
 				s.Do("click PromotionFlashPetWindow/bnGet1");
@@ -277,11 +277,11 @@ namespace Game.Tests
 				Assert.Contains("txtVip label=\"40\"", s.Dump("PromotionFlashPetWindow"));
 				Assert.DoesNotContain("Exception", s.Log);
 				s.Do("click topBar/bnFirstCharge");
-				string fc = s.WaitFor("PromotionFirstChargeWindow", "首次充值任意金额即可领取");
+				string fc = s.WaitFor("PromotionFirstChargeWindow", "红宝石");
+				Assert.Contains("首次充值任意金额即可领取", fc);
 				Assert.Contains("bnGet (inactive)", fc);
-				Assert.Contains("红宝石", fc);
 				s.Do("click bottomBar/bnPets");
-				Assert.Contains("[ffaa00]神雀[-]", s.WaitFor("GhostWindow", "元神数量：4/120"));
+				Assert.Contains("元神数量：4/120", s.WaitFor("GhostWindow", "[ffaa00]神雀[-]"));
 			}
 		}
 
@@ -321,9 +321,9 @@ namespace Game.Tests
 			{
 				s.Do("click " + BagTests.Cell(s, "PromotionMainWindow/list", "entry_levelrush") + "/icon");
 				string d = s.WaitFor("LevelRushWindow", "达到[ff9812]50[-]级奖励");
-				Assert.Contains("云中鹤[-]\\n[1c8ee5]LV.45", s.Dump("LevelRushWindow/list/item(Clone)0"));
-				Assert.Contains("测试[-]\\n[1c8ee5]LV.40", s.Dump("LevelRushWindow/list/item(Clone)2"));
-				Assert.Contains("暂无玩家上榜", s.Dump("LevelRushWindow/list/item(Clone)9"));
+				s.WaitFor("LevelRushWindow/list/item(Clone)0", "云中鹤[-]\\n[1c8ee5]LV.45");
+				s.WaitFor("LevelRushWindow/list/item(Clone)2", "测试[-]\\n[1c8ee5]LV.40");
+				s.WaitFor("LevelRushWindow/list/item(Clone)9", "暂无玩家上榜");
 				Assert.Contains("活动结束时间：[1c8ee5]2037年12月31日", d);
 			}
 		}

@@ -83,7 +83,8 @@ namespace Game.Tests
 				Assert.Contains("txtItemCount label=\"1\"", d);
 				s.Do("click UseItemInfoWindow/bnUse");
 				s.WaitFor("TipLayer", "获得[00ff00]小还丹[-]x2");
-				Assert.Contains("获得500银币", s.Dump("TipLayer"));
+				s.WaitFor("TipLayer", "获得500银币");
+				s.WaitFor("BagUI/listItems", "x7");
 				Assert.Contains("x7", s.Dump(Cell(s, "BagUI/listItems", "小还丹")));
 				Assert.Contains("x1", s.Dump(Cell(s, "BagUI/listItems", "青铜宝箱")));
 				Assert.DoesNotContain("青铜钥匙", s.Dump("BagUI/listItems"));

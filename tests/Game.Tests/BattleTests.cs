@@ -47,7 +47,7 @@ namespace Game.Tests
 		{
 			Session s = Enter(seed);
 			s.Do("click bottomBar/bnFight");
-			s.WaitFor("BattleWindow", "battleField");
+			s.WaitFor("BattleWindow/midBar", "bnMap\n");
 			return s;
 		}
 
@@ -153,6 +153,7 @@ namespace Game.Tests
 			{
 				s.Do("click BattleWindow/midBar/bnMap");
 				s.WaitFor("MapWindow/txtBossTimes", "剩余BOSS挑战券数量：2");
+				s.WaitFor("MapWindow/listMaps/item(Clone)1", "可挑战");
 				s.Do("click MapWindow/listMaps/item(Clone)1/bnFightBoss");
 				Assert.Contains("你确定要使用[e5761c]1个BOSS挑战券[-]来扫荡一次吗？", s.WaitFor("ExpendGoldTipWindow", "txtContent"));
 				s.Do("click ExpendGoldTipWindow/bnOK");
@@ -160,13 +161,14 @@ namespace Game.Tests
 				s.WaitFor("MapWindow/txtBossTimes", "剩余BOSS挑战券数量：1");
 
 				s.Do("click MapWindow/listMaps/item(Clone)0/bnFightBoss");
-				s.WaitFor("MsgBoxUI", "今日挑战BOSS次数已用完，是否使用一张BOSS挑战券？");
+				s.WaitFor("MsgBoxLayer", "今日挑战BOSS次数已用完，是否使用一张BOSS挑战券？");
 				s.Do("click MsgBoxUI/bnYes");
 				s.WaitFor("BattleWindow/battleField/txtNextTip", "下一场挑战BOSS：落霞林【树精】");
 				s.WaitFor(Log, "攻击[66FFFF]树精[-]", 900);
 
 				s.Do("click BattleWindow/midBar/bnMap");
 				s.WaitFor("MapWindow/txtBossTimes", "剩余BOSS挑战券数量：0");
+				s.WaitFor("MapWindow/listMaps/item(Clone)1", "可挑战");
 				s.Do("click MapWindow/listMaps/item(Clone)1/bnFightBoss");
 				s.WaitFor("TipLayer", "BOSS挑战券不足");
 				// The beaten boss opened campaign 2, whose map shows its stages.
@@ -205,7 +207,7 @@ namespace Game.Tests
 				"tables.battle.json|\"startTime\": \"12:00:00\", \"endDate\": \"\", \"endTime\": \"12:30:00\"|\"startTime\": \"00:00:00\", \"endDate\": \"\", \"endTime\": \"23:59:59\"")))
 			{
 				s.Do("click city/bnWorldBoss");
-				Assert.Contains("开启时间\\n00:00-23:59", s.WaitFor("WorldBossMapWindow", "bnFight"));
+				s.WaitFor("WorldBossMapWindow", "开启时间\\n00:00-23:59");
 				s.Do("click WorldBossMapWindow/bossList/boss1/bnFight");
 				s.WaitFor("BattleWindow/battleField/txtNextTip", "下一场挑战世界BOSS");
 				s.WaitFor("BattleWindow/battleField/WorldBossUI", "txtHp label=\"49628/50000\"", 900);
@@ -226,9 +228,9 @@ namespace Game.Tests
 				s.WaitFor("MainView/topBar/txtYuanBao", "label=\"60\"");
 
 				s.Do("click WorldBossUI/bnRanklist");
-				string rank = s.WaitFor("WorldBossRanklistWindow", "我的排名：3");
+				string rank = s.WaitFor("WorldBossRanklistWindow", "zhandouli label=\"伤害：744\"");
+				Assert.Contains("我的排名：3", rank);
 				Assert.Contains("name label=\"LV32 风清扬\"", rank);
-				Assert.Contains("zhandouli label=\"伤害：744\"", rank);
 				Assert.Contains("txtMyHurt label=\"我的伤害：744\"", rank);
 				s.Do("click WorldBossRanklistWindow/bnClose");
 
@@ -263,6 +265,8 @@ namespace Game.Tests
 		{
 			using (Session s = OpenBattle(Seed()))
 			{
+				// The hourly figures come with the first fight.
+				s.WaitFor(Log, "造成");
 				s.Do("click BattleWindow/midBar/bnInfo");
 				string d = s.WaitFor("BattleSyncFightInfoWindow", "txtInfo");
 				Assert.Contains("每小时战斗：[ffaa00]720[-]次\\n战斗平均时长：[ffaa00]5秒/场[-]\\n战斗胜率：[ffaa00]100%[-]", d);

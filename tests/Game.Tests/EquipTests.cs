@@ -135,6 +135,8 @@ namespace Game.Tests
 				+ ",{\"ItemId\": 7006, \"ItemTempletId\": 310002, \"ItemStack\": 1, \"ItemQulity\": 3" + a)))
 			{
 				s.EnterGame();
+				// The selection lists the bag as it is when opened: first the bag, which lights the bottom bar's better-equipment tip.
+				s.WaitFor("bottomBar", "betterEquipTip\n");
 				s.Do("click bottomBar/bnSmelt");
 				s.WaitFor("EquipCastWindow", "CastValue label=\"500\"");
 				Action main = () =>
@@ -157,7 +159,7 @@ namespace Game.Tests
 				s.Do("click EquipCastWindow/Sprite_ShuaiXuan");
 				// Against the blue sword: the purple blade 20%, a blue blade 14%, a green sword 8%.
 				s.WaitFor("EquipCastWindow", "成功率:42%");
-				Assert.Equal(3, Regex.Matches(s.Dump("EquipCastWindow/EquipSlotList"), "spriteIcon sprite=\"equip_").Count);
+				Assert.Equal(3, Regex.Matches(s.WaitFor("EquipCastWindow/EquipSlotList", "spriteIcon sprite=\"equip_"), "spriteIcon sprite=\"equip_").Count);
 				s.Do("click EquipCastWindow/Sprite_RongZhu");
 				Assert.Contains("玄铁刀", s.WaitFor("MsgBoxLayer", "bnYes"));
 				s.Do("click MsgBoxUI(Clone)/bnYes");
@@ -181,7 +183,8 @@ namespace Game.Tests
 				Assert.Contains("淬炼（提高附加属性5%~30%）", d);
 				Assert.Contains("(银币1000)", d);
 				s.Do("click EquipBlessWindow/item0/bnActive0");
-				d = s.WaitFor("EquipBlessWindow", "我的银币：" + (coin - 1000));
+				d = s.WaitFor("EquipBlessWindow", "txtValue0 label=\"当前值： [47e51c]");
+				Assert.Contains("我的银币：" + (coin - 1000), d);
 				int v = int.Parse(Regex.Match(d, "txtValue0 label=\"当前值： \\[47e51c\\](\\d+)%").Groups[1].Value);
 				Assert.InRange(v, 5, 30);
 				Assert.Contains("总祝福值：" + v + "%", d);
@@ -203,18 +206,20 @@ namespace Game.Tests
 		[Fact]
 		public void RefineRollsTheAddedAttributesAndKeepsTheRoll()
 		{
-			using (Session s = Open(Seed(), "equip_jian1", "bnXiLian", "EquipXiLianWindow"))
+			// 1000 coins: after the 600 of the normal roll the next roll's cost shows red, once that roll is shown.
+			using (Session s = Open(Seed(coin: 1000), "equip_jian1", "bnXiLian", "EquipXiLianWindow"))
 			{
-				string d = s.WaitFor("EquipXiLianWindow", "银币：600");
-				Assert.Contains("生命：40", d);
+				string d = s.WaitFor("EquipXiLianWindow", "生命：40");
+				Assert.Contains("银币：600", d);
 				Assert.Contains("洗炼石：3/1", d);
 				int coin = Coin(s);
 				s.Do("click EquipXiLianWindow/bnAdvanced");
 				Assert.Contains("暴击", s.WaitFor("EquipXiLianWindow", "洗炼石：2/1"));
 				s.Do("click EquipXiLianWindow/bnNormal");
 				s.WaitFor("topBar/txtCoin", "label=\"" + (coin - 600) + "\"");
-				s.Do("frames 10");
-				d = s.Dump("EquipXiLianWindow/laterPropList");
+				s.WaitFor("EquipXiLianWindow/expendsUi/txtCoins", "[ff0000]银币：600[-]");
+				s.WaitFor("EquipXiLianWindow/laterPropList", "生命：");
+				d = s.WaitFor("EquipXiLianWindow/laterPropList", "暴击：");
 				string life = Regex.Match(d, "生命：\\d+").Value, crit = Regex.Match(d, "暴击：\\d+").Value;
 				s.Do("click EquipXiLianWindow/bnOK");
 				s.WaitFor("EquipXiLianWindow", "bnOK (inactive)");
@@ -245,7 +250,7 @@ namespace Game.Tests
 				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_dao1"), "BagUI/listItems", "equip_dao1"));
 				Assert.Contains("Button_ChuanCheng (inactive)", s.WaitFor("EquipmentInfoWindow", "玄铁刀"));
 				s.Do("click EquipmentInfoWindow/bnClose");
-				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_jian1"));
+				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_jian1"), "BagUI/listItems", "equip_jian1"));
 				Assert.DoesNotContain("Button_ChuanCheng (inactive)", s.WaitFor("EquipmentInfoWindow", "神.属性等级：1"));
 				s.Do("click EquipmentInfoWindow/Button_ChuanCheng");
 				s.WaitFor("EquipGodinheritWindow", "jinbiValue label=\" 0\"");
@@ -264,14 +269,16 @@ namespace Game.Tests
 			{
 				s.EnterGame();
 				s.Do("click bottomBar/bnRole");
-				s.WaitFor("RoleWindow", "equipsView");
+				s.WaitFor("RoleWindow/equipsView/listEquips/equip0", "equip_dao1");
 				s.Do("click RoleWindow/equipsView/listEquips/equip0");
 				s.WaitFor("EquipmentInfoWindow", "强化等级：2/5");
 				s.Do("click EquipmentInfoWindow/bnReplace");
 				s.Do("click " + Cell(s.WaitFor("RoleSwitchEquipWindow/listEquips", "生命：40"), "RoleSwitchEquipWindow/listEquips", "生命：40") + "/bnUse");
 				Assert.Contains("获得强化等级:[fece6e]2[-]", s.WaitFor("MsgBoxLayer", "自动传承"));
 				s.Do("click MsgBoxUI(Clone)/bnYes");
-				s.Do("frames 30");
+				// The sword is worn first, then takes over the blade's +2.
+				s.WaitFor("RoleWindow/equipsView/listEquips/equip0", "equip_jian1");
+				s.WaitFor("RoleWindow/equipsView/listEquips/equip0", "txtStrong label=\"2\"");
 				s.Do("click RoleWindow/equipsView/listEquips/equip0");
 				string d = s.WaitFor("EquipmentInfoWindow", "青铜剑");
 				Assert.Contains("强化等级：2/5", d);
@@ -295,7 +302,7 @@ namespace Game.Tests
 				Assert.Equal(coin, Coin(s));
 				// The other god sword's inherit starts with no target, not the one picked for the first.
 				s.Do("click EquipGodinheritWindow/bnClose");
-				string d = s.Dump("BagUI/listItems");
+				string d = s.WaitFor("BagUI/listItems", "equip_jian2");
 				s.Do("click " + Cell(d.Substring(d.IndexOf("equip_jian2") + 1), "BagUI/listItems", "equip_jian2"));
 				s.WaitFor("EquipmentInfoWindow", "txtName");
 				s.Do("click EquipmentInfoWindow/Button_ChuanCheng");
@@ -343,13 +350,13 @@ namespace Game.Tests
 				s.Do("click EquipQhccWindow/Button_inherit");
 				s.WaitFor("TipLayer", "传承完成");
 				Assert.Contains("txtStrong label=\"3\"", s.Dump("EquipQhccWindow/ItemCell_1"));
-				Assert.Contains("txtStrong label=\"3\"", s.Dump(Cell(s.WaitFor("BagUI/listItems", "equip_jian1"), "BagUI/listItems", "equip_jian1")));
+				s.WaitFor(Cell(s.WaitFor("BagUI/listItems", "equip_jian1"), "BagUI/listItems", "equip_jian1"), "txtStrong label=\"3\"");
 				// The blade's info again, now +0: its transfer button hides.
-				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_dao1"));
+				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_dao1"), "BagUI/listItems", "equip_dao1"));
 				Assert.Contains("Button_QHCC (inactive)", s.WaitFor("EquipmentInfoWindow", "强化等级：0/"));
 				// The sword's info after it, now +3: its transfer button shows again.
 				s.Do("click EquipmentInfoWindow/bnClose");
-				s.Do("click " + Cell(s.Dump("BagUI/listItems"), "BagUI/listItems", "equip_jian1"));
+				s.Do("click " + Cell(s.WaitFor("BagUI/listItems", "equip_jian1"), "BagUI/listItems", "equip_jian1"));
 				Assert.DoesNotContain("Button_QHCC (inactive)", s.WaitFor("EquipmentInfoWindow", "强化等级：3/"));
 				Assert.DoesNotContain("Exception", s.Log);
 			}
@@ -361,6 +368,8 @@ namespace Game.Tests
 			using (Session s = Session.Start(Seed()))
 			{
 				s.EnterGame();
+				// A draw is refused while the bag looks full, as it does until the bag arrives and lights the better-equipment tip.
+				s.WaitFor("bottomBar", "betterEquipTip\n");
 				s.Do("click bottomBar/bnSmelt");
 				s.WaitFor("EquipCastWindow", "CastValue");
 				s.Do("click EquipCastWindow/shenqiduihuan");

@@ -53,7 +53,7 @@ namespace Game.Tests
 				Assert.DoesNotContain("点击这里开始战斗", s.Dump());
 				s.Do("click bottomBar/bnFight");
 				s.WaitFor("GuideUI", "战斗会自动进行");
-				Assert.DoesNotContain("开始战斗！", s.Dump("BattleWindow/battleField/log"));
+				Assert.DoesNotContain("造成", s.Dump("BattleWindow/battleField/log"));
 				// The battle stays paused through the battle steps; finishing step 8 lets it run.
 				foreach (string tip in new[] { "每场战斗都会在这里记录", "胜利后可获得银币和经验", "失败后稍作休整即可再次挑战", "提升等级和装备可以提高战力", "战斗设置可以调整自动战斗", "战斗说明完毕，祝你好运" })
 				{
@@ -61,7 +61,7 @@ namespace Game.Tests
 					s.WaitFor("GuideUI", tip);
 				}
 				s.Do("click GuideUI/modal");
-				s.WaitFor("BattleWindow/battleField/log", "开始战斗！");
+				s.WaitFor("BattleWindow/battleField/log", "造成");
 				s.WaitFor("GuideLayer", "GuideUI(Clone) (inactive)");
 				s.Do("click bottomBar/bnHome");
 				s.WaitFor("GuideUI", "回到主城，这里可以进入各个玩法");

@@ -72,10 +72,9 @@ namespace Game.Tests
 				Assert.Contains("再充值[ff9812]￥1[-]，即可升级到[ff9812]VIP 1[-]", vip);
 				Assert.Contains("txtDesc label=\"普通玩家\\n\"", vip);
 				s.Do("click VIPInfoWindow/bnChong");
-				string list = s.WaitFor("TopUpWindow", "txtReward");
 				// Pay id 2 is in the server's pay records, so it shows the repeat-buy text.
-				Assert.Contains("txtFirstDesc label=\"首充双倍\"", s.Dump("TopUpWindow/list/item1"));
-				Assert.Contains("txtBuyDesc label=\"300元宝\"", list);
+				s.WaitFor("TopUpWindow/list/item1", "txtFirstDesc label=\"首充双倍\"");
+				s.WaitFor("TopUpWindow/list/item2", "txtBuyDesc label=\"300元宝\"");
 				s.Do("click TopUpWindow/list/item1/bnBuy");
 				waitLog(s, "充值界面已关闭");
 				Assert.Contains("POST /center/order -> 200", s.Log);
@@ -125,7 +124,7 @@ namespace Game.Tests
 				s.WaitFor("ExpendGoldTipWindow", "你确定要消耗100元宝来改名吗？");
 				s.Do("click ExpendGoldTipWindow/bnOK");
 				s.WaitFor("MainView/topBar/txtName", "新名字");
-				Assert.Contains("\"50\"", s.Dump("MainView/topBar/txtYuanBao"));
+				s.WaitFor("MainView/topBar/txtYuanBao", "\"50\"");
 			}
 		}
 
@@ -172,6 +171,8 @@ namespace Game.Tests
 				s.Do("click CommentWindow/bnOK");
 				s.WaitFor("MainView/topBar/bnComment", "(inactive)");
 				waitLog(s, "OpenURL http://127.0.0.1/comment");
+				// The server's answer (the client shows none) tells it has flagged the role before the player quits.
+				waitLog(s, "收到服务器原始命令包:143");
 				s.Quit();
 				s.startPlayer();
 				s.EnterGame();

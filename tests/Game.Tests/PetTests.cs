@@ -61,7 +61,7 @@ namespace Game.Tests
 				s.WaitFor("GhostWindow/txtPetCount", "元神数量：5/120");
 				Assert.Contains("数量：0/5", s.Dump("GhostExchangeWindow/listItems"));
 				s.Do("click GhostExchangeWindow/listItems/item(Clone)0/bnDrops");
-				Assert.Contains("落霞林的BOSS树精", s.WaitFor("GhostDropWindow/listItems", "txtName"));
+				s.WaitFor("GhostDropWindow/listItems", "落霞林的BOSS树精");
 			}
 		}
 
@@ -80,10 +80,10 @@ namespace Game.Tests
 				s.Do("click GhostDecomposeWindow/bnDecompose");
 				s.WaitFor("TipLayer", "获得20魂玉");
 				s.WaitFor("GhostWindow/txtPetCount", "元神数量：3/120");
-				Assert.DoesNotContain("石魈", s.Dump("GhostDecomposeWindow/listGhosts"));
+				Assert.DoesNotContain("石魈", s.WaitFor("GhostDecomposeWindow/listGhosts", "水灵"));
 				s.Do("click GhostWindow/bnShop");
-				string store = s.WaitFor("GhostStoreWindow", "我的魂玉：70");
-				Assert.Contains("txtCosts label=\"魂玉：30\"", store);
+				string store = s.WaitFor("GhostStoreWindow", "txtCosts label=\"魂玉：30\"");
+				Assert.Contains("我的魂玉：70", store);
 				string goods = Regex.Match(store, "(goods\\d)\\n(?:(?!\\s*goods\\d).*\\n)*?\\s+txtCosts label=\"魂玉：30\"").Groups[1].Value;
 				s.Do("click GhostStoreWindow/listItems/" + goods + "/bnBuy");
 				s.WaitFor("ExpendGoldTipWindow", "bnOK", 60);
@@ -92,7 +92,7 @@ namespace Game.Tests
 				s.Do("click GhostStoreWindow/bnAdvList");
 				s.WaitFor("GhostStoreWeekListWindow/list", "[ff00ff]水灵[-]");
 
-				list = s.Dump("GhostWindow/ghostList");
+				list = s.WaitFor("GhostWindow/ghostList", "icon sprite=\"pet_1903\"");
 				s.Do("click GhostWindow/ghostList/" + Regex.Match(list, "(item\\(Clone\\)\\d+)\\s+icon sprite=\"pet_1903\"").Groups[1].Value + "/bnUpgrade");
 				int coins = int.Parse(Regex.Match(s.Dump("MainView/topBar/txtCoin"), "label=\"(\\d+)\"").Groups[1].Value);
 				string up = s.WaitFor("GhostUpgradeWindow/listCosts", "1000");
@@ -105,7 +105,7 @@ namespace Game.Tests
 				// 水灵(+1) has no row for a next tier; the window then goes to 火灵 (tier 0, free to tier up).
 				s.WaitFor("GhostUpgradeWindow/txtNext", "到达最高阶");
 				s.Do("click GhostUpgradeWindow/bnClose");
-				list = s.Dump("GhostWindow/ghostList");
+				list = s.WaitFor("GhostWindow/ghostList", "icon sprite=\"pet_1901\"");
 				s.Do("click GhostWindow/ghostList/" + Regex.Match(list, "(item\\(Clone\\)\\d+)\\s+icon sprite=\"pet_1901\"").Groups[1].Value + "/bnUpgrade");
 				s.WaitFor("GhostUpgradeWindow/txtNext", "下一品阶:1");
 				s.Do("click GhostUpgradeWindow/bnUpgrade");

@@ -34,7 +34,11 @@ namespace Game.Tests
 		{
 			Session s = Session.Start(seed);
 			s.EnterGame();
-			s.Do("frames 30");
+			// The last answer to the main view's requests is the role's helpers (315, asked for with its skills once the
+			// role's stats are in); the role window and the windows it opens show those data only as they are when they open.
+			for (int i = 0; i < 40 && !s.Log.Contains("收到服务器原始命令包:315"); i++) s.Do("frames 15");
+			Assert.Contains("收到服务器原始命令包:315", s.Log);
+			s.Do("frames 1"); // a package logged on arrival is handled on the next frame
 			s.Do("click bottomBar/bnRole");
 			s.WaitFor("RoleWindow/infoView", "测试");
 			return s;
@@ -59,12 +63,12 @@ namespace Game.Tests
 			{
 				string d = s.WaitFor("RoleWindow/equipsView", "txtPower label=\"120\"");
 				Assert.Contains("spriteWeapon sprite=\"weapon_1\"", d);
-				Assert.Contains("spriteIcon sprite=\"weapon_1\"", s.Dump("RoleWindow/equipsView/listEquips/equip0"));
+				s.WaitFor("RoleWindow/equipsView/listEquips/equip0", "spriteIcon sprite=\"weapon_1\"");
 				d = s.Dump("RoleWindow/infoView");
 				Assert.Contains("txtLv label=\"LV.40\"", d);
 				Assert.Contains("物攻:[-]50", d);
 				s.WaitFor("RoleWindow/rolesList/role1", "icon sprite=\"pet_1901\"");
-				Assert.Contains("txtLock label=\"50级\"", s.Dump("RoleWindow/rolesList/role4"));
+				s.WaitFor("RoleWindow/rolesList/role4", "txtLock label=\"50级\"");
 				s.Do("click RoleWindow/equipsView/listEquips/equip0");
 				d = s.WaitFor("EquipmentInfoWindow", "青铜剑");
 				Assert.Contains("txtScore label=\"装备评分：30\"", d);
@@ -97,6 +101,7 @@ namespace Game.Tests
 				s.WaitFor("EquipmentInfoWindow", "青铜剑");
 				s.Do("click EquipmentInfoWindow/bnReplace");
 				s.WaitFor("RoleSwitchEquipWindow", "屠龙刀");
+				s.WaitFor("RoleSwitchEquipWindow/listEquips", "铁剑");
 				s.Do("click " + Cell(s, "RoleSwitchEquipWindow/listEquips", "铁剑") + "/bnUse");
 				s.WaitFor("RoleWindow/equipsView/txtPower", "155");
 				Assert.Contains("spriteWeapon sprite=\"weapon_2\"", s.Dump("RoleWindow/equipsView"));
@@ -104,12 +109,12 @@ namespace Game.Tests
 				s.WaitFor("EquipmentInfoWindow", "布衣");
 				s.Do("click EquipmentInfoWindow/bnUnwear");
 				s.WaitFor("RoleWindow/equipsView/txtPower", "140");
-				Assert.Contains("default_dress", s.Dump("RoleWindow/equipsView/listEquips/equip1"));
+				s.WaitFor("RoleWindow/equipsView/listEquips/equip1", "default_dress");
 				s.Do("click bottomBar/bnBag");
 				s.WaitFor("BagUI", "listItems");
 				s.Do("toggle BagUI/tabEquip");
-				string d = s.WaitFor("BagUI/listItems", "dress_1");
-				Assert.Contains("weapon_1", d);
+				s.WaitFor("BagUI/listItems", "dress_1");
+				string d = s.WaitFor("BagUI/listItems", "weapon_1");
 				Assert.DoesNotContain("weapon_2", d);
 			}
 		}
@@ -129,6 +134,7 @@ namespace Game.Tests
 				Assert.Contains("spriteWeapon sprite=\"weapon_1\"", s.Dump("RoleWindow/equipsView"));
 				s.Do("click bottomBar/bnPets");
 				s.WaitFor("GhostWindow", "元神数量：3/120");
+				s.WaitFor("GhostWindow/ghostList", "石魈(+1)");
 				s.Do("click " + Cell(s, "GhostWindow/ghostList", "石魈(+1)") + "/bnSell");
 				s.WaitFor("MsgBoxLayer", "bnYes");
 				s.Do("click MsgBoxUI(Clone)/bnYes");
@@ -213,6 +219,10 @@ namespace Game.Tests
 				s.Quit();
 				s.startPlayer();
 				s.EnterGame();
+				// As in Open, after this start's answer with the role's helpers.
+				for (int i = 0; i < 40 && Regex.Matches(s.Log, "收到服务器原始命令包:315").Count < 2; i++) s.Do("frames 15");
+				Assert.Equal(2, Regex.Matches(s.Log, "收到服务器原始命令包:315").Count);
+				s.Do("frames 1");
 				s.Do("click bottomBar/bnRole");
 				s.WaitFor("RoleWindow/infoView", "测试");
 				s.Do("click RoleWindow/bnDeploy");
@@ -230,6 +240,7 @@ namespace Game.Tests
 			{
 				s.Do("click RoleWindow/rolesList/role2/addFlag");
 				string d = s.WaitFor("RoleSelectedGhostWindow", "石魈(+1)");
+				s.WaitFor("RoleSelectedGhostWindow/ghostList", "石魈[-]");
 				s.Do("click " + Cell(s, "RoleSelectedGhostWindow/ghostList", "石魈[-]") + "/bnAttack");
 				s.WaitFor("RoleWindow/rolesList/role2", "pet_1902");
 				s.Do("click RoleWindow/rolesList/role2");
@@ -248,9 +259,11 @@ namespace Game.Tests
 			{
 				s.Do("click bottomBar/bnPets");
 				s.WaitFor("GhostWindow", "元神数量：3/120");
+				s.WaitFor("GhostWindow/ghostList", "石魈[-]");
 				s.Do("click " + Cell(s, "GhostWindow/ghostList", "石魈[-]") + "/bnSell");
 				s.WaitFor("TipLayer", "获得20魂玉");
 				s.WaitFor("GhostWindow", "元神数量：2/120");
+				s.WaitFor("GhostWindow/ghostList", "石魈(+1)");
 				s.Do("click " + Cell(s, "GhostWindow/ghostList", "石魈(+1)") + "/bnSell");
 				Assert.Contains("[47e51c]50[-]魂玉和[47e51c]2[-]个升品石", s.WaitFor("MsgBoxLayer", "bnYes"));
 				s.Do("click MsgBoxUI(Clone)/bnYes");

@@ -33,12 +33,12 @@ namespace Game.Tests
 				s.Do("click ExpendGoldTipWindow/bnOK");
 				s.WaitFor("TipLayer", "商品购买完成");
 				s.WaitFor(cell, "已购买");
-				Assert.Contains("元宝：90", s.Dump("StoreWindow/txtTip"));
+				s.WaitFor("StoreWindow/txtTip", "元宝：90");
 				// The free refresh restocks and, as the shop's first refresh, opens the lottery ticket.
 				s.Do("click StoreWindow/Refresh");
 				s.WaitFor("StoreWindow/xiaohao1", "20元宝   剩余次数：3");
-				Assert.Contains("[ff00ff]转盘券[-]", s.Dump("StoreWindow"));
-				Assert.Contains("Label label=\"5\"", s.Dump(BagTests.Cell(s, "StoreWindow/ItemList", "小还丹")));
+				s.WaitFor("StoreWindow", "[ff00ff]转盘券[-]");
+				s.WaitFor(BagTests.Cell(s, "StoreWindow/ItemList", "小还丹"), "Label label=\"5\"");
 				s.Do("click StoreWindow/Refresh");
 				Assert.Contains("你确定要消耗[ff9812]20元宝[-]刷新商店吗?", s.WaitFor("ExpendGoldTipWindow", "刷新商店"));
 				s.Do("click ExpendGoldTipWindow/bnOK");
@@ -97,7 +97,7 @@ namespace Game.Tests
 				s.WaitFor("TipLayer", "获得[00ff00]青铜剑[-]x1");
 				sword = s.WaitFor("BlackMarketWindow/listGoods/goods1", "今日剩余:0次");
 				Assert.Contains("剩余:4", sword);
-				Assert.Contains("我的元宝:40", s.Dump("BlackMarketWindow/txtMyYuanbao"));
+				s.WaitFor("BlackMarketWindow/txtMyYuanbao", "我的元宝:40");
 				s.Do("click BlackMarketWindow/listGoods/goods1/bnBuy");
 				s.WaitFor("TipLayer", "今日购买次数已用完");
 
@@ -125,7 +125,7 @@ namespace Game.Tests
 
 				s.Do("click LotteryDrawWindow/bnStart1");
 				s.WaitFor("LotteryDrawWindow/bnStart1", "转一次");
-				d = s.WaitFor("LotteryDrawWindow/resultView", "prize(Clone)0");
+				d = s.WaitFor("LotteryDrawWindow/resultView", "txtMax label=\"x");
 				Assert.Matches("txtDesc label=\"\\[[0-9a-f]{6}\\].+\\[-\\]\"", d);
 				Assert.Matches("txtMax label=\"x[13]\"", d);
 				s.Do("click LotteryDrawWindow/resultView/bnOK");

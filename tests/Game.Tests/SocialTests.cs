@@ -47,6 +47,8 @@ namespace Game.Tests
 		{
 			using (Session s = start())
 			{
+				// The history has come when its badge shows.
+				s.WaitFor("MainView/topBar/bnChat", "spNew\n");
 				s.Do("click MainView/topBar/bnChat");
 				s.WaitFor("ChatWindow/listItems", "血盟战今晚开打");
 				s.Do("input ChatWindow/txtInput 大家好");
@@ -54,8 +56,7 @@ namespace Game.Tests
 				string list = s.WaitFor("ChatWindow/listItems", "大家好");
 				Assert.Contains("txtName label=\"[00ddfc]张三[-][ff7529](VIP 2)[-]\"", list);
 				s.Do("click ChatWindow/bnActiveRole");
-				string roles = s.WaitFor("ChatRoleWindow", "txtName");
-				foreach (string n in new[] { "王五", "孙七", "张三" }) Assert.Contains("txtName label=\"" + n + "\"", roles);
+				foreach (string n in new[] { "王五", "孙七", "张三" }) s.WaitFor("ChatRoleWindow", "txtName label=\"" + n + "\"");
 				s.Do("click ChatWindow/bnExit");
 				s.WaitFor("TopLayer", "ChatWindow (inactive)");
 			}
@@ -95,6 +96,7 @@ namespace Game.Tests
 				Assert.Contains("txtYuanBao label=\"520\"", s.WaitFor("MainView/topBar", "label=\"520\""));
 				s.Do("click MailWindow/quanbushanchu");
 				waitGone(s, "MailWindow", "服务器维护完成");
+				s.WaitFor("MailWindow/mWDynamicList/item(Clone)0", "shanchu");
 				s.Do("click MailWindow/mWDynamicList/item(Clone)0/shanchu");
 				waitGone(s, "MailWindow", "item(Clone)0");
 			}
@@ -178,6 +180,7 @@ namespace Game.Tests
 				s.Do("click SocietyMemberWindow/list/item(Clone)2/bnRemove");
 				s.Do("click MsgBoxUI/bnYes");
 				waitGone(s, "SocietyMemberWindow/list", "赵六");
+				Assert.DoesNotContain("赵六", s.WaitFor("SocietyMemberWindow/list", "王五"));
 				s.Do("click SociatyWindow/inFunctions/bnRequestList");
 				s.WaitFor("SociatyRequestListWindow/mList", "孙七");
 				s.Do("click SociatyRequestListWindow/mList/item(Clone)0/tongyi");

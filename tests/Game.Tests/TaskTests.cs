@@ -23,7 +23,9 @@ namespace Game.Tests
 				edit(x, "account.json", "\"VipLevel\": \\d+", "\"VipLevel\": " + vip);
 				for (int i = 0; i < edits.Length; i += 3) edit(x, edits[i], edits[i + 1], edits[i + 2]);
 			});
-			try { s.EnterGame(); s.Do("frames 5"); }
+			// The main view's start asks for the task list before the black market, whose button then shows: windows
+			// built from the task list (the activities' entries) read it only when they open.
+			try { s.EnterGame(); s.WaitFor("MainView/topBar/bnBlackMarket", "bnBlackMarket\n"); }
 			catch { s.Dispose(); throw; }
 			return s;
 		}
@@ -63,8 +65,8 @@ namespace Game.Tests
 				"task.json", "\"TaskSubId\": 1 },", "\"TaskSubId\": 2, \"TaskStatus\": 2 },"))
 			{
 				openEntry(s, "entry_1001", "SignInWindow/listTask");
-				Assert.Contains("txtCount label=\"已累计签到1天\"", s.Dump("SignInWindow"));
-				Assert.Contains("txtDay label=\"今天\"", s.Dump("SignInWindow/listTask/item(Clone)1"));
+				s.WaitFor("SignInWindow", "txtCount label=\"已累计签到1天\"");
+				s.WaitFor("SignInWindow/listTask/item(Clone)1", "txtDay label=\"今天\"");
 				s.Do("click SignInWindow/listTask/item(Clone)1");
 				s.WaitFor("TipLayer", "获得元宝：40");
 				s.WaitFor("SignInWindow/txtCount", "已累计签到2天");
@@ -101,7 +103,7 @@ namespace Game.Tests
 			{
 				s.Do("click MainView/topBar/bnAddvip");
 				s.WaitFor("VIPInfoWindow/txtTitleLevel", "VIP1 特权");
-				Assert.Contains("领 取", s.Dump("VIPInfoWindow/bnGetReward"));
+				s.WaitFor("VIPInfoWindow/bnGetReward", "领 取");
 				s.Do("click VIPInfoWindow/bnRight");
 				Assert.Contains("达到[ff9812]VIP2[-]即可领取", s.Dump("VIPInfoWindow/txtVipTipText"));
 				s.Do("click VIPInfoWindow/bnLeft");
