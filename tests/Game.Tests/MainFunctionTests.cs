@@ -31,12 +31,6 @@ namespace Game.Tests
 			return s;
 		}
 
-		private static void waitLog(Session s, string text)
-		{
-			for (int i = 0; i < 40 && !s.Log.Contains(text); i++) s.Do("frames 15");
-			Assert.Contains(text, s.Log);
-		}
-
 		private static string settings(Session s)
 		{
 			s.Do("click MainView/topBar/bnSetting");
@@ -76,7 +70,7 @@ namespace Game.Tests
 				s.WaitFor("TopUpWindow/list/item1", "txtFirstDesc label=\"首充双倍\"");
 				s.WaitFor("TopUpWindow/list/item2", "txtBuyDesc label=\"300元宝\"");
 				s.Do("click TopUpWindow/list/item1/bnBuy");
-				waitLog(s, "充值界面已关闭");
+				s.WaitForLog("充值界面已关闭");
 				Assert.Contains("POST /center/order -> 200", s.Log);
 				Assert.Contains("txtYuanBao label=\"100\"", s.Dump("MainView/topBar/txtYuanBao"));
 				Assert.Contains("txtFirstDesc label=\"首充双倍\"", s.Dump("TopUpWindow/list/item1"));
@@ -104,7 +98,7 @@ namespace Game.Tests
 				s.WaitFor("YaoQianShuWindow", "今日还可兑换 1 次");
 				s.WaitFor("MainView/topBar/txtYuanBao", "\"70\"");
 				// Closing buys nothing: one command 505 for each of the two buys.
-				for (int i = 0; i < 40 && Regex.Matches(s.Log, "成功发送命令:505,").Count < 2; i++) s.Do("frames 15");
+				s.WaitForLog("成功发送命令:505,", 2);
 				Assert.Equal(2, Regex.Matches(s.Log, "成功发送命令:505,").Count);
 			}
 		}
@@ -170,9 +164,9 @@ namespace Game.Tests
 				s.WaitFor("CommentWindow", "bnOK");
 				s.Do("click CommentWindow/bnOK");
 				s.WaitFor("MainView/topBar/bnComment", "(inactive)");
-				waitLog(s, "OpenURL http://127.0.0.1/comment");
+				s.WaitForLog("OpenURL http://127.0.0.1/comment");
 				// The server's answer (the client shows none) tells it has flagged the role before the player quits.
-				waitLog(s, "收到服务器原始命令包:143");
+				s.WaitForLog("收到服务器原始命令包:143");
 				s.Quit();
 				s.startPlayer();
 				s.EnterGame();

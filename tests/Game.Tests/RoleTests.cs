@@ -36,8 +36,7 @@ namespace Game.Tests
 			s.EnterGame();
 			// The last answer to the main view's requests is the role's helpers (315, asked for with its skills once the
 			// role's stats are in); the role window and the windows it opens show those data only as they are when they open.
-			for (int i = 0; i < 40 && !s.Log.Contains("收到服务器原始命令包:315"); i++) s.Do("frames 15");
-			Assert.Contains("收到服务器原始命令包:315", s.Log);
+			s.WaitForLog("收到服务器原始命令包:315");
 			s.Do("frames 1"); // a package logged on arrival is handled on the next frame
 			s.Do("click bottomBar/bnRole");
 			s.WaitFor("RoleWindow/infoView", "测试");
@@ -220,7 +219,7 @@ namespace Game.Tests
 				s.startPlayer();
 				s.EnterGame();
 				// As in Open, after this start's answer with the role's helpers.
-				for (int i = 0; i < 40 && Regex.Matches(s.Log, "收到服务器原始命令包:315").Count < 2; i++) s.Do("frames 15");
+				s.WaitForLog("收到服务器原始命令包:315", 2);
 				Assert.Equal(2, Regex.Matches(s.Log, "收到服务器原始命令包:315").Count);
 				s.Do("frames 1");
 				s.Do("click bottomBar/bnRole");

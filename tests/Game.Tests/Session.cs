@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Game.Tests
@@ -101,6 +102,16 @@ namespace Game.Tests
 		}
 
 		public string Log { get { lock (log) return log.ToString(); } }
+
+		/// <summary>Runs frames until the log holds text count times, for what the game shows nowhere on screen.</summary>
+		public void WaitForLog(string text, int count = 1)
+		{
+			for (int n = 0; Regex.Matches(Log, Regex.Escape(text)).Count < count; n += 15)
+			{
+				if (n >= 600) throw new TimeoutException("\"" + text + "\" not " + count + " times in the log:\n" + Log);
+				Do("frames 15");
+			}
+		}
 
 		private string _tryDump(string path)
 		{
